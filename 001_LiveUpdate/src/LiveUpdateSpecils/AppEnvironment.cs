@@ -1,0 +1,11 @@
+namespace LiveUpdateSpecils
+{
+    public static class AppEnvironment
+    {
+        public static readonly VersionType VersionType;
+
+        static AppEnvironment()
+        {
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace nsPDFEditor_CLR
+{
+	/// <summary>
+	/// Holds no state.
+	/// </summary>
+	public class ClrFontMgr
+	{
+		public ClrFontMgr() {
+		}
+	}
+}

@@ -1,0 +1,97 @@
+namespace renviTra.nsPdfEditor.Interop.detail
+{
+	public abstract partial class NativeHandleBase : System.IDisposable
+	{
+		/// <summary>
+		/// The pointer is never freed here; release only clears it.
+		/// </summary>
+		private unsafe renviTra.Watermark* mPointer;
+
+		/// <summary>
+		/// Stores the pointer without taking ownership of it.
+		/// </summary>
+		public unsafe NativeHandleBase(renviTra.Watermark* ptr)
+		{
+			mPointer = ptr;
+		}
+
+		private unsafe void ReleaseOnFinalize()
+		{
+			mPointer = null;
+		}
+
+		private unsafe void ReleaseOnDispose()
+		{
+			mPointer = null;
+		}
+
+		/// <summary>
+		/// Returns null after disposal.
+		/// </summary>
+		public unsafe renviTra.Watermark* op_Implicit() {
+			return mPointer;
+		}
+
+		protected unsafe renviTra.Watermark* GetPointer()
+		{
+			return mPointer;
+		}
+
+		/// <summary>
+		/// Returns the same pointer as GetPointer.
+		/// </summary>
+		protected unsafe renviTra.Watermark* GetReference()
+		{
+			return mPointer;
+		}
+
+		public void Dispose()
+		{
+			Dispose(true);
+			System.GC.SuppressFinalize(this);
+		}
+	}
+
+	public abstract partial class OwnedNativeHandle : NativeHandleBase
+	{
+		private bool mNeedRelease;
+
+		/// <summary>
+		/// needRelease is stored but never read by the code here, so disposal only clears the
+		/// pointer.
+		/// </summary>
+		public unsafe OwnedNativeHandle(renviTra.Watermark* ptr, bool needRelease) :
+			base(ptr) {
+			mNeedRelease = needRelease;
+		}
+
+		/// <summary>
+		/// Clears the pointer; the finally block still runs the base disposal if clearing throws.
+		/// </summary>
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+				try
+				{
+					ReleaseOnDispose();
+				}
+				finally
+				{
+					base.Dispose(true);
+				}
+			}
+			else
+			{
+				try
+				{
+					ReleaseOnFinalize();
+				}
+				finally
+				{
+					base.Dispose(false);
+				}
+			}
+		}
+	}
+}

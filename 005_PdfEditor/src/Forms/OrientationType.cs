@@ -1,0 +1,14 @@
+namespace PdfEditor.Forms
+{
+    /// <summary>
+    /// None is 0, the value of an unset field of this type.
+    /// </summary>
+    public enum OrientationType
+    {
+        None,
+        First,
+        Previous,
+        Next,
+        Last
+    }
+}

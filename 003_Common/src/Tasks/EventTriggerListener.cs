@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using DORLAVIO.Controls;
 using DORLAVIO;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using DORLAVIO.Controls;
 using DORLAVIO;
 namespace Common.Tasks
 {

@@ -11,7 +11,6 @@ using System.Net;
 using DORLAVIO.Ctrls;
 using DORLAVIO.Localization;
 using DORLAVIO.Forms;
-using DORLAVIO.Extends;
 
 using BLL.BLL.Public;
 

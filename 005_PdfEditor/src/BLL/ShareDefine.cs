@@ -3,7 +3,6 @@ using System.IO;
 using BLL;
 using Common;
 using Common.Utils;
-using DORLAVIO.Config;
 
 namespace PdfEditor.BLL
 {

@@ -6,7 +6,6 @@ using Common.Utils;
 using PdfEditor.Base;
 using DORLAVIO.Ctrls;
 using DORLAVIO.Forms;
-using DORLAVIO.Utils;
 
 namespace PdfEditor.Controls
 {

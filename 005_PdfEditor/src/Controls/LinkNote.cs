@@ -6,7 +6,6 @@ using System.Drawing.Text;
 using Common.Utils;
 using DORLAVIO.Ctrls;
 using DORLAVIO.Forms;
-using DORLAVIO.Utils;
 
 namespace PdfEditor.Controls
 {

@@ -10,9 +10,7 @@ using PdfEditor.BLL;
 using PdfEditor.Controls.AnnotationCtrls;
 using PdfEditor.Utils;
 using DORLAVIO.Ctrls;
-using DORLAVIO.Delegates;
 using DORLAVIO.Forms;
-using DORLAVIO.Tools;
 using Timer = System.Windows.Forms.Timer;
 
 #endregion

@@ -20,7 +20,6 @@ namespace PdfEditor.Controls {
     using System.Drawing.Text;
     using System.Linq;
     using System.Windows.Forms;
-    using DORLAVIO.Core;
     using DORLAVIO.Ctrls;
     using Color = System.Drawing.Color;
 

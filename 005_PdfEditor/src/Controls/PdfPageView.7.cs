@@ -8,7 +8,6 @@ using PdfEditor.Base;
 
 using DORLAVIO.Forms;
 using DORLAVIO.Ctrls;
-using DORLAVIO.Base;
 using PdfEditor.Utils;
 using System.Collections;
 using PdfEditor.Forms;
@@ -280,7 +279,7 @@ namespace PdfEditor.Controls
         {
             List<object> objs = PdfClipboard.ClipboardObjs;
             TextLayout currTextLayout = CurrentTextlayout;
-            Control focusCtrl = FocusedControl;
+            Control focusCtrl = (Control)FocusedControl;
 
             if (objs == null || objs.Count == 0)
                 return false;

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using DORLAVIO.Ctrls.Util;
 using Common.Utils;
 using PdfEditor.BLL;
 using PdfEditor.Controls.AnnotationCtrls;

@@ -1,9 +1,7 @@
 using System;
 using BLL;
 using DORLAVIO;
-using DORLAVIO.Core;
 using DORLAVIO.Ctrls;
-using DORLAVIO.Skins;
 
 namespace PdfEditor.Forms
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using PdfEditor.BLL;
 using BLL;
-using DORLAVIO.Core;
 
 namespace PdfEditor.Forms
 {

@@ -11,8 +11,6 @@ namespace PdfEditor.Forms {
     using DORLAVIO.Forms;
     using DORLAVIO.RibbonCtrls;
     using BLL;
-    using DORLAVIO.Core;
-    using DORLAVIO.Collections;
     using PdfEditor.BLL.Entity;
     using PdfEditor.Controls.Print;
     using PdfEditor.Extensions;

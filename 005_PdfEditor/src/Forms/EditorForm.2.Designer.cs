@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using DORLAVIO.Ctrls;
 using DORLAVIO.RibbonCtrls;
-using DORLAVIO.Font;
 using DORLAVIO.Forms;
 using System.Resources;
 using Common;

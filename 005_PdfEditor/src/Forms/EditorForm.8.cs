@@ -19,7 +19,6 @@ using PdfEditor.Forms.RegisterProgram;
 
 using PdfEditor.DataSet;
 using DORLAVIO.Ctrls;
-using DORLAVIO.Core;
 
 using PdfEditor.Forms.PSConfig;
 using PdfEditor.LangResources;

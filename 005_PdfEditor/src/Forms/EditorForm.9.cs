@@ -15,11 +15,9 @@ namespace PdfEditor.Forms {
     using System.Windows.Forms;
     using Common.Utils;
     using DORLAVIO.Ctrls;
-    using DORLAVIO.Drawing;
     using DORLAVIO.Forms;
     using DORLAVIO.RibbonCtrls;
     using BLL;
-    using DORLAVIO.Core;
     using LiveUpdate;
 
     partial class EditorForm {

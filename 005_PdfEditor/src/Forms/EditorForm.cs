@@ -46,9 +46,7 @@ namespace PdfEditor.Forms
     using System.Threading;
     using System.Windows.Forms;
     using PdfEditor.Base;
-    using DORLAVIO.Core.ScreenGrabber;
     using DORLAVIO.Ctrls;
-    using DORLAVIO.Ctrls.GButtonEx;
     using DORLAVIO.RibbonCtrls;
     using static PdfEditor.BLL.Controllers.InteractLogicCtrl;
     using static PdfEditor.BLL.Controllers.ToolController.PageSeparatorLineMgr;
@@ -59,7 +57,6 @@ namespace PdfEditor.Forms
     using BLL.Controllers.Notifications;
     using BLL.Controllers.Commands.Common;
     using BLL.Controllers.Commands.File;
-    using DORLAVIO.RibbonCtrls.FullSizeMenu.Base;
     using PdfEditor.Properties;
     using PdfEditor.Dialogs.Encapsulations;
     using global::BLL.TraceProfiles;
@@ -68,7 +65,6 @@ namespace PdfEditor.Forms
     using Global;
     using static global::BLL.TraceProfiles.TraceSourceProvider;
     using static global::BLL.TraceProfiles.TraceTimer;
-    using DORLAVIO.Core.Classes;
 
     public partial class EditorForm : BaseForm
     {

@@ -12,6 +12,7 @@ using BLL;
 using Common;
 using System.Collections.Generic;
 using DORLAVIO.Ctrls;
+using GHeader = DORLAVIO.Ctrls.GHeader;
 using System.Security;
 using System.Threading;
 using System.IO;

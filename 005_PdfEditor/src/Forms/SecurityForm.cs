@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using PdfEditor.BLL;
 using DORLAVIO.Ctrls;
-using DORLAVIO.Core;
 using BLL;
 
 namespace PdfEditor.Forms

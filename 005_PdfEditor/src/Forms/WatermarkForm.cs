@@ -1462,7 +1462,7 @@ namespace PdfEditor.Forms
             this.cobxWatermarks.TabIndex = 9;
             this.cobxWatermarks.TabStop = true;
             this.cobxWatermarks.Visible = false;
-            this.cobxWatermarks.SelectedIndegalmeZad += new System.EventHandler(this.cobxWatermarks_SelectedIndegalmeZad);
+            this.cobxWatermarks.SelectedIndexChanged += new System.EventHandler(this.cobxWatermarks_SelectedIndegalmeZad);
             // 
             // gGroupBox1
             // 
@@ -1675,7 +1675,7 @@ namespace PdfEditor.Forms
             this.fontCombox.Size = new System.Drawing.Size(93, 21);
             this.fontCombox.TabIndex = 3;
             this.fontCombox.TabStop = true;
-            this.fontCombox.SelectedIndegalmeZad += new System.EventHandler(this.WatermarkParaChanged);
+            this.fontCombox.SelectedIndexChanged += new System.EventHandler(this.WatermarkParaChanged);
             // 
             // cobxCustom
             // 
@@ -1688,7 +1688,7 @@ namespace PdfEditor.Forms
             this.cobxCustom.TabIndex = 1;
             this.cobxCustom.TabStop = true;
             this.cobxCustom.Text = "[Custom-Not saved]";
-            this.cobxCustom.SelectedIndegalmeZad += new System.EventHandler(this.cobxCustom_SelectedIndegalmeZad);
+            this.cobxCustom.SelectedIndexChanged += new System.EventHandler(this.cobxCustom_SelectedIndegalmeZad);
             // 
             // gGroupBox3
             // 

@@ -1,9 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using DORLAVIO.Core;
 using DORLAVIO.Ctrls;
-using DORLAVIO.Ctrls.Utils;
 using Common;
 using Common.Utils;
 using System.IO;

@@ -1,0 +1,260 @@
+// Stand-in for the DORLAVIO skinned UI library (not available): the G containers, thin subclasses of the
+// WinForms containers whose GControls is a view over their Controls.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DORLAVIO.Forms;
+
+namespace DORLAVIO.Ctrls
+{
+    /// <summary>Common base of the panel-like G containers.</summary>
+    public class GScrollableControl : Panel, GControl, IGControlContainer
+    {
+        private GControlCollection gControls;
+
+        public string ToolTip { get; set; }
+        public Color BorderColor { get; set; }
+        public string BackgroundSkin { get; set; }
+        public Size ScrollBarSize { get; set; }
+
+        public GControlCollection GControls
+        {
+            get { return gControls ?? (gControls = new GControlCollection(this)); }
+        }
+
+        public event GControlEventHandler GControlAdded;
+
+        public new event SkinPaintEventHandler Paint;
+
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            GControl control = e.Control as GControl;
+            if (control != null && GControlAdded != null)
+            {
+                GControlAdded(this, new GControlEventArgs(control));
+            }
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (Paint != null)
+            {
+                Paint(this, new SkinPaintEventArgs(e.Graphics, e.ClipRectangle));
+            }
+        }
+    }
+
+    public class GPanel : GScrollableControl
+    {
+        public bool Transparent { get; set; }
+    }
+
+    public class GGroupBox : GroupBox, GControl, IGControlContainer
+    {
+        private GControlCollection gControls;
+
+        public string ToolTip { get; set; }
+
+        public GControlCollection GControls
+        {
+            get { return gControls ?? (gControls = new GControlCollection(this)); }
+        }
+
+        event SkinPaintEventHandler GControl.Paint
+        {
+            add { SkinPaintHooks.Add(this, value); }
+            remove { SkinPaintHooks.Remove(this, value); }
+        }
+    }
+
+    public class GFlowLayoutPanel : FlowLayoutPanel, GControl, IGControlContainer
+    {
+        private GControlCollection gControls;
+
+        public string ToolTip { get; set; }
+
+        public GControlCollection GControls
+        {
+            get { return gControls ?? (gControls = new GControlCollection(this)); }
+        }
+
+        event SkinPaintEventHandler GControl.Paint
+        {
+            add { SkinPaintHooks.Add(this, value); }
+            remove { SkinPaintHooks.Remove(this, value); }
+        }
+    }
+
+    public class GTabControl : TabControl, GControl, IGControlContainer
+    {
+        private GControlCollection gControls;
+
+        public string ToolTip { get; set; }
+        public Padding ActiveExpand { get; set; }
+
+        public GControlCollection GControls
+        {
+            get { return gControls ?? (gControls = new GControlCollection(this)); }
+        }
+
+        event SkinPaintEventHandler GControl.Paint
+        {
+            add { SkinPaintHooks.Add(this, value); }
+            remove { SkinPaintHooks.Remove(this, value); }
+        }
+    }
+
+    public class GTabPage : TabPage, GControl, IGControlContainer
+    {
+        private GControlCollection gControls;
+
+        public string ToolTip { get; set; }
+
+        public GControlCollection GControls
+        {
+            get { return gControls ?? (gControls = new GControlCollection(this)); }
+        }
+
+        event SkinPaintEventHandler GControl.Paint
+        {
+            add { SkinPaintHooks.Add(this, value); }
+            remove { SkinPaintHooks.Remove(this, value); }
+        }
+    }
+
+    /// <summary>Shows one of its pages at a time, filling the control.</summary>
+    public class GPageControl : Panel, GControl, ISupportInitialize
+    {
+        private GControlCollection pages;
+        private GControl activePage;
+
+        public string ToolTip { get; set; }
+        public Color BorderColor { get; set; }
+
+        public GControlCollection Pages
+        {
+            get { return pages ?? (pages = new GControlCollection(this)); }
+        }
+
+        public GControl ActivePage
+        {
+            get { return activePage; }
+            set
+            {
+                activePage = value;
+                foreach (Control page in Controls)
+                {
+                    page.Visible = page == value;
+                    if (page == value)
+                    {
+                        page.Dock = DockStyle.Fill;
+                        page.BringToFront();
+                    }
+                }
+            }
+        }
+
+        void ISupportInitialize.BeginInit()
+        {
+        }
+
+        void ISupportInitialize.EndInit()
+        {
+        }
+
+        event SkinPaintEventHandler GControl.Paint
+        {
+            add { SkinPaintHooks.Add(this, value); }
+            remove { SkinPaintHooks.Remove(this, value); }
+        }
+    }
+
+    /// <summary>A page of a GWizardControl.</summary>
+    public class GWizardPage : Panel, GControl, IGControlContainer
+    {
+        private GControlCollection gControls;
+
+        public string ToolTip { get; set; }
+        public bool DockWithMargin { get; set; }
+
+        public GControlCollection GControls
+        {
+            get { return gControls ?? (gControls = new GControlCollection(this)); }
+        }
+
+        event SkinPaintEventHandler GControl.Paint
+        {
+            add { SkinPaintHooks.Add(this, value); }
+            remove { SkinPaintHooks.Remove(this, value); }
+        }
+    }
+
+    /// <summary>Shows one of its wizard pages at a time, filling the control.</summary>
+    public class GWizardControl : Panel, GControl, ISupportInitialize
+    {
+        private readonly List<GWizardPage> pages = new List<GWizardPage>();
+        private GWizardPage activePage;
+
+        public string ToolTip { get; set; }
+
+        public List<GWizardPage> Pages
+        {
+            get { return pages; }
+        }
+
+        public GWizardPage ActivePage
+        {
+            get { return activePage; }
+            set
+            {
+                activePage = value;
+                foreach (GWizardPage page in pages)
+                {
+                    if (page == value)
+                    {
+                        if (page.Parent != this)
+                        {
+                            Controls.Add(page);
+                        }
+                        page.Dock = DockStyle.Fill;
+                        page.Visible = true;
+                        page.BringToFront();
+                    }
+                    else
+                    {
+                        page.Visible = false;
+                    }
+                }
+            }
+        }
+
+        public int PageIndex
+        {
+            get { return pages.IndexOf(activePage); }
+            set { ActivePage = pages[value]; }
+        }
+
+        void ISupportInitialize.BeginInit()
+        {
+        }
+
+        /// <summary>The first page shows when no page was made active.</summary>
+        void ISupportInitialize.EndInit()
+        {
+            if (activePage == null && pages.Count > 0)
+            {
+                ActivePage = pages[0];
+            }
+        }
+
+        event SkinPaintEventHandler GControl.Paint
+        {
+            add { SkinPaintHooks.Add(this, value); }
+            remove { SkinPaintHooks.Remove(this, value); }
+        }
+    }
+}

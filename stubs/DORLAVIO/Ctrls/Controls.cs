@@ -1,0 +1,540 @@
+// Stand-in for the DORLAVIO skinned UI library (not available): the simple G controls, each a thin subclass
+// of the matching WinForms control. Skin names are kept and not painted.
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DORLAVIO.Forms;
+
+namespace DORLAVIO.Ctrls
+{
+    public enum PlaceHolderStyle
+    {
+        None = 0,
+        HideOnFocus = 1,
+        Italic = 2,
+        LeftArrow = 4
+    }
+
+    public enum GScrollBars
+    {
+        None,
+        Horizontal,
+        Vertical,
+        Both
+    }
+
+    public enum ListViewGridLines
+    {
+        None,
+        Horizontal,
+        Vertical,
+        Both
+    }
+
+    public enum GComboBoxAutoCompleteSource
+    {
+        None,
+        ListItems
+    }
+
+    /// <summary>
+    /// A button that can also act as a toggle: with AutoCheck a click flips Checked, and checking
+    /// one button of a GroupIndex unchecks the others of that group in the same parent.
+    /// </summary>
+    public class GButton : Button, GControl
+    {
+        private bool isChecked;
+
+        public string ToolTip { get; set; }
+        public bool AutoCheck { get; set; }
+        public bool CheckAsPressed { get; set; }
+        public int GroupIndex { get; set; }
+        public ContentAlignment ContentLayout { get; set; }
+        public double Rotation { get; set; }
+        public int Spacing { get; set; }
+        public Point PressOffset { get; set; }
+        public string BackgroundSkin { get; set; }
+        public string GlyphSkin { get; set; }
+        public TextGlyphRelation TextGlyphRelation { get; set; }
+
+        public event EventHandler CheckedChanged;
+
+        public bool Checked
+        {
+            get { return isChecked; }
+            set
+            {
+                if (isChecked == value)
+                {
+                    return;
+                }
+                isChecked = value;
+                if (value && GroupIndex > 0 && Parent != null)
+                {
+                    foreach (Control sibling in Parent.Controls)
+                    {
+                        GButton other = sibling as GButton;
+                        if (other != null && other != this && other.GroupIndex == GroupIndex)
+                        {
+                            other.Checked = false;
+                        }
+                    }
+                }
+                Invalidate();
+                if (CheckedChanged != null)
+                {
+                    CheckedChanged(this, EventArgs.Empty);
+                }
+            }
+        }
+
+        protected override void OnClick(EventArgs e)
+        {
+            if (AutoCheck)
+            {
+                Checked = GroupIndex > 0 || !Checked;
+            }
+            base.OnClick(e);
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (isChecked)
+            {
+                ControlPaint.DrawBorder3D(e.Graphics, ClientRectangle, Border3DStyle.Sunken);
+            }
+        }
+
+        event SkinPaintEventHandler GControl.Paint
+        {
+            add { SkinPaintHooks.Add(this, value); }
+            remove { SkinPaintHooks.Remove(this, value); }
+        }
+    }
+
+    /// <summary>
+    /// A label whose painting goes through the overridable OnPaint(SkinPaintEventArgs).
+    /// </summary>
+    public class GLabel : Label, GControl
+    {
+        public string ToolTip { get; set; }
+        public bool AutoHeight { get; set; }
+        public bool WordWrap { get; set; }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            OnPaint(new SkinPaintEventArgs(e.Graphics, e.ClipRectangle));
+        }
+
+        protected virtual void OnPaint(SkinPaintEventArgs e)
+        {
+            base.OnPaint(e);
+        }
+
+        event SkinPaintEventHandler GControl.Paint
+        {
+            add { SkinPaintHooks.Add(this, value); }
+            remove { SkinPaintHooks.Remove(this, value); }
+        }
+    }
+
+    public delegate void GLinkLabelLinkClickedEventHandler(object sender, GLinkLabelLinkClickedEventArgs e);
+
+    public class GLinkLabelLinkClickedEventArgs : EventArgs
+    {
+    }
+
+    public class LinkMouseEventArgs : EventArgs
+    {
+        public LinkMouseEventArgs(string linkText)
+        {
+            LinkText = linkText;
+        }
+
+        public string LinkText { get; private set; }
+    }
+
+    public class GLinkLabel : LinkLabel, GControl
+    {
+        public string ToolTip { get; set; }
+        public bool WordWrap { get; set; }
+
+        event SkinPaintEventHandler GControl.Paint
+        {
+            add { SkinPaintHooks.Add(this, value); }
+            remove { SkinPaintHooks.Remove(this, value); }
+        }
+    }
+
+    public class GCheckBox : CheckBox, GControl
+    {
+        public string ToolTip { get; set; }
+        public string SkinName { get; set; }
+
+        event SkinPaintEventHandler GControl.Paint
+        {
+            add { SkinPaintHooks.Add(this, value); }
+            remove { SkinPaintHooks.Remove(this, value); }
+        }
+    }
+
+    public class GRadioButton : RadioButton, GControl
+    {
+        public string ToolTip { get; set; }
+        public int GroupIndex { get; set; }
+
+        event SkinPaintEventHandler GControl.Paint
+        {
+            add { SkinPaintHooks.Add(this, value); }
+            remove { SkinPaintHooks.Remove(this, value); }
+        }
+    }
+
+    public class GComboBox : ComboBox, GControl
+    {
+        public string ToolTip { get; set; }
+        public new GComboBoxAutoCompleteSource AutoCompleteSource { get; set; }
+
+        public void Clear()
+        {
+            Items.Clear();
+        }
+
+        event SkinPaintEventHandler GControl.Paint
+        {
+            add { SkinPaintHooks.Add(this, value); }
+            remove { SkinPaintHooks.Remove(this, value); }
+        }
+    }
+
+    /// <summary>
+    /// A text box; NumberOnly refuses keys other than digits and control keys, CancelMode is
+    /// raised on Escape.
+    /// </summary>
+    public class GEdit : TextBox, GControl
+    {
+        public string ToolTip { get; set; }
+        public bool EditMode { get; set; }
+        public bool NumberOnly { get; set; }
+        public Color PlaceHolderTextColor { get; set; }
+        public Color ReadOnlyBackColor { get; set; }
+        public PlaceHolderStyle PlaceHolderStyle { get; set; }
+        public string EmptyHintText { get; set; }
+        public string PlaceHolderText { get; set; }
+        public string SkinName { get; set; }
+
+        public event EventHandler CancelMode;
+
+        public void NotifyLostFocus()
+        {
+            OnLostFocus(EventArgs.Empty);
+        }
+
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            if (NumberOnly && !char.IsDigit(e.KeyChar) && !char.IsControl(e.KeyChar))
+            {
+                e.Handled = true;
+            }
+            base.OnKeyPress(e);
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Escape && CancelMode != null)
+            {
+                CancelMode(this, EventArgs.Empty);
+            }
+            base.OnKeyDown(e);
+        }
+
+        event SkinPaintEventHandler GControl.Paint
+        {
+            add { SkinPaintHooks.Add(this, value); }
+            remove { SkinPaintHooks.Remove(this, value); }
+        }
+    }
+
+    public class GTextBox : TextBox, GControl
+    {
+        public string ToolTip { get; set; }
+        public bool AutoVScroll { get; set; }
+        public bool EditMode { get; set; }
+
+        /// <summary>The size that shows the whole text at the given width.</summary>
+        public Size CalcControlSize(Size size)
+        {
+            Size text = System.Windows.Forms.TextRenderer.MeasureText(Text + " ", Font, new Size(size.Width, int.MaxValue), TextFormatFlags.WordBreak | TextFormatFlags.TextBoxControl);
+            return new Size(size.Width, Math.Max(size.Height, text.Height + Height - ClientSize.Height));
+        }
+
+        event SkinPaintEventHandler GControl.Paint
+        {
+            add { SkinPaintHooks.Add(this, value); }
+            remove { SkinPaintHooks.Remove(this, value); }
+        }
+    }
+
+    public class GRichTextBox : RichTextBox, GControl
+    {
+        private readonly GScrollBar vScrollBar = new GScrollBar();
+
+        public string ToolTip { get; set; }
+        public bool EditMode { get; set; }
+        public bool RichTextMode { get; set; }
+        public Color PlaceHolderTextColor { get; set; }
+        public PlaceHolderStyle PlaceHolderStyle { get; set; }
+        public string PlaceHolderText { get; set; }
+        public Size ScrollBarSize { get; set; }
+
+        /// <summary>The box scrolls itself; this bar is not shown.</summary>
+        public GScrollBar VScrollBar
+        {
+            get { return vScrollBar; }
+        }
+
+        event SkinPaintEventHandler GControl.Paint
+        {
+            add { SkinPaintHooks.Add(this, value); }
+            remove { SkinPaintHooks.Remove(this, value); }
+        }
+    }
+
+    /// <summary>A spin edit with whole-number Value, Minimum and Maximum.</summary>
+    public class GSpinEdit : NumericUpDown, GControl
+    {
+        public string ToolTip { get; set; }
+        public int ButtonWidth { get; set; }
+        public int MaxLength { get; set; }
+
+        public new int Value
+        {
+            get { return (int)base.Value; }
+            set { base.Value = Math.Max(base.Minimum, Math.Min(base.Maximum, value)); }
+        }
+
+        public new int Minimum
+        {
+            get { return (int)base.Minimum; }
+            set { base.Minimum = value; }
+        }
+
+        public new int Maximum
+        {
+            get { return (int)base.Maximum; }
+            set { base.Maximum = value; }
+        }
+
+        event SkinPaintEventHandler GControl.Paint
+        {
+            add { SkinPaintHooks.Add(this, value); }
+            remove { SkinPaintHooks.Remove(this, value); }
+        }
+    }
+
+    public class GTrackBar : TrackBar, GControl
+    {
+        public string ToolTip { get; set; }
+        public bool DirectLocate { get; set; }
+        public int EndCutValue { get; set; }
+        public int StartCutValue { get; set; }
+        public string SkinName { get; set; }
+
+        event SkinPaintEventHandler GControl.Paint
+        {
+            add { SkinPaintHooks.Add(this, value); }
+            remove { SkinPaintHooks.Remove(this, value); }
+        }
+    }
+
+    public class GProgressBar : ProgressBar, GControl
+    {
+        public string ToolTip { get; set; }
+        public string SkinName { get; set; }
+
+        event SkinPaintEventHandler GControl.Paint
+        {
+            add { SkinPaintHooks.Add(this, value); }
+            remove { SkinPaintHooks.Remove(this, value); }
+        }
+    }
+
+    public class GImage : PictureBox, GControl
+    {
+        public string ToolTip { get; set; }
+        public string SkinName { get; set; }
+
+        public new event SkinPaintEventHandler Paint;
+
+        public void BeginInit()
+        {
+            ((ISupportInitialize)this).BeginInit();
+        }
+
+        public void EndInit()
+        {
+            ((ISupportInitialize)this).EndInit();
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (Paint != null)
+            {
+                Paint(this, new SkinPaintEventArgs(e.Graphics, e.ClipRectangle));
+            }
+        }
+    }
+
+    /// <summary>A list box with optional check boxes.</summary>
+    public class GListBox : CheckedListBox, GControl
+    {
+        public string ToolTip { get; set; }
+        public bool CheckBoxes { get; set; }
+        public Size CheckSize { get; set; }
+
+        public new IList CheckedItems
+        {
+            get { return new ArrayList(base.CheckedItems); }
+        }
+
+        event SkinPaintEventHandler GControl.Paint
+        {
+            add { SkinPaintHooks.Add(this, value); }
+            remove { SkinPaintHooks.Remove(this, value); }
+        }
+    }
+
+    public class GScrollBar : VScrollBar, GControl
+    {
+        public string ToolTip { get; set; }
+        public int ArrowSize { get; set; }
+        public int PageSize { get; set; }
+        public SkinScrollBarKind Kind { get; set; }
+
+        event SkinPaintEventHandler GControl.Paint
+        {
+            add { SkinPaintHooks.Add(this, value); }
+            remove { SkinPaintHooks.Remove(this, value); }
+        }
+    }
+
+    public class GSplitter : Splitter
+    {
+        public string GlyphSkin { get; set; }
+    }
+
+    public class GToolTip : ToolTip
+    {
+        public void Show(string text, IWin32Window window, Point location, Size size)
+        {
+            Show(text, window, location);
+        }
+    }
+
+    /// <summary>A colour button: a click opens the colour dialog and sets Selected.</summary>
+    public class GColorPicker : Button, GControl
+    {
+        private Color selected = Color.Black;
+
+        public string ToolTip { get; set; }
+        public bool IsShowDefault { get; set; }
+        public bool IsShowNone { get; set; }
+        public int ButtonWidth { get; set; }
+
+        public event EventHandler ColorChanged;
+
+        public Color Selected
+        {
+            get { return selected; }
+            set
+            {
+                if (selected != value)
+                {
+                    selected = value;
+                    Invalidate();
+                    if (ColorChanged != null)
+                    {
+                        ColorChanged(this, EventArgs.Empty);
+                    }
+                }
+            }
+        }
+
+        protected override void OnClick(EventArgs e)
+        {
+            base.OnClick(e);
+            using (ColorDialog dialog = new ColorDialog { Color = selected })
+            {
+                if (dialog.ShowDialog(FindForm()) == DialogResult.OK)
+                {
+                    Selected = dialog.Color;
+                }
+            }
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            Rectangle swatch = Rectangle.Inflate(ClientRectangle, -4, -4);
+            using (SolidBrush brush = new SolidBrush(selected))
+            {
+                e.Graphics.FillRectangle(brush, swatch);
+            }
+        }
+
+        event SkinPaintEventHandler GControl.Paint
+        {
+            add { SkinPaintHooks.Add(this, value); }
+            remove { SkinPaintHooks.Remove(this, value); }
+        }
+    }
+
+    /// <summary>The text caret of a G container, drawn by its owner while it shows.</summary>
+    public class GCaretControl
+    {
+        private readonly Control owner;
+        private Point position;
+
+        public GCaretControl(Control owner, Size size)
+        {
+            this.owner = owner;
+            Size = size;
+        }
+
+        public Size Size { get; private set; }
+        public bool Visible { get; private set; }
+
+        public Point Position
+        {
+            get { return position; }
+            set
+            {
+                position = value;
+                owner.Invalidate();
+            }
+        }
+
+        public void Show()
+        {
+            Visible = true;
+            owner.Invalidate();
+        }
+
+        public void Hide()
+        {
+            Visible = false;
+            owner.Invalidate();
+        }
+    }
+
+    /// <summary>A caption button (minimise, maximise, close) of a G form.</summary>
+    public class GCaptionButton
+    {
+        public bool Hot { get; set; }
+        public Rectangle Bounds { get; set; }
+    }
+}

@@ -1,0 +1,99 @@
+// Stand-in for the DORLAVIO skinned UI library (not available): GHostForm, the base of the program's forms.
+// The form keeps its normal window frame; FullSkin and SkinName are kept and not painted.
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using DORLAVIO.Forms;
+
+namespace DORLAVIO.Ctrls
+{
+    public class GHostForm : Form, IGControlContainer
+    {
+        protected const int WM_NCHITTEST = 0x0084;
+        protected const int HTCLIENT = 1;
+        protected const int HTCAPTION = 2;
+
+        private GControlCollection gControls;
+        private readonly GCaptionButton minButton = new GCaptionButton();
+        private FormWindowState lastWindowState;
+
+        public bool FullSkin { get; set; }
+        public string SkinName { get; set; }
+
+        public event WindowStateChangedEventHandler WindowStateChanged;
+
+        public GControlCollection GControls
+        {
+            get { return gControls ?? (gControls = new GControlCollection(this)); }
+        }
+
+        /// <summary>The minimise button, at the right of the caption beside maximise and close.</summary>
+        public GCaptionButton MinButton
+        {
+            get
+            {
+                int width = SystemInformation.CaptionButtonSize.Width;
+                minButton.Bounds = new Rectangle(ClientSize.Width - 3 * width, 0, width, SystemInformation.CaptionButtonSize.Height);
+                return minButton;
+            }
+        }
+
+        /// <summary>The G control with the focus, however deep, or null.</summary>
+        public GControl FocusedControl
+        {
+            get
+            {
+                Control active = ActiveControl;
+                while (active is ContainerControl && ((ContainerControl)active).ActiveControl != null)
+                {
+                    active = ((ContainerControl)active).ActiveControl;
+                }
+                return active as GControl;
+            }
+        }
+
+        /// <summary>The innermost G control under a point of the client area, or null.</summary>
+        public GControl GetControlAtPoint(Point point)
+        {
+            GControl found = null;
+            Control parent = this;
+            Control child;
+            while ((child = parent.GetChildAtPoint(point)) != null)
+            {
+                if (child is GControl)
+                {
+                    found = (GControl)child;
+                }
+                point = child.PointToClient(parent.PointToScreen(point));
+                parent = child;
+            }
+            return found;
+        }
+
+        /// <summary>The program's icon: the one of the running executable.</summary>
+        public Icon GetAppIcon()
+        {
+            try
+            {
+                return Icon.ExtractAssociatedIcon(Application.ExecutablePath) ?? SystemIcons.Application;
+            }
+            catch (Exception)
+            {
+                return SystemIcons.Application;
+            }
+        }
+
+        protected override void OnResize(EventArgs e)
+        {
+            base.OnResize(e);
+            if (WindowState != lastWindowState)
+            {
+                lastWindowState = WindowState;
+                if (WindowStateChanged != null)
+                {
+                    WindowStateChanged(this, new WindowStateChangedEventArgs(WindowState));
+                }
+            }
+        }
+    }
+}

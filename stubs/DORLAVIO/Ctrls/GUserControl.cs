@@ -1,0 +1,184 @@
+// Stand-in for the DORLAVIO skinned UI library (not available): GUserControl, the base of the project's own
+// composite controls, with the skin paint hooks they override.
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using DORLAVIO.Forms;
+
+namespace DORLAVIO.Ctrls
+{
+    /// <summary>
+    /// A UserControl whose painting runs, in order, OnPaintBackground, OnPaint and
+    /// OnPaintForeground with SkinPaintEventArgs, then draws the caret when it shows.
+    /// </summary>
+    public class GUserControl : UserControl, GControl, IGControlContainer
+    {
+        private const int WM_IME_STARTCOMPOSITION = 0x010D;
+        private GControlCollection gControls;
+        private GCaretControl caret;
+        private string toolTip;
+
+        public GUserControl()
+        {
+            BorderStyle = DefaultBorderStyle;
+        }
+
+        public bool HandleMessage { get; set; }
+        public bool Pressable { get; set; }
+        public Color BorderColor { get; set; }
+        public string BackgroundSkin { get; set; }
+
+        protected virtual BorderStyle DefaultBorderStyle
+        {
+            get { return BorderStyle.None; }
+        }
+
+        public GControlCollection GControls
+        {
+            get { return gControls ?? (gControls = new GControlCollection(this)); }
+        }
+
+        public string ToolTip
+        {
+            get { return toolTip; }
+            set
+            {
+                if (toolTip != value)
+                {
+                    toolTip = value;
+                    OnToolTipChanged(EventArgs.Empty);
+                }
+            }
+        }
+
+        /// <summary>The form or outermost control that holds this one.</summary>
+        public Control TopControl
+        {
+            get
+            {
+                Control top = this;
+                while (top.Parent != null)
+                {
+                    top = top.Parent;
+                }
+                return top;
+            }
+        }
+
+        /// <summary>The G control that has the focus inside this one, or null.</summary>
+        public GControl FocusedControl
+        {
+            get
+            {
+                Control active = ActiveControl;
+                while (active is ContainerControl && ((ContainerControl)active).ActiveControl != null)
+                {
+                    active = ((ContainerControl)active).ActiveControl;
+                }
+                return active as GControl;
+            }
+        }
+
+        public GCaretControl CaretControl
+        {
+            get { return caret; }
+        }
+
+        public new event SkinPaintEventHandler Paint;
+
+        /// <summary>Creates the caret of this control with the size of the given bitmap.</summary>
+        public void CreateCaret(IntPtr hBitmap, Size size)
+        {
+            caret = new GCaretControl(this, size);
+        }
+
+        public void SetImeCandidateWindowPos(Point point)
+        {
+        }
+
+        public void SetImeCompositionWindowPos(Point point, bool force)
+        {
+        }
+
+        internal void RaiseGControlRemoving(GControl control)
+        {
+            OnGControlRemoving(new GControlEventArgs(control));
+        }
+
+        protected virtual void OnGControlAdded(GControlEventArgs e)
+        {
+        }
+
+        protected virtual void OnGControlRemoving(GControlEventArgs e)
+        {
+        }
+
+        protected virtual void OnGControlRemoved(GControlEventArgs e)
+        {
+        }
+
+        protected virtual void OnToolTipChanged(EventArgs e)
+        {
+        }
+
+        protected virtual void OnImeStartComposition(EventArgs e)
+        {
+        }
+
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            if (e.Control is GControl)
+            {
+                OnGControlAdded(new GControlEventArgs((GControl)e.Control));
+            }
+        }
+
+        protected override void OnControlRemoved(ControlEventArgs e)
+        {
+            base.OnControlRemoved(e);
+            if (e.Control is GControl)
+            {
+                OnGControlRemoved(new GControlEventArgs((GControl)e.Control));
+            }
+        }
+
+        protected override void WndProc(ref Message m)
+        {
+            if (m.Msg == WM_IME_STARTCOMPOSITION)
+            {
+                OnImeStartComposition(EventArgs.Empty);
+            }
+            base.WndProc(ref m);
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            SkinPaintEventArgs skinArgs = new SkinPaintEventArgs(e.Graphics, e.ClipRectangle);
+            OnPaintBackground(skinArgs);
+            OnPaint(skinArgs);
+            OnPaintForeground(skinArgs);
+            if (caret != null && caret.Visible)
+            {
+                e.Graphics.FillRectangle(Brushes.Black, new Rectangle(caret.Position, caret.Size));
+            }
+        }
+
+        protected virtual void OnPaintBackground(SkinPaintEventArgs e)
+        {
+        }
+
+        protected virtual void OnPaint(SkinPaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (Paint != null)
+            {
+                Paint(this, e);
+            }
+        }
+
+        protected virtual void OnPaintForeground(SkinPaintEventArgs e)
+        {
+        }
+    }
+}

@@ -1,0 +1,486 @@
+// Stand-in for the DORLAVIO skinned UI library (not available): the ribbon, built on WinForms tab pages,
+// panels, buttons and combo boxes. Skin and size settings are kept and not painted.
+using System;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DORLAVIO.Ctrls;
+using DORLAVIO.Forms;
+
+namespace DORLAVIO.RibbonCtrls
+{
+    public enum RibbonControlSize
+    {
+        Small,
+        Middle,
+        Large
+    }
+
+    public enum PageLayoutType
+    {
+        Automatic
+    }
+
+    /// <summary>A control whose items can show as a drop-down over the window.</summary>
+    public interface DropDownItemsControl
+    {
+        bool DropDown { get; }
+    }
+
+    /// <summary>
+    /// The ribbon's tabs. When Expand is false only the tab headers show; a click on a header
+    /// raises HeaderButtonMouseDown.
+    /// </summary>
+    public class RibbonTabControl : TabControl, GControl, DropDownItemsControl
+    {
+        private GControlCollection gControls;
+        private bool expand = true;
+        private int expandedHeight;
+
+        public string ToolTip { get; set; }
+        public bool DisabledSetDropDown { get; set; }
+        public int TabButtonAdjustableNormal { get; set; }
+        public Padding ActiveExpand { get; set; }
+        public Padding HeaderMargin { get; set; }
+        public new Padding Padding { get; set; }
+        public Padding TabButtonPadding { get; set; }
+
+        public event EventHandler ExpandChanged;
+        public event EventHandler PageChanged;
+        public event MouseEventHandler HeaderButtonMouseDown;
+
+        public GControlCollection GControls
+        {
+            get { return gControls ?? (gControls = new GControlCollection(this)); }
+        }
+
+        /// <summary>The stand-in shows no drop-down; a collapsed ribbon stays collapsed.</summary>
+        public bool DropDown
+        {
+            get { return false; }
+        }
+
+        public bool Expand
+        {
+            get { return expand; }
+            set
+            {
+                if (expand == value)
+                {
+                    return;
+                }
+                expand = value;
+                if (value)
+                {
+                    Height = expandedHeight;
+                }
+                else
+                {
+                    expandedHeight = Height;
+                    Height = ItemSize.Height + 4;
+                }
+                if (ExpandChanged != null)
+                {
+                    ExpandChanged(this, EventArgs.Empty);
+                }
+            }
+        }
+
+        public bool GetHeaderButtonVisibled(int index)
+        {
+            return index >= 0 && index < TabPages.Count;
+        }
+
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            base.OnSelectedIndexChanged(e);
+            if (PageChanged != null)
+            {
+                PageChanged(this, e);
+            }
+        }
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            base.OnMouseDown(e);
+            for (int i = 0; i < TabCount; i++)
+            {
+                if (GetTabRect(i).Contains(e.Location) && HeaderButtonMouseDown != null)
+                {
+                    HeaderButtonMouseDown(this, e);
+                }
+            }
+        }
+
+        event SkinPaintEventHandler GControl.Paint
+        {
+            add { SkinPaintHooks.Add(this, value); }
+            remove { SkinPaintHooks.Remove(this, value); }
+        }
+    }
+
+    public class RibbonTabPage : TabPage
+    {
+        private GControlCollection gControls;
+
+        public Color BorderColor { get; set; }
+
+        public GControlCollection GControls
+        {
+            get { return gControls ?? (gControls = new GControlCollection(this)); }
+        }
+    }
+
+    /// <summary>A row of group boxes inside a ribbon tab.</summary>
+    public class RibbonGroupBoxContainer : Panel, GControl
+    {
+        private GControlCollection gControls;
+
+        public string ToolTip { get; set; }
+        public Color BorderColor { get; set; }
+        public GScrollBars ScrollBars { get; set; }
+        public int DefaultScrollButtonWidth { get; set; }
+        public string ReduceOrder { get; set; }
+        public string Skins { get; set; }
+
+        public GControlCollection GControls
+        {
+            get { return gControls ?? (gControls = new GControlCollection(this)); }
+        }
+
+        event SkinPaintEventHandler GControl.Paint
+        {
+            add { SkinPaintHooks.Add(this, value); }
+            remove { SkinPaintHooks.Remove(this, value); }
+        }
+    }
+
+    /// <summary>A titled group of ribbon controls; its title is drawn along the bottom.</summary>
+    public class RibbonGroupBox : GScrollableControl, ISupportInitialize
+    {
+        public bool DisabledSetDropDown { get; set; }
+        public bool MoreBtnVisible { get; set; }
+        public int OverFlowModeArrowHeight { get; set; }
+        public int OverFlowModeTextHeight { get; set; }
+        public string BottomLabelSkin { get; set; }
+        public string MoreButtonSkin { get; set; }
+        public string SkinName { get; set; }
+
+        public GControlCollection Items
+        {
+            get { return GControls; }
+        }
+
+        void ISupportInitialize.BeginInit()
+        {
+        }
+
+        void ISupportInitialize.EndInit()
+        {
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            System.Windows.Forms.TextRenderer.DrawText(e.Graphics, Text, Font, new Rectangle(0, Height - 18, Width, 18), ForeColor, TextFormatFlags.HorizontalCenter);
+            e.Graphics.DrawLine(SystemPens.ControlDark, Width - 1, 4, Width - 1, Height - 4);
+        }
+    }
+
+    /// <summary>A ribbon button: a GButton (so it can be a toggle) with the ribbon's layout settings.</summary>
+    public class RibbonButton : GButton
+    {
+        public enum RibbonButtonStyle
+        {
+            Normal,
+            SplitButton,
+            DropDownButton
+        }
+
+        public bool IsWordWrap { get; set; }
+        public int LargeModeArrowAreaHeight { get; set; }
+        public int LargeModeControlHeight { get; set; }
+        public int LargeModeControlWidth { get; set; }
+        public int LargeModeTextAreaHeight { get; set; }
+        public RibbonButtonStyle Style { get; set; }
+        public RibbonControlSize RibbonControlSize { get; set; }
+        public string ArrowAreaSkin { get; set; }
+        public string RibbonBackgroundSkins { get; set; }
+        public string RibbonGlyphSkins { get; set; }
+        public string SizeDefinition { get; set; }
+        public string SuperToolTipBackgroundSkin { get; set; }
+        public TextEffect TextEffect { get; set; }
+
+        /// <summary>The menu that opens below the button when it is clicked.</summary>
+        public ContextMenuStrip DropDownMenuStrip { get; set; }
+
+        protected override void OnClick(EventArgs e)
+        {
+            base.OnClick(e);
+            if (DropDownMenuStrip != null && Style != RibbonButtonStyle.SplitButton)
+            {
+                DropDownMenuStrip.Show(this, new Point(0, Height));
+            }
+        }
+
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            base.OnMouseUp(e);
+            if (e.Button == MouseButtons.Right && DropDownMenuStrip != null && Style == RibbonButtonStyle.SplitButton)
+            {
+                DropDownMenuStrip.Show(this, new Point(0, Height));
+            }
+        }
+    }
+
+    /// <summary>A split button that can also carry a colour (for the colour buttons of the ribbon).</summary>
+    public class RibbonSplitButton : RibbonButton
+    {
+        private Color selectedColor = Color.Black;
+
+        public bool IsShowColorPanel { get; set; }
+        public int MediumModeTextAreaWidth { get; set; }
+        public int MediumOrSmallModeColorBlockHeight { get; set; }
+
+        public event EventHandler ColorChanged;
+
+        public Color SelectedColor
+        {
+            get { return selectedColor; }
+        }
+
+        /// <summary>With a colour panel, a right click opens the colour dialog.</summary>
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            base.OnMouseUp(e);
+            if (e.Button == MouseButtons.Right && IsShowColorPanel)
+            {
+                using (ColorDialog dialog = new ColorDialog { Color = selectedColor })
+                {
+                    if (dialog.ShowDialog(FindForm()) == DialogResult.OK && dialog.Color != selectedColor)
+                    {
+                        selectedColor = dialog.Color;
+                        Invalidate();
+                        if (ColorChanged != null)
+                        {
+                            ColorChanged(this, EventArgs.Empty);
+                        }
+                    }
+                }
+            }
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (IsShowColorPanel)
+            {
+                using (SolidBrush brush = new SolidBrush(selectedColor))
+                {
+                    e.Graphics.FillRectangle(brush, 3, Height - 6, Width - 6, 3);
+                }
+            }
+        }
+    }
+
+    public class RibbonComboBox : GComboBox
+    {
+        public bool NumberOnly { get; set; }
+
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            if (NumberOnly && !char.IsDigit(e.KeyChar) && e.KeyChar != '.' && !char.IsControl(e.KeyChar))
+            {
+                e.Handled = true;
+            }
+            base.OnKeyPress(e);
+        }
+    }
+
+    public class RibbonFontItem
+    {
+        public RibbonFontItem(string fontName) : this(fontName, 0)
+        {
+        }
+
+        public RibbonFontItem(string fontName, int imageIndex)
+        {
+            FontName = fontName;
+        }
+
+        public string FontName { get; private set; }
+
+        public override string ToString()
+        {
+            return FontName;
+        }
+    }
+
+    /// <summary>The fonts of a RibbonFontCombox; changes show in its list at once.</summary>
+    public class RibbonFontItemCollection : Collection<RibbonFontItem>
+    {
+        private readonly ComboBox owner;
+
+        public RibbonFontItemCollection(ComboBox owner)
+        {
+            this.owner = owner;
+        }
+
+        protected override void InsertItem(int index, RibbonFontItem item)
+        {
+            base.InsertItem(index, item);
+            owner.Items.Insert(index, item);
+        }
+
+        protected override void RemoveItem(int index)
+        {
+            base.RemoveItem(index);
+            owner.Items.RemoveAt(index);
+        }
+
+        protected override void SetItem(int index, RibbonFontItem item)
+        {
+            base.SetItem(index, item);
+            owner.Items[index] = item;
+        }
+
+        protected override void ClearItems()
+        {
+            base.ClearItems();
+            owner.Items.Clear();
+        }
+    }
+
+    /// <summary>A combo box of font names; SelectedFont selects by name.</summary>
+    public class RibbonFontCombox : GComboBox
+    {
+        private readonly RibbonFontItemCollection fonts;
+
+        public RibbonFontCombox()
+        {
+            fonts = new RibbonFontItemCollection(this);
+        }
+
+        public bool HideSelection { get; set; }
+        public bool IsShowNotFoundFontMessage { get; set; }
+        public Color DropDownListItemHighlightBackColor { get; set; }
+        public Color DropDownListItemHighlightForeColor { get; set; }
+        public string ItemsSkin { get; set; }
+        public string NotFoundFontMessageFormat { get; set; }
+
+        public RibbonFontItemCollection Fonts
+        {
+            get { return fonts; }
+        }
+
+        public string SelectedFont
+        {
+            get { return Text; }
+            set
+            {
+                for (int i = 0; i < fonts.Count; i++)
+                {
+                    if (string.Equals(fonts[i].FontName, value, StringComparison.OrdinalIgnoreCase))
+                    {
+                        SelectedIndex = i;
+                        return;
+                    }
+                }
+                Text = value;
+            }
+        }
+    }
+
+    /// <summary>A gallery of item controls laid out in rows.</summary>
+    public class RibbonGallery : FlowLayoutPanel, GControl
+    {
+        private GControlCollection gControls;
+
+        public string ToolTip { get; set; }
+        public bool ButtonsVisible { get; set; }
+        public bool IsCollapsed { get; set; }
+        public Color BorderColor { get; set; }
+        public GScrollBars ScrollBars { get; set; }
+        public int MinItemsPerRow { get; set; }
+        public Padding GControlsMargin { get; set; }
+        public Size ItemSize { get; set; }
+
+        public GControlCollection GControls
+        {
+            get { return gControls ?? (gControls = new GControlCollection(this)); }
+        }
+
+        event SkinPaintEventHandler GControl.Paint
+        {
+            add { SkinPaintHooks.Add(this, value); }
+            remove { SkinPaintHooks.Remove(this, value); }
+        }
+    }
+
+    /// <summary>A small tool bar of ribbon controls laid out in a row.</summary>
+    public class RibbonToolBar : FlowLayoutPanel, GControl
+    {
+        private GControlCollection gControls;
+
+        public string ToolTip { get; set; }
+        public GScrollBars ScrollBars { get; set; }
+        public int SeparatorWidth { get; set; }
+        public RibbonControlSize RibbonControlSize { get; set; }
+        public string LayoutDefinition { get; set; }
+        public string SizeDefinition { get; set; }
+        public string SkinName { get; set; }
+
+        public GControlCollection GControls
+        {
+            get { return gControls ?? (gControls = new GControlCollection(this)); }
+        }
+
+        event SkinPaintEventHandler GControl.Paint
+        {
+            add { SkinPaintHooks.Add(this, value); }
+            remove { SkinPaintHooks.Remove(this, value); }
+        }
+    }
+
+    /// <summary>A spin edit of a ribbon, with float Value and Increment.</summary>
+    public class RibbonSpinEdit : NumericUpDown, GControl
+    {
+        public RibbonSpinEdit()
+        {
+            DecimalPlaces = 1;
+        }
+
+        public string ToolTip { get; set; }
+        public bool NumberOnly { get; set; }
+        public int ButtonWidth { get; set; }
+        public int TextAreaWidth { get; set; }
+        public PlaceHolderStyle PlaceHolderStyle { get; set; }
+        public string ControlName { get; set; }
+        public string SkinName { get; set; }
+
+        public int Mininum
+        {
+            get { return (int)Minimum; }
+            set { Minimum = value; }
+        }
+
+        public new float Increment
+        {
+            get { return (float)base.Increment; }
+            set { base.Increment = (decimal)value; }
+        }
+
+        public new float Value
+        {
+            get { return (float)base.Value; }
+            set { base.Value = Math.Max(Minimum, Math.Min(Maximum, (decimal)value)); }
+        }
+
+        event SkinPaintEventHandler GControl.Paint
+        {
+            add { SkinPaintHooks.Add(this, value); }
+            remove { SkinPaintHooks.Remove(this, value); }
+        }
+    }
+}

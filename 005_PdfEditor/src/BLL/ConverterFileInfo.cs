@@ -37,8 +37,8 @@ namespace PdfEditor.BLL
                 // "C:\out\"; set OutFile after the folder exists or is known, since the type is
                 // checked once.
                 CommonTools.FileType fileType = CommonTools.GetFileType(outFile);
-                if (fileType == CommonTools.FileType.ExistFolder ||
-                    fileType == CommonTools.FileType.NotExistFolder)
+                if (fileType == CommonTools.FileType.Directory ||
+                    fileType == CommonTools.FileType.Root)
                 {
                     if (!outFile.EndsWith("\\"))
                     {

@@ -653,7 +653,7 @@ namespace PdfEditor.Forms
                 action(null);
             });
 
-            QueueTaskDispatcherAgent.Instance.AddTaskItem(task);
+            QueueTaskDispatcherAgent.Instance.AddTaskItem(task, null, null);
             global::BLL.TraceProfiles.TraceTimer.StopAndSnap("EditorForm_Shown_End", Program.StartupTimerTrace);
             global::BLL.TraceProfiles.JetBrainProfileUti.StopAndSaveSnapShot();
         }

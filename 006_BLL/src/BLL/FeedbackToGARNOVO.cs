@@ -54,6 +54,7 @@ public class FeedbackToGARNOVO
     {
         Feedback,
         ProductError,
+        CrashFeedBack = ProductError,
         Tips
     }
 

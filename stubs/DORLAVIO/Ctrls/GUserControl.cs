@@ -70,12 +70,15 @@ namespace DORLAVIO.Ctrls
         {
             get
             {
+                GControl focused = null;
                 Control active = ActiveControl;
-                while (active is ContainerControl && ((ContainerControl)active).ActiveControl != null)
+                while (active != null)
                 {
-                    active = ((ContainerControl)active).ActiveControl;
+                    focused = active as GControl ?? focused;
+                    ContainerControl container = active as ContainerControl;
+                    active = container == null ? null : container.ActiveControl;
                 }
-                return active as GControl;
+                return focused;
             }
         }
 

@@ -2,7 +2,6 @@ using renviTra;
 using renviTra.Interop;
 using renviTra.nsPdfEditor;
 using renviTra.nsPdfEditor.Interop;
-using renviTraClr;
 
 namespace nsPDFEditor_CLR {
     /// <summary>

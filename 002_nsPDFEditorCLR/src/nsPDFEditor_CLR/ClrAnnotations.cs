@@ -2,7 +2,6 @@ using nsPDFEditor_CLR;
 using renviTra;
 using renviTra.Interop;
 using renviTra.nsPdfEditor.Interop.detail;
-using renviTraClr;
 
 namespace nsPDFEditor_CLR {
     public unsafe partial class ClrAnnotations
@@ -21,6 +20,13 @@ namespace nsPDFEditor_CLR {
                 Dispose(true);
                 throw;
             }
+        }
+
+        /// <summary>
+        /// The annotations of the document's pages.
+        /// </summary>
+        public ClrAnnotations(ClrDocument doc)
+            : this(NativeMethods.GetAnnotations((Document*)doc), doc) {
         }
 
         public ClrDocument Document { get { return mClrDoc; } }

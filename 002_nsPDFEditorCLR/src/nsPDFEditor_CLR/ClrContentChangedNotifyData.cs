@@ -1,7 +1,6 @@
 using renviTra;
 using renviTra.nsPdfEditor.Interop.detail;
 using System.Collections.Generic;
-using renviTraClr;
 
 namespace nsPDFEditor_CLR {
     public sealed unsafe class ClrContentChangedNotifyData

@@ -660,6 +660,10 @@ namespace nsPDFEditor_CLR
         {
             handle = ins;
         }
+
+        protected ClrTextReader()
+        {
+        }
         #endregion
 
         #region IDispose成员

@@ -2,7 +2,6 @@ using System.Runtime.InteropServices;
 using System.Security;
 
 using renviTra;
-using renviTraClr;
 using renviTra.nsPdfEditor.Interop.detail;
 
 namespace nsPDFEditor_CLR {

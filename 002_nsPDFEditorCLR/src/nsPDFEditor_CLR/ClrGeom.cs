@@ -228,6 +228,29 @@ namespace nsPDFEditor_CLR
         {
             mIns = pt;
         }
+
+        /// <summary>
+        /// 构造函数
+        /// </summary>
+        public ClrPoint()
+        {
+        }
+
+        /// <summary>
+        /// 构造函数
+        /// </summary>
+        public ClrPoint(float x, float y)
+        {
+            mIns = new PointF(x, y);
+        }
+
+        /// <summary>
+        /// copy构造函数
+        /// </summary>
+        unsafe public ClrPoint(renviTra.Point* pt)
+        {
+            mIns = new PointF(pt->mX, pt->mY);
+        }
         #endregion
 
         #region pdf Implicit
@@ -348,6 +371,14 @@ namespace nsPDFEditor_CLR
         public ClrRect(ClrRect rect)
         {
             mRect = rect.mRect;
+        }
+
+        /// <summary>
+        /// 构造函数: the edges, so a right below left gives a negative width
+        /// </summary>
+        public ClrRect(float left, float top, float right, float bottom)
+        {
+            mRect = RectangleF.FromLTRB(left, top, right, bottom);
         }
 
         #endregion

@@ -2,7 +2,6 @@ using System;
 
 using renviTra;
 using renviTra.nsPdfEditor.Interop.detail;
-using renviTraClr;
 
 namespace nsPDFEditor_CLR {
     /// <summary>

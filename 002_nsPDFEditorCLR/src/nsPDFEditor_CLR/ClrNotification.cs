@@ -4,7 +4,6 @@ using System.Runtime.CompilerServices;
 using renviTra;
 using renviTra.nsPdfEditor.Interop;
 using renviTra.nsPdfEditor.Interop.detail;
-using renviTraClr;
 
 namespace nsPDFEditor_CLR {
     public abstract unsafe partial class ClrNotification
@@ -34,6 +33,29 @@ namespace nsPDFEditor_CLR {
             MovePage,
             RotatePage,
             MergeDocumentsError,
+            PageInserted, PageDeleted, PageRotated, PageMoved, PageCropped, PageReload,
+            PageJump, FailPageJump, PrevMatch, NextMatch, Searching, CLR_NOTIFY_SEARCH_END, CLR_NOTIFY_SEARCH_NODATA,
+            ElementsChanged, ElementsDeleted, PathAdded, ContentUpdate,
+            AnnotationChanged, AnnotationArtifactOnePage, AnnotationArtifactAllPages, Move_Annotation,
+            EDNotify_AnnotAdded, EDNotify_AnnotDeleted, EDNotify_AnnotModified,
+            Insert_Bookmark, Modify_Bookmark, Move_Bookmark, Delete_Bookmark,
+            NT_WaterNewElement, NT_WaterRemoveElement, NT_WaterMoveElement, NT_WaterChange,
+            WatermarkPreDesignCallBack, WatermarkAddCallBack, WatermarkReplaceCallBack, WatermarkDeleteCallBack,
+            BE_PDF,
+            RenderPageSuccess, RenderPageFailed, Progressed,
+            ImportFontSuccess, ImportFontFailed, OpenFileFailed, OpenFileSuccess, SaveFileWarning, SaveFileFailed,
+            SaveAs, Reorganize, UpdateReference, WriteObject, WriteFile, Finalize,
+            // The engine reports the end of a page operation through the document's notification,
+            // and the merge's progress and errors through the page notification, under the values
+            // those pass on to their listeners.
+            RunOptimizePagesCallBack = ImportFontSuccess,
+            RunExtractPagesCallBack = ImportFontFailed,
+            RunDeletePagesCallBack = OpenFileFailed,
+            RunRotatePagesCallBack = OpenFileSuccess,
+            RunCropPagesCallBack = SaveFileWarning,
+            WatermarkRedesignCallBack = SaveFileFailed,
+            BE_PDF_PROGRESS = PageInserted,
+            BE_PDF_MERGE_ERROR = PageDeleted,
         }
 
         protected sealed class NotificationData : EventArgs {
@@ -44,6 +66,12 @@ namespace nsPDFEditor_CLR {
         /// Notify does nothing when no handler is attached.
         /// </summary>
         protected event EventHandler<NotificationData> OnNotify;
+
+        /// <summary>
+        /// The engine calls back synchronously through the wrapper, so a notification needs no
+        /// native object of its own.
+        /// </summary>
+        protected ClrNotification() : base(null, false) { }
 
         private delegate void NotifyDelegate(UInt32 p0, UInt32 p1);
         private NotifyDelegate mNotifyDelegate;

@@ -32,6 +32,8 @@ namespace nsPDFEditor_CLR {
 
     public sealed unsafe partial class ClrPagesProgressData : ClrProgressData
     {
+        public ClrPagesProgressData(ProgressData* ins) : base(ins) { }
+
         public int Count {
             get {
                 // Fixed byte offsets into the native struct: a container starts 8 bytes in, with
@@ -48,7 +50,9 @@ namespace nsPDFEditor_CLR {
     public sealed unsafe partial class ClrOcrNotifyData
         : ClrProgressData
     {
-        public enum Type { Process, Cancel, Done, Undo, Fail };
+        public enum Type { Process, Cancel, Done, Undo, Fail, DrNoLicense };
+
+        public ClrOcrNotifyData(ProgressData* ins) : base(ins) { }
 
         /// <summary>
         /// Only Process notifications carry progress; all other types report 0.

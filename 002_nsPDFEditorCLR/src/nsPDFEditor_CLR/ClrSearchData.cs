@@ -5,7 +5,6 @@ using System.Runtime.InteropServices;
 using renviTra;
 using System.Collections.Generic;
 using renviTra.nsPdfEditor.Interop.detail;
-using renviTraClr;
 
 namespace nsPDFEditor_CLR {
 	public class ClrSearchData {

@@ -11,6 +11,34 @@ namespace nsPDFEditor_CLR
 		public unsafe ClrOcrEngine(renviTra.OcrEngine* pEngine) : base(pEngine, true) { }
 
 		private unsafe renviTra.OcrEngine * mEngine { get { return GetReference(); } }
+
+		private bool mCancel;
+
+		public unsafe void SetLanguage(System.Collections.Generic.ICollection<OcrEngine.RecognizeLanguages> languages) {
+			System.Collections.Generic.List<int> codes = new System.Collections.Generic.List<int>();
+			foreach (OcrEngine.RecognizeLanguages language in languages) codes.Add((int)language);
+			renviTra.NativeMethods.SetOcrLanguages(mEngine, codes);
+		}
+
+		/// <summary>
+		/// Reports the run's progress and end to notify under ClrNotification.Type.OCR.
+		/// </summary>
+		public unsafe void PerformOCR(ClrDocument document, ClrNotification notify) {
+			renviTra.OcrNotifyData* data = renviTra.Native.Alloc<renviTra.OcrNotifyData>();
+			try {
+				data->cancel = mCancel;
+				renviTra.NativeMethods.PerformOcr(mEngine, (renviTra.Document*)document, data);
+				if (notify != null) {
+					using (ClrOcrNotifyData notifyData = new ClrOcrNotifyData((renviTra.ProgressData*)data)) {
+						notify.Notify(ClrNotification.Type.OCR, notifyData);
+					}
+				}
+			} finally {
+				renviTra.Native.Free(data);
+			}
+		}
+
+		public void Cancel(bool cancel) { mCancel = cancel; }
 	}
 	public static class Factory {
 		/// <summary>
@@ -37,6 +65,9 @@ namespace nsPDFEditor_CLR
 		}
 		public static ClrRenderTask CreateClrRenderTask() {
 			return new ClrPdfRenderTask();
+		}
+		public static unsafe OcrEngine CreateOcrEngine() {
+			return new ClrOcrEngine(renviTra.NativeMethods.CreateOcrEngine());
 		}
 	}
 

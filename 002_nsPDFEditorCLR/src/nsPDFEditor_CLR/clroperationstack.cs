@@ -15,6 +15,8 @@ namespace nsPDFEditor_CLR
 				System.GC.SuppressFinalize(this);
 			}
 
+			protected virtual unsafe void Dispose(bool disposing) { mIns = null; }
+
 			private unsafe renviTra.OperationStack.Operation* mIns;
 		}
 		public partial class ClrDataObject : System.IDisposable
@@ -29,6 +31,8 @@ namespace nsPDFEditor_CLR
 				Dispose(true);
 				System.GC.SuppressFinalize(this);
 			}
+
+			protected virtual unsafe void Dispose(bool disposing) { mIns = null; }
 
 			private unsafe renviTra.OperationStack.DataObject* mIns;
 		}
@@ -48,6 +52,11 @@ namespace nsPDFEditor_CLR
 		/// Returns null after disposal.
 		/// </summary>
 		public unsafe renviTra.OperationStack* op_Implicit() { return mIns; }
+
+		/// <summary>
+		/// Forgets every change that could be undone or redone.
+		/// </summary>
+		public unsafe void Clear() { renviTra.NativeMethods.ClearOperations(mIns); }
 
 		protected virtual void Dispose(bool disposing) {
 			if (disposing)

@@ -146,5 +146,15 @@ namespace renviTra.nsPdfEditor.Interop
 		public static ErrorHandler mError;
 		public static ErrorHandler mCriticalError;
 		public static ErrorHandler mFatalError;
+
+		/// <summary>
+		/// Has the engine deliver its messages of this level to the level's delegate.
+		/// </summary>
+		public static void EnableMessageHandler(ErrorMessageType type) {
+			NativeMethods.SetMessageHandler(type, (code, message) => {
+				ErrorHandler handler = type == ErrorMessageType.Warning ? mWarning : type == ErrorMessageType.Error ? mError : type == ErrorMessageType.CriticalError ? mCriticalError : mFatalError;
+				if (handler != null) handler(code, message);
+			});
+		}
 	}
 }

@@ -14,6 +14,7 @@ namespace renviTra.nsPdfEditor.Interop.detail {
         protected Annotations* GetReference() { return mPointer; }
 
         public void Dispose() { Dispose(true); GC.SuppressFinalize(this); }
+        protected virtual void Dispose(bool disposing) { if (disposing) ClearOnDispose(); else ClearOnFinalize(); }
 
         /// <summary>
         /// Reset to null on dispose or finalize, so GetReference returns null afterwards.

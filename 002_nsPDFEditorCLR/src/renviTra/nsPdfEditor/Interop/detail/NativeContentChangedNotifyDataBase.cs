@@ -12,6 +12,7 @@ namespace renviTra.nsPdfEditor.Interop.detail {
         protected ContentChangedNotifyData* GetReference() { return mPointer; }
 
         public void Dispose() { Dispose(true); GC.SuppressFinalize(this); }
+        protected virtual void Dispose(bool disposing) { if (disposing) ClearOnDispose(); else ClearOnFinalize(); }
 
         private ContentChangedNotifyData* mPointer;
     }

@@ -13,6 +13,7 @@ namespace renviTra.nsPdfEditor.Interop.detail {
         protected NativeNotification* GetReference() { return mPointer; }
 
         public void Dispose() { Dispose(true); GC.SuppressFinalize(this); }
+        protected virtual void Dispose(bool disposing) { if (disposing) ClearOnDispose(); else ClearOnFinalize(); }
 
         private NativeNotification* mPointer;
     }
@@ -32,5 +33,11 @@ namespace renviTra.nsPdfEditor.Interop.detail {
             mNeedRelease = needRelease;
         }
         private bool mNeedRelease;
+
+        /// <summary>Frees the native notification when this wrapper owns it; only once.</summary>
+        private void ReleaseOnDispose() {
+            if (mNeedRelease) { Native.Free(GetPointer()); mNeedRelease = false; }
+        }
+        private void ReleaseOnFinalize() { ReleaseOnDispose(); }
     }
 }

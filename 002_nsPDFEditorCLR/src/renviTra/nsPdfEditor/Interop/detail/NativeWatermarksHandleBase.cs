@@ -36,6 +36,11 @@ namespace renviTra.nsPdfEditor.Interop.detail
 			System.GC.SuppressFinalize(this);
 		}
 
+		protected virtual void Dispose(bool disposing)
+		{
+			if (disposing) ReleaseOnDispose(); else ReleaseOnFinalize();
+		}
+
 		public unsafe renviTra.Watermarks* op_Implicit() {
 			return mPointer;
 		}

@@ -37,6 +37,11 @@ namespace renviTra.nsPdfEditor.Interop.detail
 			Dispose(true);
 			System.GC.SuppressFinalize(this);
 		}
+
+		protected virtual void Dispose(bool disposing)
+		{
+			if (disposing) ReleaseOnDispose(); else ReleaseOnFinalize();
+		}
 	}
 
 	public abstract partial class OwnedNativeOcrEngineHandle : NativeOcrEngineHandleBase
@@ -44,11 +49,23 @@ namespace renviTra.nsPdfEditor.Interop.detail
 		private bool mNeedRelease;
 
 		/// <summary>
-		/// needRelease is stored but not read here, so owned and non-owned engines are disposed the
-		/// same way.
+		/// needRelease says whether disposing this handle deletes the engine.
 		/// </summary>
 		public unsafe OwnedNativeOcrEngineHandle(renviTra.OcrEngine* ptr, bool needRelease) : base(ptr) {
 			mNeedRelease = needRelease;
+		}
+
+		/// <summary>
+		/// Deletes the engine when this handle owns it; only once.
+		/// </summary>
+		private unsafe void ReleaseOnDispose()
+		{
+			if (mNeedRelease) { renviTra.NativeMethods.DeleteOcrEngine(GetPointer()); mNeedRelease = false; }
+		}
+
+		private void ReleaseOnFinalize()
+		{
+			ReleaseOnDispose();
 		}
 
 		/// <summary>

@@ -50,6 +50,11 @@ namespace renviTra.nsPdfEditor.Interop.detail
 			Dispose(true);
 			System.GC.SuppressFinalize(this);
 		}
+
+		protected virtual void Dispose(bool disposing)
+		{
+			if (disposing) ReleaseOnDispose(); else ReleaseOnFinalize();
+		}
 	}
 
 	public abstract partial class OwnedNativeHandle : NativeHandleBase

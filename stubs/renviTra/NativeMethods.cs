@@ -590,3 +590,61 @@ namespace renviTra
         public List<KeyValuePair<int, int>> Ranges = new List<KeyValuePair<int, int>>();
     }
 }
+
+namespace renviTra
+{
+    /// <summary>A bookmark: title, destination (1-based page and a point on it), look.</summary>
+    public class BookmarkInformation
+    {
+        public string Title;
+        public int PageNumber;
+        public bool HasPosition;
+        public float X;
+        public float Y;
+        public float R;
+        public float G;
+        public float B;
+        public bool Bold;
+        public bool Italic;
+        public bool Opened = true;
+
+        public BookmarkInformation Clone()
+        {
+            return (BookmarkInformation)MemberwiseClone();
+        }
+    }
+
+    public static unsafe partial class NativeMethods
+    {
+        /// <summary>The ids of the bookmarks under the parent (0 = the top level), in order.</summary>
+        public static int[] GetBookmarkChildren(Document* document, int parentId)
+        {
+            return FileOf(document).BookmarkChildren(parentId);
+        }
+
+        public static BookmarkInformation GetBookmark(Document* document, int id, out int parentId)
+        {
+            return FileOf(document).Bookmark(id, out parentId);
+        }
+
+        public static int AddBookmark(Document* document, BookmarkInformation info, int parentId, int afterId)
+        {
+            return FileOf(document).AddBookmark(info, parentId, afterId);
+        }
+
+        public static bool ModifyBookmark(Document* document, int id, BookmarkInformation info)
+        {
+            return FileOf(document).ModifyBookmark(id, info);
+        }
+
+        public static bool DeleteBookmark(Document* document, int id)
+        {
+            return FileOf(document).DeleteBookmark(id);
+        }
+
+        public static bool MoveBookmark(Document* document, int id, int parentId, int afterId)
+        {
+            return FileOf(document).MoveBookmark(id, parentId, afterId);
+        }
+    }
+}

@@ -40,6 +40,25 @@ namespace PdfEditor.Tests.Engine
             return path;
         }
 
+        /// <summary>A4 pages, each showing its text at (72, 72) from the top-left corner in 20-point type.</summary>
+        public static string CreateWithText(params string[] texts)
+        {
+            PdfDocument doc = new PdfDocument();
+            foreach (string text in texts)
+            {
+                PdfPage page = doc.AddPage();
+                page.Width = XUnit.FromPoint(595);
+                page.Height = XUnit.FromPoint(842);
+                using (XGraphics graphics = XGraphics.FromPdfPage(page))
+                {
+                    graphics.DrawString(text, new XFont("DejaVu Sans", 20), XBrushes.Black, new XPoint(72, 72 + 20));
+                }
+            }
+            string path = TempFile();
+            doc.Save(path);
+            return path;
+        }
+
         public static ClrDocument Open(string path, string password = "")
         {
             ClrDocument document = ClrDocument.GetInstance();

@@ -145,7 +145,7 @@ namespace nsPDFEditor_CLR {
         public bool InsertPages(int pagePos, List<ClrPage> pages, ClrNotification notify) {
             List<IntPtr> list = new List<IntPtr>();
             foreach (ClrPage page in pages) list.Add((IntPtr)(Page*)page);
-            return NativeMethods.InsertPages(mDocument, pagePos, list);
+            return Reported(NativeMethods.InsertPages(mDocument, pagePos, list), ClrNotification.Type.Insert_Page, notify);
         }
 
         /// <summary>
@@ -161,7 +161,7 @@ namespace nsPDFEditor_CLR {
         public bool MovePage(List<ClrPage> pages, ClrPage toPage, ClrNotification notify) {
             List<IntPtr> list = new List<IntPtr>();
             foreach (ClrPage page in pages) list.Add((IntPtr)(Page*)page);
-            return NativeMethods.MovePages(mDocument, list, toPage == null ? null : (Page*)toPage);
+            return Reported(NativeMethods.MovePages(mDocument, list, toPage == null ? null : (Page*)toPage), ClrNotification.Type.Move_Page, notify);
         }
 
         /// <summary>
@@ -175,7 +175,7 @@ namespace nsPDFEditor_CLR {
         /// A blank page of the size in points, becoming page newPos.
         /// </summary>
         public bool CreateNewPage(int newPos, float width, float height, ClrNotification notify) {
-            return NativeMethods.CreatePage(mDocument, newPos, width, height);
+            return Reported(NativeMethods.CreatePage(mDocument, newPos, width, height), ClrNotification.Type.Insert_Page, notify);
         }
 
         /// <summary>
@@ -248,6 +248,15 @@ namespace nsPDFEditor_CLR {
         /// The renderer of this document's pages.
         /// </summary>
         public ClrPageRender GetRender() { return new ClrPageRender(this); }
+
+        public ClrBookmarks GetBookmarks() { return new ClrBookmarks(this); }
+
+        /// <summary>
+        /// A search for the text, starting at the 1-based page.
+        /// </summary>
+        public ClrSearchResult SearchText(string text, ClrSearchCharType type, int startPage) {
+            return new ClrSearchResult(NativeMethods.CreateSearch(mDocument, text, type == ClrSearchCharType.MatchCase, type == ClrSearchCharType.SearchIgnoreSymbol, startPage));
+        }
 
         public bool CanUndo() { return NativeMethods.CanUndo(mDocument); }
 

@@ -504,7 +504,7 @@ namespace nsPDFEditor_CLR
         }
     }
 
-    public class ClrTextAttr : IDisposable
+    public partial class ClrTextAttr : IDisposable
     {
         #region 属性
         unsafe public string FontName
@@ -643,7 +643,7 @@ namespace nsPDFEditor_CLR
     /// <summary>
     /// 文本对象
     /// </summary>
-    public class ClrTextReader : IDisposable
+    public partial class ClrTextReader : IDisposable
     {
         #region 变量
         /// <summary>

@@ -34,11 +34,9 @@ namespace nsPDFEditor_CLR {
             RotatePage,
             MergeDocumentsError,
             PageInserted, PageDeleted, PageRotated, PageMoved, PageCropped, PageReload,
-            PageJump, FailPageJump, PrevMatch, NextMatch, Searching, CLR_NOTIFY_SEARCH_END, CLR_NOTIFY_SEARCH_NODATA,
+            PageJump, FailPageJump, PrevMatch, NextMatch,
             ElementsChanged, ElementsDeleted, PathAdded, ContentUpdate,
-            AnnotationChanged, AnnotationArtifactOnePage, AnnotationArtifactAllPages, Move_Annotation,
-            EDNotify_AnnotAdded, EDNotify_AnnotDeleted, EDNotify_AnnotModified,
-            Insert_Bookmark, Modify_Bookmark, Move_Bookmark, Delete_Bookmark,
+            AnnotationArtifactOnePage, AnnotationArtifactAllPages,
             NT_WaterNewElement, NT_WaterRemoveElement, NT_WaterMoveElement, NT_WaterChange,
             WatermarkPreDesignCallBack, WatermarkAddCallBack, WatermarkReplaceCallBack, WatermarkDeleteCallBack,
             BE_PDF,
@@ -46,8 +44,9 @@ namespace nsPDFEditor_CLR {
             ImportFontSuccess, ImportFontFailed, OpenFileFailed, OpenFileSuccess, SaveFileWarning, SaveFileFailed,
             SaveAs, Reorganize, UpdateReference, WriteObject, WriteFile, Finalize,
             // The engine reports the end of a page operation through the document's notification,
-            // and the merge's progress and errors through the page notification, under the values
-            // those pass on to their listeners.
+            // the merge's progress and errors and the search's steps through the page notification,
+            // and bookmark and annotation changes through their managers' notifications: the names
+            // the listeners use stand for the values those pass on.
             RunOptimizePagesCallBack = ImportFontSuccess,
             RunExtractPagesCallBack = ImportFontFailed,
             RunDeletePagesCallBack = OpenFileFailed,
@@ -56,6 +55,22 @@ namespace nsPDFEditor_CLR {
             WatermarkRedesignCallBack = SaveFileFailed,
             BE_PDF_PROGRESS = PageInserted,
             BE_PDF_MERGE_ERROR = PageDeleted,
+            Insert_Page = RunOptimizePagesCallBack,
+            Move_Page = RunOptimizePagesCallBack,
+            Delete_Pages = RunDeletePagesCallBack,
+            Extract_Pages = RunExtractPagesCallBack,
+            Rotate_Pages = RunRotatePagesCallBack,
+            Insert_Bookmark = BookmarkAdded,
+            Delete_Bookmark = BookmarkDeleted,
+            Modify_Bookmark = BookmarkModified,
+            Move_Bookmark = BookmarkMoved,
+            EDNotify_AnnotAdded = AnnotationAdded,
+            EDNotify_AnnotDeleted = AnnotationDeleted,
+            EDNotify_AnnotModified = AnnotationModified,
+            Move_Annotation = AnnotationModified,
+            CLR_NOTIFY_SEARCH_END = PageJump,
+            CLR_NOTIFY_SEARCH_NODATA = FailPageJump,
+            Searching = NextMatch,
         }
 
         protected sealed class NotificationData : EventArgs {

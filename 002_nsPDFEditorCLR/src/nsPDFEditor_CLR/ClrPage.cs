@@ -80,6 +80,14 @@ namespace nsPDFEditor_CLR
             return NativeMethods.CropPage(mPage, left, top, right, bottom);
         }
 
+        /// <summary>
+        /// A reader of the page's text, to select and copy it.
+        /// </summary>
+        unsafe public ClrTextReader ReadTextModule()
+        {
+            return new ClrTextReader(NativeMethods.CreateTextReader(mPage));
+        }
+
         unsafe protected virtual void Dispose(bool disposing)
         {
             if (mIns != null)

@@ -18,7 +18,7 @@ namespace nsPDFEditor_CLR {
 	/// <summary>
 	/// Wraps a SearchResult pointer. Dispose only clears the field and never frees native memory.
 	/// </summary>
-	public unsafe class ClrSearchResult : IDisposable {
+	public unsafe partial class ClrSearchResult : IDisposable {
 		public ClrSearchResult(SearchResult* ins) {
 			mIns = ins;
 		}

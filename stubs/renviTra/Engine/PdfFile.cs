@@ -11,7 +11,7 @@ using PdfSharp.Pdf.Security;
 
 namespace renviTra.Engine
 {
-    internal sealed class PdfFile
+    internal sealed partial class PdfFile
     {
         public const int Success = 0;
         public const int Failed = 1;
@@ -251,6 +251,7 @@ namespace renviTra.Engine
             pageIds = Enumerable.Range(1, pageCount).ToList();
             nextPageId = pageCount;
             Revision++;
+            ContentReplaced();
             return Success;
         }
 
@@ -845,8 +846,15 @@ namespace renviTra.Engine
                 pageIds = snapshot.PageIds;
                 Modified = true;
                 Revision++;
+                ContentReplaced();
                 return true;
             }
+        }
+
+        /// <summary>Forgets what was read from the content, after it was replaced as a whole.</summary>
+        private void ContentReplaced()
+        {
+            bookmarks = null;
         }
 
         private Snapshot TakeSnapshot()

@@ -45,12 +45,14 @@ namespace renviTra
         public float mAlpha;
     }
 
+    [System.Serializable]
     public struct Point
     {
         public float mX;
         public float mY;
     }
 
+    [System.Serializable]
     public struct Rect
     {
         public float mX1;

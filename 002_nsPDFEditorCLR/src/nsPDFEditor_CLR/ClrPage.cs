@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 using renviTra;
 
@@ -15,6 +16,7 @@ namespace nsPDFEditor_CLR
         /// </summary>
         unsafe public ClrPage(ClrDocument document, int pageNumber)
         {
+            mOwner = document;
             mIns = Native.Alloc<PageBlock>();
             mIns->mPage = NativeMethods.GetPage((Document*)document, pageNumber);
         }
@@ -88,6 +90,19 @@ namespace nsPDFEditor_CLR
             return new ClrTextReader(NativeMethods.CreateTextReader(mPage));
         }
 
+        private readonly ClrDocument mOwner;
+
+        /// <summary>
+        /// The engine document the page belongs to.
+        /// </summary>
+        unsafe private Document* mDocument
+        {
+            get
+            {
+                return (Document*)mOwner;
+            }
+        }
+
         unsafe protected virtual void Dispose(bool disposing)
         {
             if (mIns != null)
@@ -96,6 +111,154 @@ namespace nsPDFEditor_CLR
                 Native.Free(mIns);
                 mIns = null;
             }
+        }
+    }
+}
+
+namespace nsPDFEditor_CLR
+{
+    public partial class ClrPage
+    {
+        private ClrAnnotations mAnnotations;
+
+        /// <summary>
+        /// The document's annotations, through this page.
+        /// </summary>
+        unsafe private ClrAnnotations Annotations
+        {
+            get
+            {
+                if (mAnnotations == null)
+                {
+                    mAnnotations = new ClrAnnotations(NativeMethods.GetAnnotations((Document*)mDocument), mOwner);
+                }
+                return mAnnotations;
+            }
+        }
+
+        /// <summary>
+        /// The page's annotations, in the order of the page's list.
+        /// </summary>
+        unsafe public List<ClrAnnotation> GetAnnotationList()
+        {
+            List<ClrAnnotation> list = new List<ClrAnnotation>();
+            foreach (AnnotationData data in NativeMethods.GetPageAnnotations(mPage))
+            {
+                list.Add(Annotations.Wrap(data, this));
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// The topmost annotation whose rectangle holds the point, or null.
+        /// </summary>
+        public ClrAnnotation FetchAnnotationAtPoint(ClrPoint point, bool multiSelect)
+        {
+            List<ClrAnnotation> list = GetAnnotationList();
+            for (int i = list.Count - 1; i >= 0; i--)
+            {
+                if (list[i].Rect.RectangleF.Contains(point.PointF))
+                {
+                    return list[i];
+                }
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// The annotations whose rectangles meet the rectangle.
+        /// </summary>
+        public List<ClrAnnotation> FetchAnnotationsInRect(ClrRect rect, bool multiSelect)
+        {
+            return GetAnnotationList().FindAll(annot => annot.Type != ClrAnnotTypesEnum.Popup && annot.Rect.RectangleF.IntersectsWith(rect.RectangleF));
+        }
+
+        /// <summary>
+        /// Adds a free text annotation written in the text attributes' font, size and colour; 0 on success.
+        /// </summary>
+        public uint AddTextBox(ClrAnnotation annot, ClrTextAttr textAttr, ClrNotification notify)
+        {
+            ClrFreeTextAnnot text = annot as ClrFreeTextAnnot;
+            if (text != null && textAttr != null)
+            {
+                System.Drawing.Color color = textAttr.Color.Color;
+                string font = (textAttr.FontName ?? "Helvetica").Replace(' ', '#');
+                text.DefaultAppearanceStr = string.Format(System.Globalization.CultureInfo.InvariantCulture, "/{0} {1} Tf {2:0.###} {3:0.###} {4:0.###} rg", font, textAttr.FontSize, color.R / 255f, color.G / 255f, color.B / 255f);
+                text.DefaultStyleStr = string.Format(System.Globalization.CultureInfo.InvariantCulture, "font: {0}pt \"{1}\"; color:#{2:X2}{3:X2}{4:X2}", textAttr.FontSize, textAttr.FontName, color.R, color.G, color.B);
+            }
+            return Annotations.AddAnnot(this, annot, notify);
+        }
+
+        unsafe public uint DeleteAnnots(List<ClrAnnotation> annots, ClrNotification notify)
+        {
+            List<AnnotationData> data = annots.ConvertAll(annot => annot.Data);
+            uint result = NativeMethods.DeleteAnnotations((Document*)mDocument, data);
+            if (result == 0) ClrAnnotations.Report(notify, ClrNotification.Type.AnnotationDeleted, PageNumber, data);
+            return result;
+        }
+
+        /// <summary>
+        /// Writes the new values of the annotation; 0 on success.
+        /// </summary>
+        unsafe public uint ModifyAnnot(ClrAnnotation oldAnnot, ClrAnnotation newAnnot, ClrNotification notify)
+        {
+            return ModifyAnnots(new List<ClrAnnotation> { newAnnot }, notify);
+        }
+
+        unsafe public uint ModifyAnnots(List<ClrAnnotation> annots, ClrNotification notify)
+        {
+            List<AnnotationData> data = annots.ConvertAll(annot => annot.Data);
+            uint result = NativeMethods.ModifyAnnotations((Document*)mDocument, data);
+            if (result == 0) ClrAnnotations.Report(notify, ClrNotification.Type.AnnotationModified, PageNumber, data);
+            return result;
+        }
+
+        /// <summary>
+        /// Moves the annotations by the offset in page points; 0 on success.
+        /// </summary>
+        unsafe public uint MoveAnnots(List<ClrAnnotation> annots, float dx, float dy, ClrNotification notify)
+        {
+            List<AnnotationData> data = annots.ConvertAll(annot => annot.Data);
+            uint result = NativeMethods.MoveAnnotations((Document*)mDocument, data, dx, dy);
+            if (result == 0) ClrAnnotations.Report(notify, ClrNotification.Type.Move_Annotation, PageNumber, data);
+            return result;
+        }
+
+        /// <summary>
+        /// The annotations as data to paste, marked with the copying document's id.
+        /// </summary>
+        public byte[] CopyAnnotData(uint ssid, List<ClrAnnotation> annots)
+        {
+            return ClrAnnotations.Serialize(ssid, annots.ConvertAll(annot => annot.Data.Clone()));
+        }
+
+        /// <summary>
+        /// Adds copies of copied annotations to this page, moved by the offset (page points), and
+        /// returns them; types, when given, limit which kinds are pasted.
+        /// </summary>
+        unsafe public ICollection<ClrAnnotation> PasteAnnotData(uint ssid, byte[] data, ClrAnnotTypesEnum[] types, bool newNames, float dx, float dy, ClrNotification notify)
+        {
+            List<ClrAnnotation> pasted = new List<ClrAnnotation>();
+            foreach (AnnotationData copy in ClrAnnotations.Deserialize(data))
+            {
+                if (types != null && types.Length > 0 && Array.IndexOf(types, (ClrAnnotTypesEnum)copy.Type) < 0)
+                {
+                    continue;
+                }
+                copy.Name = Guid.NewGuid().ToString("N");
+                if (copy.Popup != null)
+                {
+                    copy.Popup.Name = Guid.NewGuid().ToString("N");
+                    copy.Popup.Offset(dx, dy);
+                }
+                copy.Offset(dx, dy);
+                ClrAnnotation annot = ClrAnnotation.Wrap(copy, Annotations);
+                if (Annotations.AddAnnot(this, annot, notify) == 0)
+                {
+                    pasted.Add(annot);
+                }
+            }
+            return pasted;
         }
     }
 }

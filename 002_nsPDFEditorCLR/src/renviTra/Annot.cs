@@ -41,6 +41,10 @@ namespace renviTra
                 return mPointer;
             }
 
+            protected virtual void Dispose(bool disposing)
+            {
+            }
+
             public void Dispose()
             {
                 Dispose(true);
@@ -154,6 +158,10 @@ namespace renviTra
             unsafe protected AnnotColor.Alpha* GetReference()
             {
                 return mPointer;
+            }
+
+            protected virtual void Dispose(bool disposing)
+            {
             }
 
             public void Dispose()

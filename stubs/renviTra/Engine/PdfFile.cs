@@ -219,6 +219,7 @@ namespace renviTra.Engine
                 {
                     doc.SecurityHandler.SetEncryptionToNoneAndResetPasswords();
                 }
+                NameAnnotations(doc);
                 pageCount = doc.PageCount;
                 bytes = SaveToBytes(doc);
             }

@@ -549,7 +549,12 @@ namespace renviTra
                 return null;
             }
             byte[] data = original ? file.WithoutCropBox(number) : file.Bytes;
-            Bitmap whole = Renderer.Render(data, original ? null : file.ReadPassword, number - 1, dpi, annotations);
+            return Cut(Renderer.Render(data, original ? null : file.ReadPassword, number - 1, dpi, annotations), rect, rotation);
+        }
+
+        /// <summary>The rendered page turned by rotation, and its part rect (right below 0 means the whole page).</summary>
+        private static Bitmap Cut(Bitmap whole, Rect rect, int rotation)
+        {
             switch (((rotation % 360) + 360) % 360)
             {
                 case 90:

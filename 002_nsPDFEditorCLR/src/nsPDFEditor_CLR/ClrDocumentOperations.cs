@@ -230,7 +230,7 @@ namespace nsPDFEditor_CLR {
         /// <summary>
         /// Reports progress in permill; true when the listener asked to cancel.
         /// </summary>
-        private static bool Progress(ClrNotification.Type type, int permill, ClrNotification notify) {
+        internal static bool Progress(ClrNotification.Type type, int permill, ClrNotification notify) {
             if (notify == null) return false;
             ProgressData* data = Native.Alloc<ProgressData>();
             try {
@@ -250,6 +250,30 @@ namespace nsPDFEditor_CLR {
         public ClrPageRender GetRender() { return new ClrPageRender(this); }
 
         public ClrBookmarks GetBookmarks() { return new ClrBookmarks(this); }
+
+        public ClrWatermarks GetWatermarks() { return new ClrWatermarks(NativeMethods.GetWatermarks(mDocument)); }
+
+        /// <summary>
+        /// The register watermark stands apart from the document's own watermarks: it is added, drawn
+        /// again on every page (after pages were added) and removed as a whole.
+        /// </summary>
+        public bool HasRegisterWatermarks() { return NativeMethods.GetRegisterWatermarks(mDocument).Count > 0; }
+
+        public bool AddRegisterWatermarks(ClrWatermark watermark, ClrNotification notify) {
+            WatermarkData data = watermark.Data;
+            data.Register = true;
+            return Reported(NativeMethods.ChangeWatermarks(mDocument, new WatermarkData[0], new[] { data }), ClrNotification.Type.WatermarkAddCallBack, notify);
+        }
+
+        public bool UpdateRegisterWateramrks(ClrNotification notify) {
+            List<WatermarkData> watermarks = NativeMethods.GetRegisterWatermarks(mDocument);
+            foreach (WatermarkData watermark in watermarks) watermark.EndPage = GetPageCount();
+            return Reported(NativeMethods.ChangeWatermarks(mDocument, watermarks, watermarks), ClrNotification.Type.WatermarkReplaceCallBack, notify);
+        }
+
+        public bool RemoveRegisterWatermarks(ClrNotification notify) {
+            return Reported(NativeMethods.ChangeWatermarks(mDocument, NativeMethods.GetRegisterWatermarks(mDocument), new WatermarkData[0]), ClrNotification.Type.WatermarkDeleteCallBack, notify);
+        }
 
         /// <summary>
         /// A search for the text, starting at the 1-based page.

@@ -1,3 +1,5 @@
+using renviTra;
+
 namespace nsPDFEditor_CLR
 {
 	/// <summary>
@@ -6,7 +8,9 @@ namespace nsPDFEditor_CLR
 	/// </summary>
 	public class ClrWaterFile : ClrWaterElement
 	{
-		public unsafe string FilePath { get { return new string(NativeMethods.CStr(&FileWatermark->FilePath)); } }
+		public unsafe ClrWaterFile() : this(null) { }
+		internal unsafe ClrWaterFile(void* element) : base(element, ClrWaterElementType.FILE) { }
+		public unsafe string FilePath { get { return new string(NativeMethods.CStr(&FileWatermark->FilePath)); } set { NativeMethods.SetString(&FileWatermark->FilePath, value); } }
 		public unsafe int PageNumber { get { return FileWatermark->PageNumber; } set { FileWatermark->PageNumber = value; } }
 		public unsafe ClrWaterFileType FileType { get { return (ClrWaterFileType)FileWatermark->FileType; } set { FileWatermark->FileType = (renviTra.WaterFileType)value; } }
 		public unsafe renviTra.WaterFile* op_Implicit() { return (renviTra.WaterFile*)GetPointer(); }

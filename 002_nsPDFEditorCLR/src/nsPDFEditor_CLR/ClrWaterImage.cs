@@ -1,3 +1,5 @@
+using renviTra;
+
 namespace nsPDFEditor_CLR
 {
 	/// <summary>
@@ -8,6 +10,9 @@ namespace nsPDFEditor_CLR
 		unsafe sbyte* dataBuffer;
 
 		System.Drawing.Bitmap mBitmap;
+
+		public unsafe ClrWaterImage() : this(null) { }
+		internal unsafe ClrWaterImage(void* element) : base(element, ClrWaterElementType.Image) { }
 
 		/// <summary>
 		/// Both release paths free the same buffer and then null it, so a second call after either
@@ -62,6 +67,14 @@ namespace nsPDFEditor_CLR
 					return NativeMethods.MakeBitmap(width, height, bytes, size);
 				}
 				return null;
+			}
+			set {
+				// The pixels go into a buffer of this element as 24-bit rows; the previous buffer is freed.
+				sbyte* buffer = (sbyte*)NativeMethods.NewArray(value.Width * value.Height * 3);
+				NativeMethods.SetWaterImage(ImageWatermark, value, (byte*)buffer);
+				ReleaseOnDispose();
+				dataBuffer = buffer;
+				mBitmap = value;
 			}
 		}
 

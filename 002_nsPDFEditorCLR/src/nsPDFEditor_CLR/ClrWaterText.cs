@@ -1,3 +1,5 @@
+using renviTra;
+
 namespace nsPDFEditor_CLR
 {
 	/// <summary>
@@ -8,8 +10,13 @@ namespace nsPDFEditor_CLR
 	{
 		ClrWaterFont mFont;
 		ClrWaterColor mColor;
+		public unsafe ClrWaterText() : this(null) { }
+		internal unsafe ClrWaterText(void* element) : base(element, ClrWaterElementType.Text) {
+			mFont = new ClrWaterFont(&TextWatermark->Font);
+			mColor = new ClrWaterColor(&TextWatermark->Color);
+		}
 		public unsafe ClrWaterTextStyleType TextStyle { get { return (ClrWaterTextStyleType)TextWatermark->TextStyle; } set { TextWatermark->TextStyle = (renviTra.WaterTextStyleType)value; } }
-		public unsafe string Text { get { return new string(NativeMethods.CStr(&TextWatermark->Text)); } }
+		public unsafe string Text { get { return new string(NativeMethods.CStr(&TextWatermark->Text)); } set { NativeMethods.SetString(&TextWatermark->Text, value); } }
 		public unsafe ClrWaterFont Font {
 			get {
 				return mFont;
@@ -27,7 +34,7 @@ namespace nsPDFEditor_CLR
 			}
 		}
 		public unsafe bool Underline { get { return TextWatermark->Underline; } set { TextWatermark->Underline = value; } }
-		public  ClrWaterColor Color { get { return mColor; } }
+		public unsafe ClrWaterColor Color { get { return mColor; } set { TextWatermark->Color = *value.op_Implicit(); } }
 		public unsafe renviTra.WaterText * op_Implicit() { return (renviTra.WaterText*)GetPointer(); }
 		private unsafe renviTra.WaterText* TextWatermark { get { return (renviTra.WaterText*)GetReference(); } }
 	}

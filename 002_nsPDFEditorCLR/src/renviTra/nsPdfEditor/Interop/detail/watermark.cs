@@ -62,12 +62,22 @@ namespace renviTra.nsPdfEditor.Interop.detail
 		private bool mNeedRelease;
 
 		/// <summary>
-		/// needRelease is stored but never read by the code here, so disposal only clears the
-		/// pointer.
+		/// With needRelease the native watermark is freed on disposal.
 		/// </summary>
 		public unsafe OwnedNativeHandle(renviTra.Watermark* ptr, bool needRelease) :
 			base(ptr) {
 			mNeedRelease = needRelease;
+		}
+
+		/// <summary>Frees the native watermark when this wrapper owns it; only once.</summary>
+		private unsafe void ReleaseOnDispose()
+		{
+			if (mNeedRelease) { NativeMethods.DeleteWatermark(GetPointer()); mNeedRelease = false; }
+		}
+
+		private void ReleaseOnFinalize()
+		{
+			ReleaseOnDispose();
 		}
 
 		/// <summary>

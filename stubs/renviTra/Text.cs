@@ -109,9 +109,12 @@ namespace renviTra
             public int Anchor = -1;
             public int Caret = -1;
 
+            /// <summary>Set for a text block being edited: its text instead of the page's, and a click places the caret.</summary>
+            public string ElementId;
+
             public PageText Text
             {
-                get { return File.TextOf(File.PageNumberOf(PageId)); }
+                get { return ElementId == null ? File.TextOf(File.PageNumberOf(PageId)) : LayoutText(this); }
             }
         }
 
@@ -146,6 +149,12 @@ namespace renviTra
             if (at < 0)
             {
                 return false;
+            }
+            if (selection.ElementId != null)
+            {
+                Rect box = text.Letters[at].Box;
+                selection.Caret = selection.Anchor = x > (box.mX1 + box.mX2) / 2 ? at + 1 : at;
+                return true;
             }
             int first = at, last = at;
             while (first > 0 && text.LetterOf[first - 1] >= 0)

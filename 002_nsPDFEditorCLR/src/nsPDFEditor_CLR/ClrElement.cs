@@ -6,7 +6,7 @@ namespace nsPDFEditor_CLR
     /// <summary>
     /// 图元基类
     /// </summary>
-    public class ClrElement : IDisposable
+    public partial class ClrElement : IDisposable
     {
         #region 变量
         /// <summary>
@@ -603,7 +603,7 @@ namespace nsPDFEditor_CLR
     /// <summary>
     /// 图元文本
     /// </summary>
-    public class ClrTextElement : ClrElement
+    public partial class ClrTextElement : ClrElement
     {
         unsafe public ClrTextElement(renviTra.TextElement* ins): base((renviTra.Element*)ins)
         {
@@ -625,7 +625,7 @@ namespace nsPDFEditor_CLR
     /// <summary>
     /// 图像图元
     /// </summary>
-    public class ClrImageElement : ClrElement
+    public partial class ClrImageElement : ClrElement
     {
         unsafe public ClrImageElement(renviTra.ImageElement* ins): base((renviTra.Element*)ins)
         {
@@ -683,7 +683,7 @@ namespace nsPDFEditor_CLR
     /// <summary>
     /// 文本布局对象
     /// </summary>
-    public class ClrTextLayout : ClrTextReader
+    public partial class ClrTextLayout : ClrTextReader
     {
         #region 几个方法
         /// <summary>

@@ -13,6 +13,11 @@ namespace nsPDFEditor_CLR
 			System.GC.SuppressFinalize(this);
 		}
 
+		/// <summary>
+		/// The log belongs to its owner, so disposal only drops the pointer.
+		/// </summary>
+		protected unsafe virtual void Dispose(bool disposing) { mIns = null; }
+
 		private unsafe renviTra.LogObject* mIns;
 	}
 }

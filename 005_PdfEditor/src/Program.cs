@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using PdfEditor.BLL;
-using PdfEditor.BLL.WorkData;
 using PdfEditor.Utils;
 using BLL;
 using BLL.TraceProfiles;

@@ -54,6 +54,13 @@ namespace renviTra
             return PdfFile.Allowed(permissions, (int)type);
         }
 
+        /// <summary>The permissions with the permission's bit set or cleared.</summary>
+        public static int SetAccessAllowed(int permissions, Document.AccessPermissionType type, bool allowed)
+        {
+            int bit = 1 << ((int)type - 1);
+            return allowed ? permissions | bit : permissions & ~bit;
+        }
+
         public static char* CStr(NativeStd.NativeCharBuffer* buffer)
         {
             if (buffer->mData == null)
@@ -190,6 +197,12 @@ namespace renviTra
         {
             PdfFile file = FileOf(document);
             return file == null || !file.IsOpen ? 0 : file.PageCount;
+        }
+
+        public static bool IsScannedDocument(Document* document)
+        {
+            PdfFile file = FileOf(document);
+            return file != null && file.IsOpen && file.IsScanned();
         }
 
         public static bool HasOwnerPassword(Document* document)

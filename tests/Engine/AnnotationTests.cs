@@ -18,7 +18,7 @@ namespace PdfEditor.Tests.Engine
 
             ClrTextMarkupAnnot highlight = (ClrTextMarkupAnnot)ClrAnnotFactory.GetAnnot(ClrAnnotTypesEnum.Highlight);
             highlight.Rect = new ClrRect(72, 72, 190, 96);
-            highlight.QuardPoints = new[] { new ClrRegn(72, 72, 190, 72, 190, 96, 72, 96) };
+            highlight.QuardPoints = new List<ClrRegn> { new ClrRegn(72, 72, 190, 72, 190, 96, 72, 96) };
             highlight.Color = Colour(1, 1, 0);
             highlight.Author = "Reviewer";
             RecordingNotification notify = new RecordingNotification { OnNotify = (type, data) => ((ClrAnnotNotifyData)data).PageNumber };

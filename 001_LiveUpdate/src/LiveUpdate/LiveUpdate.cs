@@ -123,7 +123,7 @@ namespace LiveUpdate
 			int updatePeriod = 0;
 			DateTime lastUpdate = new DateTime();
 			var checkIt = false;
-			if (method == CheckUpdateMethod.cumAutomatic)
+			if (method == CheckUpdateMethod.cumAuto)
 			{
 				updatePeriod = iniConfig.ReadInt(UpdateConsts.SSystemSec, UpdateConsts.SUpdatePeriod, 7);
 				DateTime.TryParse("0", out lastUpdate);
@@ -180,7 +180,7 @@ namespace LiveUpdate
 			int updatePeriod;
             var lastUpdate = new DateTime();
 			var checkIt = false;
-			if (method == CheckUpdateMethod.cumAutomatic)
+			if (method == CheckUpdateMethod.cumAuto)
 			{
 				updatePeriod = iniConfig.ReadInt(UpdateConsts.SSystemSec, UpdateConsts.SUpdatePeriod, 0);
 				lastUpdate = iniConfig.ReadDateTime(UpdateConsts.SSystemSec, UpdateConsts.SLastUpdateTime, DateTime.Now);
@@ -197,7 +197,7 @@ namespace LiveUpdate
 				iniConfig.WriteValue(UpdateConsts.SSystemSec, UpdateConsts.SProductId, productId);
 				iniConfig.WriteValue(UpdateConsts.SSystemSec, UpdateConsts.SEmail, email);
 				var param = string.Empty;
-				if (method == CheckUpdateMethod.cumAutomatic)
+				if (method == CheckUpdateMethod.cumAuto)
 				{
 					param = "-auto";
 				}

@@ -12,7 +12,6 @@ using DORLAVIO.Ctrls;
 using DORLAVIO.Localization;
 using DORLAVIO.Forms;
 
-using BLL.BLL.Public;
 
 
 

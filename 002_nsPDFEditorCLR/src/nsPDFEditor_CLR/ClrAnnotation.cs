@@ -558,15 +558,15 @@ namespace nsPDFEditor_CLR
         /// The marked regions, each with four corners in order (top-left, top-right,
         /// bottom-right, bottom-left).
         /// </summary>
-        public ClrRegn[] QuardPoints
+        public List<ClrRegn> QuardPoints
         {
             get { return ToRegions(Data.QuadPoints); }
             set { Data.QuadPoints = FromRegions(value); }
         }
 
-        internal static ClrRegn[] ToRegions(List<renviTra.Point[]> quads)
+        internal static List<ClrRegn> ToRegions(List<renviTra.Point[]> quads)
         {
-            return quads.ConvertAll(q => new ClrRegn(q[0].mX, q[0].mY, q[1].mX, q[1].mY, q[2].mX, q[2].mY, q[3].mX, q[3].mY)).ToArray();
+            return quads.ConvertAll(q => new ClrRegn(q[0].mX, q[0].mY, q[1].mX, q[1].mY, q[2].mX, q[2].mY, q[3].mX, q[3].mY));
         }
 
         internal static List<renviTra.Point[]> FromRegions(IEnumerable<ClrRegn> regions)
@@ -662,7 +662,7 @@ namespace nsPDFEditor_CLR
 
         public ClrLinkHighlightingModeEnum HighlightMode { get { return (ClrLinkHighlightingModeEnum)Data.HighlightMode; } set { Data.HighlightMode = (int)value; } }
 
-        public ClrRegn[] QuardPoints
+        public List<ClrRegn> QuardPoints
         {
             get { return ClrTextMarkupAnnot.ToRegions(Data.QuadPoints); }
             set { Data.QuadPoints = ClrTextMarkupAnnot.FromRegions(value); }

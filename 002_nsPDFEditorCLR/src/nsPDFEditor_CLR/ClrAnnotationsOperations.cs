@@ -10,9 +10,10 @@ using renviTra;
 
 namespace nsPDFEditor_CLR {
     /// <summary>
-    /// The text style of a free text annotation: alignment and font.
+    /// The text style of a free text annotation: alignment and font. Its text is the annotation's
+    /// own, so it has no text of a page to read.
     /// </summary>
-    public class ClrFreeTextLayout {
+    public class ClrFreeTextLayout : ClrTextLayout {
         public ClrFreeTextStyle Style;
         public ClrTextAttr TextAttributes;
     }

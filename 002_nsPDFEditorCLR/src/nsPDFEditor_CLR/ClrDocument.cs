@@ -52,8 +52,8 @@ public	unsafe partial class ClrDocument
 			public ClrEncryptionKeyLength KeyLength;
 			public Int32 AccessPermissions;
 			/// <summary>
-			/// Each flag below forwards to NativeMethods.IsAccessAllowed with the same
-			/// AccessPermissions bits.
+			/// Each flag below reads and sets its bit of AccessPermissions through NativeMethods;
+			/// flags that share a bit change together.
 			/// </summary>
 			public bool ChangeingEncryptionAndAllPermissionsEnabled {
 				[return: MarshalAs(UnmanagedType.U1)]
@@ -62,46 +62,57 @@ public	unsafe partial class ClrDocument
 			public bool PrintingAllowed {
 				[return: MarshalAs(UnmanagedType.U1)]
 				get { return NativeMethods.IsAccessAllowed(AccessPermissions, Document.AccessPermissionType.Printing); }
+				set { AccessPermissions = NativeMethods.SetAccessAllowed(AccessPermissions, Document.AccessPermissionType.Printing, value); }
 			}
 			public bool ChangingTheDocumentAllowed {
 				[return: MarshalAs(UnmanagedType.U1)]
 				get { return NativeMethods.IsAccessAllowed(AccessPermissions, Document.AccessPermissionType.ChangingTheDocument); }
+				set { AccessPermissions = NativeMethods.SetAccessAllowed(AccessPermissions, Document.AccessPermissionType.ChangingTheDocument, value); }
 			}
 			public bool ContentCopyingAllowed {
 				[return: MarshalAs(UnmanagedType.U1)]
 				get { return NativeMethods.IsAccessAllowed(AccessPermissions, Document.AccessPermissionType.ContentCopying); }
+				set { AccessPermissions = NativeMethods.SetAccessAllowed(AccessPermissions, Document.AccessPermissionType.ContentCopying, value); }
 			}
 			public bool CommentingAllowed {
 				[return: MarshalAs(UnmanagedType.U1)]
 				get { return NativeMethods.IsAccessAllowed(AccessPermissions, Document.AccessPermissionType.Commenting); }
+				set { AccessPermissions = NativeMethods.SetAccessAllowed(AccessPermissions, Document.AccessPermissionType.Commenting, value); }
 			}
 			public bool FillingOfFormFieldsOrSigningAllowed {
 				[return: MarshalAs(UnmanagedType.U1)]
 				get { return NativeMethods.IsAccessAllowed(AccessPermissions, Document.AccessPermissionType.FillingOfFormFieldsOrSigning); }
+				set { AccessPermissions = NativeMethods.SetAccessAllowed(AccessPermissions, Document.AccessPermissionType.FillingOfFormFieldsOrSigning, value); }
 			}
 			public bool FillingOfFormFieldsAllowed {
 				[return: MarshalAs(UnmanagedType.U1)]
 				get { return NativeMethods.IsAccessAllowed(AccessPermissions, Document.AccessPermissionType.FillingOfFormFields); }
+				set { AccessPermissions = NativeMethods.SetAccessAllowed(AccessPermissions, Document.AccessPermissionType.FillingOfFormFields, value); }
 			}
 			public bool SigningAllowed {
 				[return: MarshalAs(UnmanagedType.U1)]
 				get { return NativeMethods.IsAccessAllowed(AccessPermissions, Document.AccessPermissionType.Signing); }
+				set { AccessPermissions = NativeMethods.SetAccessAllowed(AccessPermissions, Document.AccessPermissionType.Signing, value); }
 			}
 			public bool CreationOfTemplatePageAllowed {
 				[return: MarshalAs(UnmanagedType.U1)]
 				get { return NativeMethods.IsAccessAllowed(AccessPermissions, Document.AccessPermissionType.CreationOfTemplatePage); }
+				set { AccessPermissions = NativeMethods.SetAccessAllowed(AccessPermissions, Document.AccessPermissionType.CreationOfTemplatePage, value); }
 			}
 			public bool ContentCopyingForAccessiblyAllowed {
 				[return: MarshalAs(UnmanagedType.U1)]
 				get { return NativeMethods.IsAccessAllowed(AccessPermissions, Document.AccessPermissionType.ContentCopyingForAccessibly); }
+				set { AccessPermissions = NativeMethods.SetAccessAllowed(AccessPermissions, Document.AccessPermissionType.ContentCopyingForAccessibly, value); }
 			}
 			public bool DocumentAssemblyAllowed {
 				[return: MarshalAs(UnmanagedType.U1)]
 				get { return NativeMethods.IsAccessAllowed(AccessPermissions, Document.AccessPermissionType.DocumentAssembly); }
+				set { AccessPermissions = NativeMethods.SetAccessAllowed(AccessPermissions, Document.AccessPermissionType.DocumentAssembly, value); }
 			}
 			public bool HighQualityPrintingAllowed {
 				[return: MarshalAs(UnmanagedType.U1)]
 				get { return NativeMethods.IsAccessAllowed(AccessPermissions, Document.AccessPermissionType.HighQualityPrinting); }
+				set { AccessPermissions = NativeMethods.SetAccessAllowed(AccessPermissions, Document.AccessPermissionType.HighQualityPrinting, value); }
 			}
 			/// <summary>
 			/// This flag is not derived from the permission bits. It is true only when no

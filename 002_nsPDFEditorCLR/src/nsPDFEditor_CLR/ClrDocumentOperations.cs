@@ -251,6 +251,11 @@ namespace nsPDFEditor_CLR {
 
         public ClrBookmarks GetBookmarks() { return new ClrBookmarks(this); }
 
+        /// <summary>
+        /// A scanned document has images on its pages and no text, so it needs OCR to be searched.
+        /// </summary>
+        public bool IsScannedDocument() { return NativeMethods.IsScannedDocument(mDocument); }
+
         public ClrWatermarks GetWatermarks() { return new ClrWatermarks(NativeMethods.GetWatermarks(mDocument)); }
 
         /// <summary>

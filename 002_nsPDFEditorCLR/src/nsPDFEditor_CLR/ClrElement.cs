@@ -515,6 +515,10 @@ namespace nsPDFEditor_CLR
                 // at the start of TextAttr.
                 return new string(Module1.awr((NativeStd.NativeCharBuffer*)mTextAttr));
             }
+            set
+            {
+                renviTra.NativeMethods.SetString((NativeStd.NativeCharBuffer*)mTextAttr, value);
+            }
         }
         unsafe public ClrFontStyle Style
         {
@@ -546,6 +550,10 @@ namespace nsPDFEditor_CLR
                 // This reads the attribute's background colour into a copy, so changing the
                 // returned ClrColor does not alter the native attribute.
                 return new ClrColor(&mTextAttr->mBackColor);
+            }
+            set
+            {
+                mTextAttr->mBackColor = value;
             }
         }
         #endregion

@@ -38,7 +38,6 @@ namespace nsPDFEditor_CLR {
             ElementsChanged, ElementsDeleted, PathAdded, ContentUpdate,
             AnnotationArtifactOnePage, AnnotationArtifactAllPages,
             NT_WaterNewElement, NT_WaterRemoveElement, NT_WaterMoveElement, NT_WaterChange,
-            BE_PDF,
             RenderPageSuccess, RenderPageFailed, Progressed,
             ImportFontSuccess, ImportFontFailed, OpenFileFailed, OpenFileSuccess, SaveFileWarning, SaveFileFailed,
             SaveAs, Reorganize, UpdateReference, WriteObject, WriteFile, Finalize,

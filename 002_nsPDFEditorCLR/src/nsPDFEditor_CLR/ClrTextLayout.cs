@@ -13,6 +13,10 @@ namespace nsPDFEditor_CLR
         private readonly ClrPage mPage;
         private readonly ClrNotification mNotify;
 
+        protected ClrTextLayout()
+        {
+        }
+
         unsafe internal ClrTextLayout(renviTra.TextLayout* layout, ClrPage page, ClrNotification notify)
         {
             handle = (renviTra.TextReader*)layout;

@@ -723,7 +723,7 @@ namespace Common.Utils
         ///       2.{1,3,5,7} -- > "1,3,5,7"
         ///       3.{1,2,3,4,5} --> "1-5"  
         /// </summary>
-        public static string SortToString(List<int> numbers)
+        public static string SortToString(this List<int> numbers)
         {
             string result = string.Empty;
             if (numbers == null)

@@ -53,7 +53,7 @@ namespace PdfEditor.BLL
         {          
         }
 
-        private PageSizeMode pageSizeMode = PageSizeMode.Zoom;
+        private PageSizeMode pageSizeMode = PageSizeMode.ZoomSize;
         PageViewMode viewMode = PageViewMode.SinglePageContinue;
         string defaultImageFolder = null;
         string defaultPdfFolder = null;

@@ -268,7 +268,7 @@ namespace PdfEditor.BLL
         {
             // Only the two known modes set options. Any other ExcelConvertMethod value leaves the
             // converter's own defaults in place.
-            if (ConvertExcelMode.EachPageInSeparateExcelSheet == config.ExcelConvertMethod)
+            if (ConvertExcelMode.EachPageIntoSingleExcelSheet == config.ExcelConvertMethod)
             {
                 //each page in separate excel sheet
                 docObjectClass.ControlIn<int>(DocObjectClass.ControlId.OPTION_EXCEL_COMBINEPAGES, 0);
@@ -545,7 +545,7 @@ namespace PdfEditor.BLL
         {
             // Any ImageExtract value other than these two leaves the process-all-images option
             // unset.
-            if (ExtractImagesMode.NotRetain == config.ImageExtract)
+            if (ExtractImagesMode.EachPagePDFAsAnImage == config.ImageExtract)
             {
                 indocObjectClass.ControlIn<bool>(DocObjectClass.ControlId.OPTION_JPEG_PROCESS_ALL_IMAGES_IN_PDF, false);
                 docObjectClass.ControlIn<bool>(DocObjectClass.ControlId.OPTION_JPEG_PROCESS_ALL_IMAGES_IN_PDF, false);
@@ -813,7 +813,7 @@ namespace PdfEditor.BLL
         {
             // The same OPTION_PDF_TO_EPUB_IMAGECONTENT id receives an int 0 in this branch and a
             // bool true in the next one.
-            if (EPUBTextImageMode.ImageAndText == config.EPUBTextImage)
+            if (EPUBTextImageMode.TextAndImages == config.EPUBTextImage)
             {
                 //ImageAndText
                 indocObjectClass.ControlIn<int>(DocObjectClass.ControlId.OPTION_PDF_TO_EPUB_IMAGECONTENT, 0);

@@ -10,8 +10,6 @@ using System.IO;
 using System.Diagnostics;
 using Common.Utils;
 using PdfEditor.Forms.GARNOVO;
-using Common.Controls;
-using nsPDFEditor_CLR.Render;
 
 namespace PdfEditor.BLL
 {

@@ -1,6 +1,5 @@
 using System;
 using PdfEditor.Base;
-using PdfEditor.MultiLanguage;
 
 namespace PdfEditor.BLL
 {

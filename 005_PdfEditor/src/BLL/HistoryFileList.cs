@@ -6,7 +6,6 @@ using Common.Utils;
 using System.Reflection;
 using PdfEditor.BLL.Configs;
 using BLL.TraceProfiles;
-using PdfEditor.MultiLanguage;
 
 namespace PdfEditor.BLL
 {

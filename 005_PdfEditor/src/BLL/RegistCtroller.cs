@@ -233,7 +233,7 @@ namespace PdfEditor.BLL
         }
         public bool IsUserPerssion
         {
-            get { return doc != null && doc.GetAuthorizationType() == nsPDFEditor_CLR.ClrDocument.ClrPermissionType.User; }
+            get { return doc != null && doc.GetAuthorizationType() == nsPDFEditor_CLR.ClrDocument.ClrPermissionType.UserPermission; }
         }
         //可以编辑文本
         public bool CanToEditTxtMode { get { return IsChangingTheDoc; } }
@@ -387,7 +387,7 @@ namespace PdfEditor.BLL
         public bool CanUseOCR
         {
             get {
-                return (AuthorizationType == nsPDFEditor_CLR.ClrDocument.ClrPermissionType.Owner || AuthorizationType == nsPDFEditor_CLR.ClrDocument.ClrPermissionType.None || (IsContentCopying && IsFillingFormFields && IsSigning && IsCommenting && IsDocAssembly));
+                return (AuthorizationType == nsPDFEditor_CLR.ClrDocument.ClrPermissionType.OwnerPermission || AuthorizationType == nsPDFEditor_CLR.ClrDocument.ClrPermissionType.NotLimited || (IsContentCopying && IsFillingFormFields && IsSigning && IsCommenting && IsDocAssembly));
             }
         }
         public bool CanPrinting
@@ -408,7 +408,7 @@ namespace PdfEditor.BLL
             {
                 if (doc != null)
                     return doc.GetAuthorizationType();
-                return nsPDFEditor_CLR.ClrDocument.ClrPermissionType.User;
+                return nsPDFEditor_CLR.ClrDocument.ClrPermissionType.UserPermission;
             }
         }
 

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using PdfEditor.Base;
-using PdfEditor.MultiLanguage;
 
 namespace PdfEditor.BLL
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using PdfEditor.Base;
-using PdfEditor.Renders;
 namespace PdfEditor.BLL
 {
     /// <summary>

@@ -20,7 +20,7 @@ namespace PdfEditor.Base {
             if ( annot == null ) {
                 // With no native annotation given, the factory creates a new one of the requested
                 // type.
-                annot = ClrAnnotFactory.GetAnnot ( type );
+                annot = ClrAnnotFactory.GetAnnot ( ( ClrAnnotTypesEnum )type );
             }
             ClrAnnotation = annot;
             Invisibe = false;
@@ -37,7 +37,7 @@ namespace PdfEditor.Base {
             if ( annot != null ) {
                 // Polygon and PolyLine share one native class, and so do Square and Circle. A null
                 // input returns null, and any unlisted type throws.
-                switch ( annot.Type ) {
+                switch ( ( AnnotationType )annot.Type ) {
                     case AnnotationType.FreeText:
                         ret = new FreeTextAnnotation ( ( ClrFreeTextAnnot )annot ); break;
                     case AnnotationType.Ink:
@@ -237,11 +237,11 @@ namespace PdfEditor.Base {
         /// </summary>
         public AnnotationFlag Flag {
             get {
-                return clrAnnotation.Flags;
+                return (AnnotationFlag)clrAnnotation.Flags;
             }
             set {
                 lock ( ModifyRenderLockObject ) {
-                    clrAnnotation.Flags = value;
+                    clrAnnotation.Flags = (ClrAnnotFlagsEnum)value;
                 }
             }
         }
@@ -519,15 +519,15 @@ namespace PdfEditor.Base {
         /// </summary>
         public BorderStyleType BorderStyleType {
             get {
-                return ClrAnnotation.BorderStyle.Style;
+                return (BorderStyleType)ClrAnnotation.BorderStyle.Style;
             }
             set {
                 if ( value != BorderStyleType ) {
                     ClrBorderStyle newBorderStyle = CloneBorderStyle ( ClrAnnotation.BorderStyle );
-                    newBorderStyle.Style = value;
+                    newBorderStyle.Style = (ClrBorderStylesEnum)value;
                     // Valid is false only for the not-parsable style; any other style marks the
                     // border style as valid.
-                    if ( newBorderStyle.Style == ClrBorderStylesEnum.BorderStyleStylesNotParsable ) {
+                    if ( newBorderStyle.Style == ClrBorderStylesEnum.Unknown ) {
                         newBorderStyle.Valid = false;
                     } else {
                         newBorderStyle.Valid = true;

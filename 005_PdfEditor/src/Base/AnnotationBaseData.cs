@@ -180,12 +180,15 @@ namespace PdfEditor.Base
     }
 
     /// <summary>
-    /// Codes are explicit. 2, 3 and 5 to 7 have no member, and UnkownError is -1.
+    /// Codes are explicit. 6 and 7 have no member, and UnkownError is -1.
     /// </summary>
     public enum OpenFileState
     {
         Success = 0,
         Failed = 1,
+        OcrDone = 2,
+        OcrCanceled = 3,
+        OcrCanceled1 = 5,
         PasswordFailed = 4,
         OperationNotAllow = 8,
         ModeNotSurport = 10,

@@ -149,7 +149,7 @@ namespace PdfEditor.Base
         {
             if (clrElement == (ClrElement)null)
                 return null;
-            ElementType type = clrElement.GetType();
+            ElementType type = (ElementType)clrElement.GetType();
             switch (type)
             {
                 case ElementType.Text:
@@ -439,7 +439,7 @@ namespace PdfEditor.Base
                 R = color.R / (float)255,
                 G = color.G / (float)255,
                 B = color.B / (float)255,
-                Type=ClrColor.ClrPatternType.Flat
+                Type=ClrColor.ClrPatternType.PatternNone
             };
         }
         public static System.Drawing.Color ClrColor2Color(ClrColor clrColor)
@@ -473,7 +473,7 @@ namespace PdfEditor.Base
         public static ClrAnnotColor Color2AnnotColor(System.Drawing.Color color)
         {
             return new ClrAnnotColor(
-                ClrColorSpecification.CSRGB, true)
+                ClrColorSpecification.RGB, true)
             {
                 Color = new float[]
                 {

@@ -77,7 +77,7 @@ namespace PdfEditor.Base
             get
             {
                 // Throws if no native element has been assigned.
-                return innerElement.GetType();
+                return (ElementType)innerElement.GetType();
             }
         }
 

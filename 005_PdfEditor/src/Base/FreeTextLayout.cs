@@ -49,13 +49,13 @@ namespace PdfEditor.Base
         {
             get
             {
-                return ClrFreeTextLayout.Style;
+                return (FreeTextStyle)ClrFreeTextLayout.Style;
             }
             set
             {
                 lock (ModifyRenderLockObject)
                 {
-                    ClrFreeTextLayout.Style = value;
+                    ClrFreeTextLayout.Style = (ClrFreeTextStyle)value;
                 }
             }
         }

@@ -76,7 +76,7 @@ namespace PdfEditor.Base
             switch (e.NotifyId)
             {
                 case ClrNotification.Type.AnnotationAdded:
-                case ClrNotification.Type.AnnotationChanged:
+                case ClrNotification.Type.AnnotationModified:
                 case ClrNotification.Type.AnnotationDeleted:
                     if (AnnotationEvented != null)
                     {

@@ -94,15 +94,15 @@ namespace PdfEditor.Base
                 {
                     switch (notifyData.NotifyType)
                     {
-                        case ClrOcrNotifyData.Type.Finish:
+                        case ClrOcrNotifyData.Type.Done:
                         case ClrOcrNotifyData.Type.Cancel:
                             break;
-                        case ClrOcrNotifyData.Type.Progress:
+                        case ClrOcrNotifyData.Type.Process:
                             // The engine reports progress in thousandths, so dividing by 10 gives
                             // a percentage; for example 457 becomes 45 through integer division.
                             pgsForm.Progress = notifyData.Permill / 10;//通知里面是千分之
                             break;
-                        case ClrOcrNotifyData.Type.Error:
+                        case ClrOcrNotifyData.Type.Fail:
                             // An error or missing-licence notice only sets the flag; the OCR call
                             // still returns normally and the failure is handled after the dialog
                             // closes.

@@ -338,7 +338,7 @@ namespace PdfEditor.Base
         /// 查询某个坐标点上的批注
         /// 目前，xTable中Annotation布局页面进行查询时就是针对一个单点
         /// </summary>
-        public Annotation FetchAnnotationAtPoint(PointF point, bool bMultiSelect)
+        public Annotation FetchAnnotationAtPoint(PointF point, bool bMultiSelect = false)
         {
             ClrPoint clrPoint = ClrConvertTools.Point2ClrPoint(point);
             return ClrConvertTools.ClrAnnot2Annot(ClrPage.FetchAnnotationAtPoint(clrPoint, bMultiSelect));

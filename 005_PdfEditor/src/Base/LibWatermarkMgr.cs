@@ -446,7 +446,7 @@ namespace PdfEditor.Base
             pageRange.BeginPage = info.BeginPage;
             pageRange.EndPage = info.EndPage;
             // AddKind is always CIRCLE here; info.PageRangeKind is not read.
-            pageRange.AddKind = ClrAddKind.CIRCLE;
+            pageRange.AddKind = ClrAddKind.All;
             watermark.PageRange = pageRange;
             return watermark;
         }

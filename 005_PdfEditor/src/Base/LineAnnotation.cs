@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using nsPDFEditor_CLR;
 using PdfEditor.BLL;
-using PdfEditor.GUIs.Tools;
 using PdfEditor.Utils;
 
 namespace PdfEditor.Base
@@ -85,13 +84,13 @@ namespace PdfEditor.Base
 
         public LineCaptionPosition CaptionPosition
         {
-            get { return ClrLineAnnot.Cap.Pos; }
+            get { return (LineCaptionPosition)ClrLineAnnot.Cap.Pos; }
             set
             {
                 var cap = new ClrLineCap();
                 cap.Cap = ClrLineAnnot.Cap.Cap;
                 cap.CapOffset = ClrLineAnnot.Cap.CapOffset;
-                cap.Pos = value;
+                cap.Pos = (ClrLineCapPosEnum)value;
                 lock (ModifyRenderLockObject) { ClrLineAnnot.Cap = cap; }
             }
         }
@@ -113,10 +112,10 @@ namespace PdfEditor.Base
 
         public LineIntent LineIntent
         {
-            get { return ClrLineAnnot.Intent; }
+            get { return (LineIntent)ClrLineAnnot.Intent; }
             set
             {
-                lock (ModifyRenderLockObject) { ClrLineAnnot.Intent = value; }
+                lock (ModifyRenderLockObject) { ClrLineAnnot.Intent = (ClrLineIntentEnum)value; }
             }
         }
 

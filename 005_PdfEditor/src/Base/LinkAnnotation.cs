@@ -26,13 +26,13 @@ namespace PdfEditor.Base
         public LinkAnnotation(LinkType type)
             : base(AnnotationType.Link, null)
         {
-            ClrLinkAnnot.LinkType = type;
+            ClrLinkAnnot.LinkType = (ClrLinkTypeEnum)type;
         }
 
         public LinkAnnotation()
             : base(AnnotationType.Link, null)
         {
-            ClrLinkAnnot.LinkType = ClrLinkTypeEnum.ltText;
+            ClrLinkAnnot.LinkType = ClrLinkTypeEnum.Target;
         }
 
         public ClrLinkAnnot ClrLinkAnnot
@@ -43,14 +43,14 @@ namespace PdfEditor.Base
 
         public LinkType LinkType
         {
-            get { return ClrLinkAnnot.LinkType; }
-            set { lock (ModifyRenderLockObject) { ClrLinkAnnot.LinkType = value; } }
+            get { return (LinkType)ClrLinkAnnot.LinkType; }
+            set { lock (ModifyRenderLockObject) { ClrLinkAnnot.LinkType = (ClrLinkTypeEnum)value; } }
         }
 
         public LinkHighlightingMode HighlightingMode
         {
-            get { return ClrLinkAnnot.HighlightMode; }
-            set { lock (ModifyRenderLockObject) { ClrLinkAnnot.HighlightMode = value; } }
+            get { return (LinkHighlightingMode)ClrLinkAnnot.HighlightMode; }
+            set { lock (ModifyRenderLockObject) { ClrLinkAnnot.HighlightMode = (ClrLinkHighlightingModeEnum)value; } }
         }
 
         /// <summary>
@@ -59,7 +59,7 @@ namespace PdfEditor.Base
         public List<Regn> QuardRects
         {
             get { return ClrConvertTools.ClrRegns2Regns(ClrLinkAnnot.QuardPoints); }
-            set { lock (ModifyRenderLockObject) { ClrLinkAnnot.QuardPoints = Base.ClrConvertTools.Regns2ClrRegns((IList<Regn>)value); } }
+            set { lock (ModifyRenderLockObject) { ClrLinkAnnot.QuardPoints = Base.ClrConvertTools.Regns2ClrRegns(value); } }
         }
 
         public int LinkTargetPageNum

@@ -84,11 +84,11 @@ namespace PdfEditor.Base {
         /// </summary>
         public BorderEffect BorderEffect {
             get {
-                return ClrMarkupAnnot.BorderEffect.Name;
+                return (BorderEffect)ClrMarkupAnnot.BorderEffect.Name;
             }
             set {
                 ClrBorderEffect effect = new ClrBorderEffect ();
-                effect.Name = value;
+                effect.Name = (ClrBorderEffectEnum)value;
                 effect.Intensity = ClrMarkupAnnot.BorderEffect.Intensity;
                 // A newly built effect replaces the old one. The intensity is carried over from
                 // the current effect, and the result is always marked valid.
@@ -248,11 +248,11 @@ namespace PdfEditor.Base {
         /// </summary>
         public FreeTextQuadding FreeTextQuadding {
             get {
-                return ClrFreeTextAnnot.Quarding;
+                return (FreeTextQuadding)ClrFreeTextAnnot.Quarding;
             }
             set {
                 lock ( ModifyRenderLockObject ) {
-                    ClrFreeTextAnnot.Quarding = value;
+                    ClrFreeTextAnnot.Quarding = (ClrFreeTextQuaddingEnum)value;
                 }
             }
         }
@@ -261,11 +261,11 @@ namespace PdfEditor.Base {
         /// </summary>
         public FreeTextIntent FreeTextIntent {
             get {
-                return ClrFreeTextAnnot.Intent;
+                return (FreeTextIntent)ClrFreeTextAnnot.Intent;
             }
             set {
                 lock ( ModifyRenderLockObject ) {
-                    ClrFreeTextAnnot.Intent = value;
+                    ClrFreeTextAnnot.Intent = (ClrFreeTextIntentEnum)value;
                 }
             }
         }

@@ -142,10 +142,10 @@ namespace PdfEditor.Base
             hasOwnerPwd = false;
             result = doc.Open(fileName, password, password);
             OpenFileState state = (OpenFileState)result;
-            if (state == OpenFileState.Successfuled)
+            if (state == OpenFileState.Success)
             {
                 pageCount = doc.GetPageCount();
-                if (doc.HasOwnerPassword() && (doc.GetPermissionType() != ClrDocument.ClrPermissionType.Owner))
+                if (doc.HasOwnerPassword() && (doc.GetPermissionType() != ClrDocument.ClrPermissionType.OwnerPermission))
                 {
                     state = OpenFileState.PasswordFailed;
                     hasOwnerPwd = true;
@@ -172,7 +172,7 @@ namespace PdfEditor.Base
             int result = -1;
             result = doc.Open(fileName, password, password);
             OpenFileState state = (OpenFileState)result;
-            if (state == OpenFileState.Successfuled)
+            if (state == OpenFileState.Success)
             {
                 pageCount = doc.GetPageCount();
                 if (doc.HasOwnerPassword())
@@ -822,7 +822,7 @@ namespace PdfEditor.Base
         public bool ChangePassword(String userPassword, String ownerPassword)
         {
             ClrDocument.ClrEncryptInfo info = new nsPDFEditor_CLR.ClrDocument.ClrEncryptInfo();
-            info.Algorithm = ClrDocument.ClrEncryptionAlgorithm.Rc4;
+            info.Algorithm = ClrDocument.ClrEncryptionAlgorithm.RC4;
             info.KeyLength = ClrDocument.ClrEncryptionKeyLength.Bit128;
             return clrDocument.ChangeEncryption(info, userPassword, ownerPassword, operationNotify);
         }
@@ -834,7 +834,7 @@ namespace PdfEditor.Base
 
         public ClrDocument.ClrAccessPermissions GetUserAccessPermissions()
         {
-            return clrDocument.GetAccessPermissions(ClrDocument.ClrPermissionType.User);
+            return clrDocument.GetAccessPermissions(ClrDocument.ClrPermissionType.UserPermission);
         }
         #endregion
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using nsPDFEditor_CLR;
-using PdfEditor.GUIs.Tools;
 using System.Drawing.Drawing2D;
 using PdfEditor.BLL;
 
@@ -18,7 +17,7 @@ namespace PdfEditor.Base
         /// polyline.
         /// </summary>
         public PolygonAnnotation(ClrPolyAnnot annot)
-            : base(((ClrAnnotation)annot).Type, annot)
+            : base((AnnotationType)((ClrAnnotation)annot).Type, annot)
         {
         }
 
@@ -40,8 +39,8 @@ namespace PdfEditor.Base
 
         public PolyIntent PolyIntent
         {
-            get { return ClrPolyAnnot.Intent; }
-            set { lock (ModifyRenderLockObject) ClrPolyAnnot.Intent = value; }
+            get { return (PolyIntent)ClrPolyAnnot.Intent; }
+            set { lock (ModifyRenderLockObject) ClrPolyAnnot.Intent = (ClrPolyIntentEnum)value; }
         }
 
         public LineEndingStyle[] LineEndingStyles

@@ -59,25 +59,6 @@ namespace PdfEditor.Base
         public int PageNum { get; set; }
     }
 
-    #region 事件类继承列表
-
-    /// <summary>
-    /// PDF事件
-    /// </summary>
-    public delegate void PDFNotifyEventHandler(object sender, PdfEventArgs e);
-
-    /// <summary>
-    /// PDF事件
-    /// </summary>
-    public delegate void PDFNotifyEventHandler<in T>(object sender, T e) where T : EventArgs;
-
-    /// <summary>
-    /// PDF渲染事件
-    /// </summary>
-    public delegate void PDFRenderEventHandler(object sender, PageRenderEventArgs e);
-
-    #endregion
-
     /// <summary>
     /// 处理事件的事件类
     /// </summary>

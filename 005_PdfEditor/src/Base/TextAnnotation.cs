@@ -36,8 +36,8 @@ namespace PdfEditor.Base
 
         public TextName TextName
         {
-            get { return ClrTextAnnot.TextName; }
-            set { lock (ModifyRenderLockObject) ClrTextAnnot.TextName = value; }
+            get { return (TextName)ClrTextAnnot.TextName; }
+            set { lock (ModifyRenderLockObject) ClrTextAnnot.TextName = (ClrTextNameEnum)value; }
         }
 
         /// <summary>

@@ -69,11 +69,11 @@ namespace PdfEditor.Base
         {
             get
             {
-                return innertClrTextAttr.Style;
+                return (FontStyle)innertClrTextAttr.Style;
             }
             set
             {
-                innertClrTextAttr.Style = value;
+                innertClrTextAttr.Style = (ClrFontStyle)value;
             }
         }
 

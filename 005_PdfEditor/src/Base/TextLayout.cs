@@ -168,7 +168,7 @@ namespace PdfEditor.Base
             bool retValue;
             lock (ModifyRenderLockObject)
             {
-                retValue = ClrTextLayout.DeleteAChar(deleteCharType);
+                retValue = ClrTextLayout.DeleteAChar((ClrDeleteCharType)deleteCharType);
             }
             return retValue;
         }
@@ -231,8 +231,8 @@ namespace PdfEditor.Base
         }
         public bool SetFont(string fontName, FontStyle fontStyle)
         {
-            // Relies on an implicit conversion from FontStyle to ClrFontStyle.
-            ClrFontStyle nativeStyle = fontStyle;
+            // Regular, Bold and Italic have the same values in FontStyle and ClrFontStyle.
+            ClrFontStyle nativeStyle = (ClrFontStyle)fontStyle;
             bool retValue;
             lock (ModifyRenderLockObject)
             {
@@ -251,7 +251,7 @@ namespace PdfEditor.Base
         }
         public bool SetFontStyle(FontStyle fontStyle)
         {
-            ClrFontStyle nativeStyle = fontStyle;
+            ClrFontStyle nativeStyle = (ClrFontStyle)fontStyle;
             bool retValue;
             lock (ModifyRenderLockObject)
             {
@@ -417,7 +417,7 @@ namespace PdfEditor.Base
                 }
                 else if ((key & Keys.Delete) == Keys.Delete)
                 {
-                    retValue = ClrTextLayout.DeleteAChar(ClrDeleteCharType.Forward);
+                    retValue = ClrTextLayout.DeleteAChar(ClrDeleteCharType.Del);
                 }
                 else if ((key & Keys.Left) == Keys.Left)
                 {
@@ -446,7 +446,7 @@ namespace PdfEditor.Base
                 }
                 else if ((key & Keys.Back) == Keys.Back)
                 {
-                    retValue = ClrTextLayout.DeleteAChar(ClrDeleteCharType.Backward);
+                    retValue = ClrTextLayout.DeleteAChar(ClrDeleteCharType.BackSpace);
                 }
             }
             return retValue;

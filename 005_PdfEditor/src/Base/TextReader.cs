@@ -113,7 +113,7 @@ namespace PdfEditor.Base
         {
             lock (ModifyRenderLockObject)
             {
-                ClrTextReader.MoveCaret(moveCaretType, shift, ctrl);
+                ClrTextReader.MoveCaret((int)moveCaretType, shift, ctrl);
             }
             return true;
         }

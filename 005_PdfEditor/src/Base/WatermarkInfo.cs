@@ -30,7 +30,7 @@ namespace PdfEditor.Base
             // EndPage is left at 0, so callers must set it before applying the watermark.
             this.HorizontalDistance = 0;
 
-            this.PageRangeKind = ClrAddKind.CIRCLE;
+            this.PageRangeKind = ClrAddKind.All;
             this.BeginPage = 1;
             this.AppearBehind = false;
         }

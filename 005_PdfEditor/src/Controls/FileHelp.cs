@@ -126,7 +126,7 @@ namespace PdfEditor.Controls
 
         private void btnCheckUpdate_MouseClick(object sender, MouseEventArgs e)
         {
-            LiveUpdate.LiveUpdate.CheckAppUpdate(FindForm(), LiveUpdate.CheckUpdateMethod.WebService,
+            LiveUpdate.LiveUpdate.CheckAppUpdate(FindForm(), LiveUpdate.CheckUpdateMethod.cumManual,
                 BLL.AppSetting.ProductId, BLL.RegisterMgr.EditorRegister.Email);
         }
 

@@ -65,7 +65,7 @@ namespace PdfEditor.Controls
 
         private void linkHome_LinkClicked(object sender, GLinkLabelLinkClickedEventArgs e)
         {
-            CommonTools.OpenUrl(Configs.AgentMgr.HomePage, false);
+            CommonTools.OpenUrl(global::BLL.Configs.AgentMgr.HomePage, false);
         }
 
         private void linkOverView_LinkClicked(object sender, GLinkLabelLinkClickedEventArgs e)

@@ -132,7 +132,7 @@ namespace PdfEditor.Controls
                 case AnnotationEditStatus.EndSelectedCloudPoint:
                     // In the cloudy style, the scallops are generated from the committed points
                     // plus the cursor point.
-                    if (AppSetting.Insance.CloudDefProperty.BorderEffect == EBorderEffect.Cloudy)
+                    if (AppSetting.Insance.CloudDefProperty.BorderEffect == BorderEffect.Cloudy)
                     {
                         var temppointslst = cloudPoints;
                         // This exits when nothing has been placed, or when the only point equals
@@ -522,8 +522,6 @@ namespace PdfEditor.Controls
                     AnnotationStatus = AnnotationEditStatus.EndSelectedUnderlineText;
                     OnEndUnderlineText(e);
                     break;
-                case AnnotationEditStatus.SelectedUnderlineText:
-                    break;
                 case AnnotationEditStatus.EndSelectedUnderlineText:
                     break;
                 case AnnotationEditStatus.BeginSelectStrikeoutText:
@@ -532,8 +530,6 @@ namespace PdfEditor.Controls
                     AnnotationStatus = AnnotationEditStatus.EndSelectedStrikeoutText;
                     OnEndStrikeoutText(e);
                     break;
-                case AnnotationEditStatus.SelectedStrikeoutText:
-                    break;
                 case AnnotationEditStatus.EndSelectedStrikeoutText:
                     break;
                 case AnnotationEditStatus.BeginSelectHighlightText:
@@ -541,8 +537,6 @@ namespace PdfEditor.Controls
                     markupTextPoint2 = e.Location;
                     AnnotationStatus = AnnotationEditStatus.EndSelectedHighlightText;
                     OnEndHighlightText(e);
-                    break;
-                case AnnotationEditStatus.SelectedHighlightText:
                     break;
                 case AnnotationEditStatus.EndSelectedHighlightText:
                     break;

@@ -7,9 +7,7 @@ using DORLAVIO.Ctrls;
 using Common.Utils;
 using PdfEditor.Base;
 using PdfEditor.BLL;
-using PdfEditor.Exceptions;
 using PdfEditor.Forms;
-using PdfEditor.Language;
 using PdfEditor.Utils;
 using System.Drawing.Imaging;
 using PdfEditor.Forms.GARNOVO;
@@ -508,7 +506,7 @@ namespace PdfEditor.Controls
             // A cloudy border extends beyond the vertices. Its bounds come from the generated
             // path, widened by the pen width, so the scallops and stroke fit inside Rect. The pen
             // is used only for measuring, so its color does not matter.
-            if (annotation.BorderEffect == BorderEffect.CloudyBorder)
+            if (annotation.BorderEffect == BorderEffect.Cloudy)
             {
                 PdfCloud2 cloud = new PdfCloud2(cloudPoints, true);
                 GraphicsPath path = cloud.GenerateCloudPath();

@@ -13,7 +13,6 @@ using PdfEditor.Forms;
 using PdfEditor.Properties;
 using PdfEditor.Utils;
 using DORLAVIO.Ctrls;
-using PdfEditor.Comm;
 
 namespace PdfEditor.Controls
 {

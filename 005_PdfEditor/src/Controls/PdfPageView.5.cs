@@ -103,6 +103,9 @@ namespace PdfEditor.Controls
 
         #region public event EventHandler<TextLayoutArgs> CurrentTextLayoutChanged 事件
 
+        private EventHandler<TextLayoutArgs> ff;
+        private EventHandler<FontInfoArgs> fg;
+
         public event EventHandler<TextLayoutArgs> CurrentTextLayoutChanged
         {
             add { ff += value; }

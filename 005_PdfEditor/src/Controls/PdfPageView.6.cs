@@ -1,5 +1,4 @@
 namespace PdfEditor.Controls {
-    using LibPdfControl;
     using libPdfConverter.Interop;
     using PdfEditor.Base;
     using PdfEditor.BLL;
@@ -7,7 +6,6 @@ namespace PdfEditor.Controls {
     using PdfEditor.Controls.GraphicCtrls;
     using PdfEditor.Forms;
     using PdfEditor.Forms.GARNOVO;
-    using PdfEditor.LinkDes;
     using PdfEditor.Properties;
     using PdfEditor.Utils;
     using System;
@@ -345,8 +343,8 @@ namespace PdfEditor.Controls {
                             if (currRect.Height < containerRect.Height)
                                 return new Rectangle(currRect.Left, currRect.Top - (containerRect.Height - currRect.Height) / 2, currRect.Width, containerRect.Height);
                             break;
-                        case PageViewMode.SingleContinue:
-                        case PageViewMode.DoubleContinue:
+                        case PageViewMode.SinglePageContinue:
+                        case PageViewMode.DoublePageContinue:
                             break;
                         default:
                             break;
@@ -513,6 +511,8 @@ namespace PdfEditor.Controls {
 
         public Rectangle PageImagePaintRect { get; private set; }
 
+        private EventHandler fh;
+
         public event EventHandler PageChanged
         {
             add { fh += value; }
@@ -551,7 +551,7 @@ namespace PdfEditor.Controls {
             switch (pageOrientation)
             {
                 case PageOrientation.Normal:
-                case PageOrientation.Reverse:
+                case PageOrientation.Down:
                     return new System.Drawing.Size(width, height);
                 case PageOrientation.Left:
                 case PageOrientation.Right:

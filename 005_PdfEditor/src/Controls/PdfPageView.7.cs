@@ -14,7 +14,6 @@ using PdfEditor.Forms;
 using nsPdfConvert = libPdfConverter;
 
 using BLL;
-using PdfEditor.Forms.AnnotForms;
 using nsPDFEditor_CLR;
 using PdfEditor.Controls.AnnotationCtrls;
 

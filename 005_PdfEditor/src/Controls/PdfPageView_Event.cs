@@ -8,7 +8,6 @@ using PdfEditor.Base;
 using PdfEditor.Utils;
 using PdfEditor.Controls.GraphicCtrls;
 using PdfEditor.Controls.AnnotationCtrls;
-using PdfEditor.Controls.BarsEditCtrls;
 using PdfEditor.Properties;
 using BLL;
 using DORLAVIO.Ctrls;

@@ -6,7 +6,7 @@ using BLL;
 using BLL.Configs;
 using Common;
 using Common.Utils;
-using PdfEditor.BLL.RegisterMgr;
+using static PdfEditor.BLL.RegisterMgr;
 using DORLAVIO.Ctrls;
 
 #endregion

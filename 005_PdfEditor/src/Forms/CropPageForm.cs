@@ -3,7 +3,6 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
 using BLL;
-using Common.Utils.Settings;
 using PdfEditor.Base;
 using PdfEditor.BLL;
 using PdfEditor.Controls;

@@ -11,11 +11,9 @@ using nsPDFEditor_CLR;
 using DORLAVIO.Ctrls;
 using System.Management;
 using System.Drawing.Drawing2D;
-using LiveUpdate.Base;
-using LiveUpdate.Update;
 using PdfEditor.Forms.GARNOVO;
 using PdfEditor.Forms.Creator;
-using PdfEditor.BLL.RegisterMgr;
+using static PdfEditor.BLL.RegisterMgr;
 using Common.Utils;
 
 namespace PdfEditor.Forms
@@ -776,7 +774,7 @@ namespace PdfEditor.Forms
         {
             // A document opened with the user password must have its owner password confirmed
             // before security settings are opened. Cancelling returns without counting the event.
-            if (EditorProj.PermissionInstance.AuthorizationType == ClrDocument.ClrPermissionType.OpenWithUserPassword &&
+            if (EditorProj.PermissionInstance.AuthorizationType == ClrDocument.ClrPermissionType.UserPermission &&
                 (!PasswordForm.CheckOwnerPassword(EditorProj, global::BLL.CommonLanguages.Info_SecurityOwnerPw)))
             {
                 return;

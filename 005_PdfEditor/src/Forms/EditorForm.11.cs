@@ -3,22 +3,12 @@ using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using PdfEditor.Events;
-using PdfEditor.Forms.Actions;
 using PdfEditor.Utils;
 using DORLAVIO;
 using DORLAVIO.Ctrls;
 using DORLAVIO.Forms;
 using DORLAVIO.RibbonCtrls;
-using PDFDocument = PdfEditorCLR.Document;
-using PdfEditor.Plugin;
-using PdfEditor.Utils.Licenses;
-using PdfEditor.Login;
 using System.Runtime.InteropServices;
-using PdfEditor.Forms.Control;
-using PdfEditor.Forms.Helper;
-using PdfEditor.Forms.Panel;
-using PdfEditor.Forms.Panel.Reader;
 
 namespace PdfEditor.Forms
 {

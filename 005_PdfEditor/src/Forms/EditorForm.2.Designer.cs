@@ -7,10 +7,6 @@ using DORLAVIO.RibbonCtrls;
 using DORLAVIO.Forms;
 using System.Resources;
 using Common;
-using PdfEditor.VewControl;
-using PdfEditor.UCPanels;
-using PdfEditor.Tool;
-using PdfEditor.Tool.RegisterSupport;
 using PdfEditor.Controls;
 
 namespace PdfEditor.Forms

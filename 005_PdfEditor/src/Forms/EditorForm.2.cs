@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using DORLAVIO.Ctrls;
 using nsPDFEditor_CLR;
 using Common;
-using Common.Dialogs;
 using Common.Tasks;
 using Common.Utils;
 using LiveUpdate;
@@ -15,7 +14,6 @@ using BLL.TraceProfiles;
 using PdfEditor.Base;
 using PdfEditor.BLL;
 using PdfEditor.Controls;
-using PdfEditor.Controls.Navigation;
 using PdfEditor.Forms.Creator;
 using PdfEditor.Forms.GARNOVO;
 using PdfEditor.Forms.GARNOVORegChecker;
@@ -326,13 +324,13 @@ namespace PdfEditor.Forms
                 this.BeginInvoke(new MethodInvoker(delegate
                     {
                         qatTop.DicGcontrol[ctlSave].Enabled = IsCanSave();
-                        this.fileTabPanel.DicGControls[EditorForm.saveKey].Enabled = IsCanSave();
+                        this.fileTabPanel.DicGControls[saveKey].Enabled = IsCanSave();
                     }));
             }
             else
             {
                 qatTop.DicGcontrol[ctlSave].Enabled = IsCanSave();
-                this.fileTabPanel.DicGControls[EditorForm.saveKey].Enabled = IsCanSave();
+                this.fileTabPanel.DicGControls[saveKey].Enabled = IsCanSave();
             }
         }
 
@@ -546,9 +544,9 @@ namespace PdfEditor.Forms
         {
             // The warning dialog appears at most once for each form instance, and only while
             // ShowVictimInfo is set.
-            if (CheckResult == RegCheckResult.Warning && AppSetting.Insance.ShowVictimInfo && !this.checkWarnReminded)
+            if (CheckResult == RegCheckResult.Warning && AppSetting.Insance.ShowVictimInfo && !checkWarnReminded)
             {
-                this.checkWarnReminded = true;
+                checkWarnReminded = true;
                 using (VictimForm victimForm = new VictimForm(Message))
                 {
                     // A minimized owner has no visible position to center on, so the dialog is
@@ -574,9 +572,9 @@ namespace PdfEditor.Forms
             AppSetting.Insance.ShowVictimInfo = true;
             // Registration is revoked on every Quit result, but the explanation dialog appears
             // only once for each form instance.
-            if (!this.checkQuitReminded)
+            if (!checkQuitReminded)
             {
-                this.checkQuitReminded = true;
+                checkQuitReminded = true;
                 using (FailRegisterForm failRegisterForm = new FailRegisterForm(Message))
                 {
                     if (this.WindowState == FormWindowState.Minimized)
@@ -652,7 +650,7 @@ namespace PdfEditor.Forms
 
             // Beta builds check for updates asynchronously through the delegate's BeginInvoke. The
             // result comes back through LiveUpdate_CheckAppCanUpdate, not on the UI thread.
-            if (AppEnvironment.VersionType == VersionType.Beta && !this.canUpgradeGloble)
+            if (AppEnvironment.VersionType == VersionType.Beta && !canUpgradeGloble)
             {
                 LiveUpdate.LiveUpdate.CheckAppCanUpdateEvent += this.LiveUpdate_CheckAppCanUpdate;
                 LiveUpdate.LiveUpdate.AsycCheckAppCanUpdteHandler asycCheckAppCanUpdteHandler = new LiveUpdate.LiveUpdate.AsycCheckAppCanUpdteHandler(LiveUpdate.LiveUpdate.CheckCanAppUpdate);
@@ -726,7 +724,7 @@ namespace PdfEditor.Forms
 
         private void CheckCanUpdateEnd(bool canUpdate)
         {
-            this.canUpgradeGloble = canUpdate;
+            canUpgradeGloble = canUpdate;
             this.UpdateRegistControl();
         }
 

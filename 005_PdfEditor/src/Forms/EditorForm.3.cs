@@ -16,10 +16,8 @@ using PdfEditor.Controls.Search;
 using DORLAVIO.Ctrls;
 using DORLAVIO.RibbonCtrls;
 
-using PageLayoutType = DORLAVIO.RibbonCtrls.PageLayoutType;
 using TextAlignment = DORLAVIO.COMMCTRL.TextAlignment;
 
-using ZoomType = PdfEditor.BLL.ZoomType;
 using BLL;
 
 namespace PdfEditor.Forms
@@ -677,7 +675,7 @@ namespace PdfEditor.Forms
             autoUpdateTimer.Enabled = false;
             autoUpdateTimer.Dispose();
             LiveUpdate.LiveUpdate.CheckAppUpdate(this,
-                LiveUpdate.CheckUpdateMethod.Normal,
+                LiveUpdate.CheckUpdateMethod.cumAuto,
                 AppSetting.ProductId,
                 RegisterMgr.EditorRegister.Email);
         }

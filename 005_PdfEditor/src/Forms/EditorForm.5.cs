@@ -18,12 +18,9 @@ namespace PdfEditor.Forms
 
     using PdfEditor;
     using PdfEditor.BLL;
-    using PdfEditor.BLL.Permissions;
     using PdfEditor.BLL.Selectors;
     using PdfEditor.Controls;
     using PdfEditor.Forms.GARNOVO;
-    using PdfEditor.Forms.LUpdate;
-    using PdfEditor.Forms.Properties;
     using PdfEditor.Forms.Register;
     using PdfEditor.Utils;
 

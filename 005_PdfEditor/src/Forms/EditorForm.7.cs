@@ -2,23 +2,17 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using Common.Interface;
 using Common.Utils;
 using PdfEditor.BLL;
 using PdfEditor.Controls;
-using PdfEditor.Controls.PdfToolBars;
 using PdfEditor.Forms.GARNOVO;
-using PDNet;
 using DORLAVIO.Ctrls;
 using DORLAVIO.RibbonCtrls;
 using PdfEditor.Base;
-using Common.Entities;
 using System.Windows.Input;
 using System.ComponentModel;
 using System.Drawing.Printing;
-using Common.Entities.UserShare;
 
-using EditorProj_ = PdfEditor.Curr.EditorProj;
 
 
 using global::BLL;
@@ -331,7 +325,7 @@ namespace PdfEditor.Forms
             // A blank area, or text clicked with nothing selected, gets the general page menu. A
             // text selection in read mode falls through to the text and image menu. In hand mode,
             // a text selection adds nothing here.
-            if ((elementType == PdfPageView.MouseDownElementType.Area) || (elementType == PdfPageView.MouseDownElementType.Text && !isAble))
+            if ((elementType == PdfPageView.MouseDownElementType.Null) || (elementType == PdfPageView.MouseDownElementType.Text && !isAble))
             {
                 ToolStripMenuItem tsmiNote = new ToolStripMenuItem(CommonLanguages.Menu_InsStickyNote, null, new EventHandler(rbHomeInsNote_Click));
                 tsmiNote.Enabled = EditorProj.PermissionInstance.CanInsNote;
@@ -480,7 +474,7 @@ namespace PdfEditor.Forms
 
         private void CreateLinkAreaBlank(PdfPageView.MouseDownElementType elementType)
         {
-            if (elementType == PdfPageView.MouseDownElementType.Area)
+            if (elementType == PdfPageView.MouseDownElementType.Null)
             {
                 ToolStripMenuItem tsmiTxtEditor = new ToolStripMenuItem(CommonLanguages.Menu_TxtEditor, null, new EventHandler(rbHomeEditTxt_Click));
                 tsmiTxtEditor.Enabled = EditorProj.PermissionInstance.CanToEditTxtMode;

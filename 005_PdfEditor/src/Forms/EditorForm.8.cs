@@ -1,43 +1,23 @@
 using System;
 using System.Windows.Forms;
 #region using
-using Common.Config;
 using Common.Utils;
-using Common.Utils.Win32;
 using PdfEditor.BLL;
 using PdfEditor.Controls;
-using PdfEditor.Controls.Forms;
 using PdfEditor.Controls.Search;
-using PdfEditor.Controls.ThumbnailListView;
 using PdfEditor.Forms.GARNOVO;
-using PdfEditor.Forms.Opacity;
-using PdfEditor.Forms.PagesText;
-using PdfEditor.Forms.PrintOrPrintset;
-using PdfEditor.Forms.RegisterProgram;
 
 
 
-using PdfEditor.DataSet;
 using DORLAVIO.Ctrls;
 
-using PdfEditor.Forms.PSConfig;
-using PdfEditor.LangResources;
 
 
-using Common.Languages;
 using System.IO.Compression;
 
-using PdfConvert;
-using ManagedPdfConverter;
-using Common.Process;
 
 using System.IO.Pipes;
 using LiveUpdate;
-using PdfEditor.Forms.AddRemovePages;
-using PdfEditor.CLRAPI;
-using PdfEditor.Config;
-using Common.GARNOVO;
-using Common.GARNOVO.Upload;
 #endregion
 
 namespace PdfEditor.Forms
@@ -733,7 +713,7 @@ namespace PdfEditor.Forms
         private void MenuItemUpdates_Click(object sender, EventArgs e)
         {
             // The check is started by hand, with the product id and the registered email.
-            LiveUpdate.LiveUpdate.CheckAppUpdate(this, CheckUpdateMethod.Manual, AppSetting.ProductId, RegisterMgr.EditorRegister.Email);
+            LiveUpdate.LiveUpdate.CheckAppUpdate(this, CheckUpdateMethod.cumManual, AppSetting.ProductId, RegisterMgr.EditorRegister.Email);
         }
 
         private void MenuItemHelper_Click(object sender, EventArgs e)

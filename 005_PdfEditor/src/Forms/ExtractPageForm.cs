@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using nsPDFEditor_CLR.ClrDocument;
+using static nsPDFEditor_CLR.ClrDocument;
 using Common;
 using Common.Utils;
 using System.IO;

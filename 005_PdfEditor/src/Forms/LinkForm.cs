@@ -3,12 +3,10 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Common.Utils;
-using Common.Utils.Log;
-using nsPDFEditor_CLR.OcrEngine;
+using static nsPDFEditor_CLR.OcrEngine;
 using PdfEditor.BLL;
 using PdfEditor.Base;
 using PdfEditor.Controls;
-using PdfEditor.Classes;
 using DORLAVIO.Ctrls;
 
 namespace PdfEditor.Forms

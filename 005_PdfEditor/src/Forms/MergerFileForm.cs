@@ -6,7 +6,7 @@ using NotifyLib = PdfEditor.Base;
 using PdfEditor.BLL;
 using PdfEditor.Base;
 using nsPDFEditor_CLR;
-using nsPDFEditor_CLR.ClrDocument;
+using static nsPDFEditor_CLR.ClrDocument;
 
 using BLL;
 using Common;
@@ -141,7 +141,7 @@ namespace PdfEditor.Forms
                                     {//判断用户输入的密码是否正确
                                         password = pwdFrom.UserPassword;
                                         bool hasNoEdit;
-                                        if (PdfDocument.OwnerPwdFileState(filePath, password, out pageCount, out hasNoEdit) == ClrNotification.Type.BE_PDF)
+                                        if (PdfDocument.OwnerPwdFileState(filePath, password, out pageCount, out hasNoEdit) == OpenFileState.Success)
                                         {
                                             break;
                                         }
@@ -164,7 +164,7 @@ namespace PdfEditor.Forms
                         else
                         {
                             bool Ignore;
-                            ClrNotification.Type state = PdfDocument.GetOpenFileState(filePath, string.Empty, out pageCount, out Ignore);
+                            OpenFileState state = PdfDocument.GetOpenFileState(filePath, string.Empty, out pageCount, out Ignore);
                         }
                         // A file that yields no pages, including an unreadable or skipped one, is
                         // reported and never added.
@@ -406,7 +406,7 @@ namespace PdfEditor.Forms
                         {
                             errorCode = true;
                             ClrMergeDocumentError err = (ClrMergeDocumentError)notifyData.Data;
-                            if (err.Type == ClrMergeDocumentError.ErrorType.Error_Invalid_File)
+                            if (err.Type == ClrMergeDocumentError.ErrorType.InputFile)
                             {
                                 // The error data is a 1-based position in fileParams.Files. A
                                 // value of 3 names Files[2]. Values outside 1..Count leave
@@ -472,7 +472,7 @@ namespace PdfEditor.Forms
                     else
                     {
                         string errMsg = string.Format(CommonLanguages.MergeSkip, skipFile);
-                        if (MsgForm.ShowOKCancel(this, errMsg, CommonLanguages.Continue) == DialogResult.OK)
+                        if (MsgForm.ShowOKCancel(this, errMsg, CommonLanguages.Continue, null) == DialogResult.OK)
                         {//continue 
                             // Every list entry with the failing path is removed, duplicates
                             // included.

@@ -4,10 +4,8 @@ using DORLAVIO.Ctrls;
 using BLL.Configs;
 using PdfEditor.Forms.GARNOVO;
 using BLL;
-using BLL.Utils.Log;
 using System.Threading;
 using Common.Utils;
-using Common.Utils.Log;
 using System.Management;
 
 namespace PdfEditor.Forms

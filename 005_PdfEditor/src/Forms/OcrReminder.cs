@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using nsPDFEditor_CLR.OcrEngine;
+using static nsPDFEditor_CLR.OcrEngine;
 using DORLAVIO.Ctrls;
 
 using PdfEditor.BLL;
@@ -59,7 +59,7 @@ namespace PdfEditor.Forms
 
                 // Starting from the icon skips the reminder and its "don't remind" setting, and
                 // uses the saved languages directly.
-                if (ocrInfoType == OcrInfoType.FromIcon)
+                if (ocrInfoType == OcrInfoType.OcrManual)
                 {
                     retVal=PerformOCR(owner, editorProj.Document.ClrDocument, ocrConfig.SelectedLanguages);
                 }

@@ -7,7 +7,6 @@ using PdfEditor.BLL;
 using PdfEditor.Utils;
 using nsPDFEditor_CLR;
 using PdfEditor.Base;
-using PdfEditor.Forms.Comment;
 using LiveUpdate;
 using Common.Utils;
 using BLL;

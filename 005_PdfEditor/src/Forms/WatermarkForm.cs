@@ -620,8 +620,8 @@ namespace PdfEditor.Forms
                 ClrFontData font = PdfDocument.GetFontList()[fontCombox.SelectedIndex];
                 // Picks the first style the font supports, in the order normal, then italic, then
                 // bold.
-                info.FontStyle = font.CanNormal ? ClrFontStyle.NORMAL :
-                    (font.CanItalic ? ClrFontStyle.ITALIC : ClrFontStyle.BOLD);
+                info.FontStyle = font.CanNormal ? ClrFontStyle.Regular :
+                    (font.CanItalic ? ClrFontStyle.Italic : ClrFontStyle.Bold);
 
 
                 float fontSize;

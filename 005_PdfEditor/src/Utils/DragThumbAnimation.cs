@@ -303,7 +303,7 @@ namespace PdfEditor.Utils
                             // In a photo view only a drop on the left or upper half of item 0
                             // inserts before it; every other drop inserts after endIndex, which is
                             // passed unchanged.
-                            mdt = begin_test ? MoveDireType.After : MoveDireType.Before;
+                            mdt = begin_test ? MoveDireType.Back : MoveDireType.Front;
                         }
                         else
                         {

@@ -187,6 +187,24 @@ namespace renviTra.Engine
             return text;
         }
 
+        /// <summary>A scanned document: its pages carry images and no text.</summary>
+        public bool IsScanned()
+        {
+            lock (sync)
+            {
+                bool images = false;
+                for (int number = 1; number <= PageCount; number++)
+                {
+                    if (TextOf(number).Letters.Count > 0)
+                    {
+                        return false;
+                    }
+                    images = images || textDocument.GetPage(number).GetImages().Any();
+                }
+                return images;
+            }
+        }
+
         /// <summary>A font name without its subset prefix ("ABCDEF+Name") and style suffix.</summary>
         private static string CleanFontName(string name)
         {

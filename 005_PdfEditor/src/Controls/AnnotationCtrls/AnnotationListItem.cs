@@ -7,9 +7,7 @@ using System.Windows.Forms;
 using BLL;
 using PdfEditor.Base;
 using PdfEditor.BLL;
-using PdfEditor.Controls.PdfEditCtrls;
 using DORLAVIO.Ctrls;
-using PDFAnnotCtrl;
 using nsPDFEditor_CLR;
 
 namespace PdfEditor.Controls.AnnotationCtrls
@@ -83,10 +81,10 @@ namespace PdfEditor.Controls.AnnotationCtrls
                                 // or DIMENSION throws.
                                 switch ((this.annot as ClrLineAnnot).Intent)
                                 {
-                                    case ClrLineIntentEnum.Arrow:
+                                    case ClrLineIntentEnum.LineArrow:
                                         this.IconSkinName = "IconArrow";
                                         break;
-                                    case ClrLineIntentEnum.DIMENSION:
+                                    case ClrLineIntentEnum.LineDimension:
                                         this.IconSkinName = "IconLine";
                                         break;
                                     default:

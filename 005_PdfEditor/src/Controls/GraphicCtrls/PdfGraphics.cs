@@ -558,7 +558,7 @@ namespace PdfEditor.Controls.GraphicCtrls
             PdfVertex2 vertex = Vertexs.CheckMouseOnVertex(pt);
             if (vertex != null)
             {
-                if (vertex.Flag == PdfVertex2.VertexFlag.Normal)
+                if (vertex.Flag == VertexFlag.Normal)
                 {
                     ParentCtrl.Cursor = MoveVertexCursor;
                     return;

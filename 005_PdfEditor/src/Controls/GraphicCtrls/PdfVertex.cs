@@ -264,8 +264,7 @@ namespace PdfEditor.Controls.GraphicCtrls {
                     // stores the old centre in lastPoint, which is the LastPoint reported just
                     // below.
                     this.CenterPoint = e.Location; //设置中心点
-                    // lastPoint is already a Point, so ToCeilPoint leaves the value unchanged.
-                    OnDraging(new VertexDragEventArgs() { Status = dragStatus, LastPoint = lastPoint.ToCeilPoint(), NowPoint = e.Location });
+                    OnDraging(new VertexDragEventArgs() { Status = dragStatus, LastPoint = lastPoint, NowPoint = e.Location });
                 }
 			}else if (vertexRect.Contains(e.Location)) {
 

@@ -9,7 +9,6 @@ using BLL;
 using Common.Utils;
 using PdfEditor.Controls;
 using PdfEditor.Forms.Register;
-using PdfEditor.Forms.Editor;
 using System.IO;
 using DORLAVIO.Ctrls;
 using DORLAVIO.Ctrls.GHeader;

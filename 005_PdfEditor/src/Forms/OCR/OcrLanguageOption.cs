@@ -4,7 +4,7 @@ using System.Linq;
 using System.ComponentModel;
 using System.Windows.Forms;
 using PdfEditor.Base;
-using nsPDFEditor_CLR.OcrEngine;
+using static nsPDFEditor_CLR.OcrEngine;
 using DORLAVIO.Ctrls;
 
 namespace PdfEditor.Forms.OCR

@@ -57,7 +57,7 @@ namespace PdfEditor.Forms.Register
 
         private void btnBuyNow_Click(object sender, EventArgs e)
         {
-            CommonTools.OpenUrl(BLL.Configs.AgentMgr.PurchasePage, false);
+            CommonTools.OpenUrl(global::BLL.Configs.AgentMgr.PurchasePage, false);
         }
 
         private void RegisteredBenefitsForm_Load(object sender, EventArgs e)

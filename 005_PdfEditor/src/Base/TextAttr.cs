@@ -69,11 +69,11 @@ namespace PdfEditor.Base
         {
             get
             {
-                return (FontStyle)innertClrTextAttr.Style;
+                return (System.Drawing.FontStyle)innertClrTextAttr.Style;
             }
             set
             {
-                innertClrTextAttr.Style = (ClrFontStyle)value;
+                innertClrTextAttr.Style = (nsPDFEditor_CLR.ClrFontStyle)value;
             }
         }
 

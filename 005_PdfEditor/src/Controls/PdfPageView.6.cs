@@ -400,6 +400,22 @@ namespace PdfEditor.Controls {
         }
 
         [Browsable(false)]
+        public Control PageParentControl
+        {
+            get { return Parent; }
+        }
+
+        /// <summary>
+        /// A new size or orientation moves the pages of the list.
+        /// </summary>
+        private void RequestReLayout(PdfPageView page, bool immediately)
+        {
+            PdfListView listView = Parent as PdfListView;
+            if (listView != null)
+                listView.RequestReLayout(page, immediately);
+        }
+
+        [Browsable(false)]
         public int Index
         {
             get

@@ -110,7 +110,7 @@ namespace PdfEditor.Forms {
         /// </summary>
         /// <param name="tabValue"></param>
         /// <param name="isTarckBar"></param>
-        private void SetNewPageZoom(int tabValue,bool updatePdfListView,bool isTarckBar = false) {
+        private void SetNewPageZoom(int tabValue,bool updatePdfListView = false,bool isTarckBar = false) {
             // Converts a track-bar position to a percent. Positions 0 to 50 all give 10%, 51 to
             // 500 give position/5 (250 gives 50%), and anything above 500 gives position minus 400
             // (600 gives 200%). Integer division means positions 245 to 249 all show 49%.

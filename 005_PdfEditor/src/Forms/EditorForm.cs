@@ -171,8 +171,10 @@ namespace PdfEditor.Forms
             Type type;
 
             //反射收集RibbonButton与RibbonSplitButton,暂时只处理这两种按钮类型。
+            // Only the form's own fields: Mono's WinForms keeps internal fields of type object in
+            // Control, which the filter below would take for buttons.
             foreach (var item in this.GetType().GetFields(System.Reflection.BindingFlags.Instance |
-                System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.GetField))
+                System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.GetField | System.Reflection.BindingFlags.DeclaredOnly))
             {
                 type = item.FieldType;
                 // IsAssignableFrom is called on the field's type, so it asks whether a

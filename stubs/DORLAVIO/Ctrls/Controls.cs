@@ -41,9 +41,10 @@ namespace DORLAVIO.Ctrls
 
     /// <summary>
     /// A button that can also act as a toggle: with AutoCheck a click flips Checked, and checking
-    /// one button of a GroupIndex unchecks the others of that group in the same parent.
+    /// one button of a GroupIndex unchecks the others of that group in the same parent. The common
+    /// base of GButton and the ribbon's buttons, which are not GButtons.
     /// </summary>
-    public class GButton : Button, GControl
+    public abstract class GToggleButtonBase : Button
     {
         private bool isChecked;
 
@@ -75,7 +76,7 @@ namespace DORLAVIO.Ctrls
                 {
                     foreach (Control sibling in Parent.Controls)
                     {
-                        GButton other = sibling as GButton;
+                        GToggleButtonBase other = sibling as GToggleButtonBase;
                         if (other != null && other != this && other.GroupIndex == GroupIndex)
                         {
                             other.Checked = false;
@@ -107,7 +108,10 @@ namespace DORLAVIO.Ctrls
                 ControlPaint.DrawBorder3D(e.Graphics, ClientRectangle, Border3DStyle.Sunken);
             }
         }
+    }
 
+    public class GButton : GToggleButtonBase, GControl
+    {
         event SkinPaintEventHandler GControl.Paint
         {
             add { SkinPaintHooks.Add(this, value); }
@@ -195,6 +199,12 @@ namespace DORLAVIO.Ctrls
 
     public class GComboBox : ComboBox, GControl
     {
+        /// <summary>A skinned control may show the background through, as the designer asks.</summary>
+        public GComboBox()
+        {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+        }
+
         public string ToolTip { get; set; }
         public new GComboBoxAutoCompleteSource AutoCompleteSource { get; set; }
 
@@ -216,6 +226,12 @@ namespace DORLAVIO.Ctrls
     /// </summary>
     public class GEdit : TextBox, GControl
     {
+        /// <summary>A skinned control may show the background through, as the designer asks.</summary>
+        public GEdit()
+        {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+        }
+
         public string ToolTip { get; set; }
         public bool EditMode { get; set; }
         public bool NumberOnly { get; set; }
@@ -260,6 +276,12 @@ namespace DORLAVIO.Ctrls
 
     public class GTextBox : TextBox, GControl
     {
+        /// <summary>A skinned control may show the background through, as the designer asks.</summary>
+        public GTextBox()
+        {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+        }
+
         public string ToolTip { get; set; }
         public bool AutoVScroll { get; set; }
         public bool EditMode { get; set; }
@@ -280,6 +302,12 @@ namespace DORLAVIO.Ctrls
 
     public class GRichTextBox : RichTextBox, GControl
     {
+        /// <summary>A skinned control may show the background through, as the designer asks.</summary>
+        public GRichTextBox()
+        {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+        }
+
         private readonly GScrollBar vScrollBar = new GScrollBar();
 
         public string ToolTip { get; set; }
@@ -306,6 +334,12 @@ namespace DORLAVIO.Ctrls
     /// <summary>A spin edit with whole-number Value, Minimum and Maximum.</summary>
     public class GSpinEdit : NumericUpDown, GControl
     {
+        /// <summary>A skinned control may show the background through, as the designer asks.</summary>
+        public GSpinEdit()
+        {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+        }
+
         public string ToolTip { get; set; }
         public int ButtonWidth { get; set; }
         public int MaxLength { get; set; }
@@ -337,6 +371,12 @@ namespace DORLAVIO.Ctrls
 
     public class GTrackBar : TrackBar, GControl
     {
+        /// <summary>A skinned control may show the background through, as the designer asks.</summary>
+        public GTrackBar()
+        {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+        }
+
         public string ToolTip { get; set; }
         public bool DirectLocate { get; set; }
         public int EndCutValue { get; set; }
@@ -352,6 +392,12 @@ namespace DORLAVIO.Ctrls
 
     public class GProgressBar : ProgressBar, GControl
     {
+        /// <summary>A skinned control may show the background through, as the designer asks.</summary>
+        public GProgressBar()
+        {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+        }
+
         public string ToolTip { get; set; }
         public string SkinName { get; set; }
 
@@ -392,6 +438,12 @@ namespace DORLAVIO.Ctrls
     /// <summary>A list box with optional check boxes.</summary>
     public class GListBox : CheckedListBox, GControl
     {
+        /// <summary>A skinned control may show the background through, as the designer asks.</summary>
+        public GListBox()
+        {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+        }
+
         public string ToolTip { get; set; }
         public bool CheckBoxes { get; set; }
         public Size CheckSize { get; set; }
@@ -410,6 +462,12 @@ namespace DORLAVIO.Ctrls
 
     public class GScrollBar : VScrollBar, GControl
     {
+        /// <summary>A skinned control may show the background through, as the designer asks.</summary>
+        public GScrollBar()
+        {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+        }
+
         public string ToolTip { get; set; }
         public int ArrowSize { get; set; }
         public int PageSize { get; set; }
@@ -422,9 +480,16 @@ namespace DORLAVIO.Ctrls
         }
     }
 
-    public class GSplitter : Splitter
+    public class GSplitter : Splitter, GControl
     {
         public string GlyphSkin { get; set; }
+        public string ToolTip { get; set; }
+
+        event SkinPaintEventHandler GControl.Paint
+        {
+            add { SkinPaintHooks.Add(this, value); }
+            remove { SkinPaintHooks.Remove(this, value); }
+        }
     }
 
     public class GToolTip : ToolTip

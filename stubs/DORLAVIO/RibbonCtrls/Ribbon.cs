@@ -188,9 +188,15 @@ namespace DORLAVIO.RibbonCtrls
         }
     }
 
-    /// <summary>A ribbon button: a GButton (so it can be a toggle) with the ribbon's layout settings.</summary>
-    public class RibbonButton : GButton
+    /// <summary>A ribbon button: a button that can be a toggle, with the ribbon's layout settings.</summary>
+    public class RibbonButton : GToggleButtonBase, GControl
     {
+        event SkinPaintEventHandler GControl.Paint
+        {
+            add { SkinPaintHooks.Add(this, value); }
+            remove { SkinPaintHooks.Remove(this, value); }
+        }
+
         public enum RibbonButtonStyle
         {
             Normal,

@@ -558,7 +558,7 @@ namespace PdfEditor.Controls.GraphicCtrls
             PdfVertex2 vertex = Vertexs.CheckMouseOnVertex(pt);
             if (vertex != null)
             {
-                if (vertex.Flag == VertexFlag.Normal)
+                if (vertex.Flag == VertexFlag.NotSpecial)
                 {
                     ParentCtrl.Cursor = MoveVertexCursor;
                     return;

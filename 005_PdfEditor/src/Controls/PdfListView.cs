@@ -46,7 +46,6 @@ namespace PdfEditor.Controls
             items = new GPageViewCollection(this);
             SearchResultHighlightRects = new Dictionary<LibPdfPage, SearchPointF[]>();
             AutoScroll = true;
-            DoubleBuffered = true;
         }
 
         public event EventHandler<ZoomChangeArgs> ZoomChanged;

@@ -564,13 +564,15 @@ namespace DORLAVIO.Ctrls
         private readonly Control owner;
         private Point position;
 
-        public GCaretControl(Control owner, Size size)
+        public GCaretControl(Control owner, Size size, Image shape)
         {
             this.owner = owner;
             Size = size;
+            Shape = shape;
         }
 
         public Size Size { get; private set; }
+        public Image Shape { get; private set; }
         public bool Visible { get; private set; }
 
         public Point Position

@@ -101,8 +101,11 @@ namespace DORLAVIO.Ctrls
             get { return insertMarkIndex; }
             set
             {
-                insertMarkIndex = value;
-                Invalidate();
+                if (insertMarkIndex != value)
+                {
+                    insertMarkIndex = value;
+                    Invalidate();
+                }
             }
         }
 
@@ -667,9 +670,12 @@ namespace DORLAVIO.Ctrls
 
         protected override void LayoutItems(Point scroll)
         {
+            // The width leaves room for the scroll bar whether it shows or not, so that its showing
+            // can't change the number of columns (and with it whether it shows).
             Size cell = new Size(imageSize.Width + 16, imageSize.Height + 30);
-            int columns = Math.Max(1, (ClientSize.Width - Padding.Horizontal) / cell.Width);
-            int left = CenterItem ? Math.Max(0, (ClientSize.Width - columns * cell.Width) / 2) : Padding.Left;
+            int width = Width - SystemInformation.VerticalScrollBarWidth;
+            int columns = Math.Max(1, (width - Padding.Horizontal) / cell.Width);
+            int left = CenterItem ? Math.Max(0, (width - columns * cell.Width) / 2) : Padding.Left;
             int i = 0;
             foreach (GCustomListItem item in Items)
             {

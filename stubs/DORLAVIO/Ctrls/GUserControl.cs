@@ -89,10 +89,27 @@ namespace DORLAVIO.Ctrls
 
         public new event SkinPaintEventHandler Paint;
 
-        /// <summary>Creates the caret of this control with the size of the given bitmap.</summary>
+        /// <summary>
+        /// Creates the caret of this control from the bitmap: as a Win32 caret inverts the screen
+        /// where the bitmap is white, the white pixels show as the caret's line.
+        /// </summary>
         public void CreateCaret(IntPtr hBitmap, Size size)
         {
-            caret = new GCaretControl(this, size);
+            Bitmap shape = new Bitmap(size.Width, size.Height);
+            using (Bitmap source = Image.FromHbitmap(hBitmap))
+            {
+                for (int y = 0; y < Math.Min(size.Height, source.Height); y++)
+                {
+                    for (int x = 0; x < Math.Min(size.Width, source.Width); x++)
+                    {
+                        if (source.GetPixel(x, y).GetBrightness() > 0.5f)
+                        {
+                            shape.SetPixel(x, y, Color.Black);
+                        }
+                    }
+                }
+            }
+            caret = new GCaretControl(this, size, shape);
         }
 
         public void SetImeCandidateWindowPos(Point point)
@@ -163,7 +180,7 @@ namespace DORLAVIO.Ctrls
             OnPaintForeground(skinArgs);
             if (caret != null && caret.Visible)
             {
-                e.Graphics.FillRectangle(Brushes.Black, new Rectangle(caret.Position, caret.Size));
+                e.Graphics.DrawImage(caret.Shape, new Rectangle(caret.Position, caret.Size));
             }
         }
 

@@ -19,16 +19,22 @@ namespace DORLAVIO.Ctrls
     }
 
     /// <summary>
-    /// The G children of a container, in the order of its Controls. Adding and removing go to the
-    /// owner's Controls, so the children really show.
+    /// The G children of a container, in the order they were added. Adding and removing go to the
+    /// owner's Controls, so the children really show. A G container docks its children in that order,
+    /// those that fill last, and draws the later ones on top; WinForms docks from the last child of
+    /// Controls to the first and draws the first on top, so Controls holds them the other way round,
+    /// with the filling ones in front. A flow panel keeps the order as it is, since it lays its
+    /// children out from the first.
     /// </summary>
     public class GControlCollection : ICollection
     {
         private readonly Control owner;
+        private readonly bool reversed;
 
         public GControlCollection(Control owner)
         {
             this.owner = owner;
+            reversed = !(owner is FlowLayoutPanel);
         }
 
         public int Count
@@ -43,31 +49,68 @@ namespace DORLAVIO.Ctrls
 
         public GControl this[int index]
         {
-            get { return owner.Controls[index] as GControl; }
+            get { return owner.Controls[ToControlIndex(index)] as GControl; }
+        }
+
+        private int ToControlIndex(int index)
+        {
+            return reversed ? owner.Controls.Count - 1 - index : index;
         }
 
         public int Add(GControl control)
         {
-            owner.Controls.Add((Control)control);
-            return owner.Controls.GetChildIndex((Control)control);
+            Insert(Count, control);
+            return IndexOf(control);
         }
 
         public void Insert(int index, GControl control)
         {
-            owner.Controls.Add((Control)control);
-            owner.Controls.SetChildIndex((Control)control, index);
+            Control child = (Control)control;
+            owner.Controls.Add(child);
+            if (reversed)
+            {
+                owner.Controls.SetChildIndex(child, Math.Max(ToControlIndex(index), FillingInFront()));
+                child.DockChanged += Child_DockChanged;
+                Child_DockChanged(child, EventArgs.Empty);
+            }
+            else
+            {
+                owner.Controls.SetChildIndex(child, index);
+            }
+        }
+
+        private int FillingInFront()
+        {
+            int count = 0;
+            while (count < owner.Controls.Count - 1 && owner.Controls[count].Dock == DockStyle.Fill)
+            {
+                count++;
+            }
+            return count;
+        }
+
+        private void Child_DockChanged(object sender, EventArgs e)
+        {
+            Control child = (Control)sender;
+            if (child.Dock == DockStyle.Fill && child.Parent == owner)
+            {
+                owner.Controls.SetChildIndex(child, 0);
+            }
         }
 
         public void Remove(GControl control)
         {
             Removing(control);
+            ((Control)control).DockChanged -= Child_DockChanged;
             owner.Controls.Remove((Control)control);
         }
 
         public void RemoveAt(int index)
         {
-            Removing(this[index]);
-            owner.Controls.RemoveAt(index);
+            Control child = owner.Controls[ToControlIndex(index)];
+            Removing(child as GControl);
+            child.DockChanged -= Child_DockChanged;
+            owner.Controls.Remove(child);
         }
 
         private void Removing(GControl control)
@@ -86,7 +129,8 @@ namespace DORLAVIO.Ctrls
 
         public int IndexOf(GControl control)
         {
-            return owner.Controls.IndexOf((Control)control);
+            int index = owner.Controls.IndexOf((Control)control);
+            return index < 0 ? index : ToControlIndex(index);
         }
 
         public void Clear()
@@ -96,13 +140,13 @@ namespace DORLAVIO.Ctrls
 
         public void MoveItem(GControl item, int fromIndex, int toIndex)
         {
-            owner.Controls.SetChildIndex((Control)item, toIndex);
+            owner.Controls.SetChildIndex((Control)item, ToControlIndex(toIndex));
         }
 
         public void Sort(IComparer comparer)
         {
             Control[] items = new Control[owner.Controls.Count];
-            owner.Controls.CopyTo(items, 0);
+            CopyTo(items, 0);
             Array.Sort(items, comparer);
             SetOrder(items);
         }
@@ -110,7 +154,7 @@ namespace DORLAVIO.Ctrls
         public void Reverse()
         {
             Control[] items = new Control[owner.Controls.Count];
-            owner.Controls.CopyTo(items, 0);
+            CopyTo(items, 0);
             Array.Reverse(items);
             SetOrder(items);
         }
@@ -119,13 +163,16 @@ namespace DORLAVIO.Ctrls
         {
             for (int i = 0; i < items.Length; i++)
             {
-                owner.Controls.SetChildIndex(items[i], i);
+                owner.Controls.SetChildIndex(items[i], ToControlIndex(i));
             }
         }
 
         public void CopyTo(Array array, int index)
         {
-            ((ICollection)owner.Controls).CopyTo(array, index);
+            for (int i = 0; i < Count; i++)
+            {
+                array.SetValue(owner.Controls[ToControlIndex(i)], index + i);
+            }
         }
 
         public bool IsSynchronized
@@ -138,14 +185,14 @@ namespace DORLAVIO.Ctrls
             get { return this; }
         }
 
-        /// <summary>Enumerates the G children only.</summary>
+        /// <summary>Enumerates the G children only, in their order.</summary>
         public IEnumerator GetEnumerator()
         {
-            foreach (Control control in owner.Controls)
+            for (int i = 0; i < Count; i++)
             {
-                if (control is GControl)
+                if (this[i] != null)
                 {
-                    yield return control;
+                    yield return this[i];
                 }
             }
         }

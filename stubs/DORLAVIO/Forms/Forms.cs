@@ -135,11 +135,18 @@ namespace DORLAVIO.Forms
             }
         }
 
-        /// <summary>Moves a file, or removes it when newFileName is null.</summary>
+        /// <summary>
+        /// Moves a file, or removes it when newFileName is null; a move asked for the next restart
+        /// (MOVEFILE_DELAY_UNTIL_REBOOT, 4) is left to the system and changes nothing now.
+        /// </summary>
         public static bool MoveFileEx(string existingFileName, string newFileName, uint flags)
         {
             try
             {
+                if ((flags & 4u) != 0)
+                {
+                    return true;
+                }
                 if (newFileName == null)
                 {
                     System.IO.File.Delete(existingFileName);

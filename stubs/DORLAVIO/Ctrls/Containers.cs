@@ -242,12 +242,15 @@ namespace DORLAVIO.Ctrls
         {
         }
 
-        /// <summary>The first page shows when no page was made active.</summary>
+        /// <summary>
+        /// Shows the page made active, which the designer may set before it adds the pages, or
+        /// else the first page.
+        /// </summary>
         void ISupportInitialize.EndInit()
         {
-            if (activePage == null && pages.Count > 0)
+            if (pages.Count > 0)
             {
-                ActivePage = pages[0];
+                ActivePage = activePage ?? pages[0];
             }
         }
 

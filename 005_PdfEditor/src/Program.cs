@@ -292,7 +292,15 @@ namespace PdfEditor
             }
             finally
             {
-                int errorcode = System.Runtime.InteropServices.Marshal.GetExceptionCode();
+                int errorcode = -1;
+                try
+                {
+                    errorcode = System.Runtime.InteropServices.Marshal.GetExceptionCode();
+                }
+                catch (PlatformNotSupportedException)
+                {
+                    // Mono keeps no exception code; the process then ends with -1.
+                }
 
                 Environment.Exit(errorcode);
             }

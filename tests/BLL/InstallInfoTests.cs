@@ -5,6 +5,7 @@ using Xunit;
 
 namespace PdfEditor.Tests.BLL
 {
+    [Collection("Config.ini")]
     public class InstallInfoTests
     {
         private static readonly string ConfigFile = Path.Combine(Application.StartupPath, "Config.ini");

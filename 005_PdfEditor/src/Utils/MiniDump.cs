@@ -106,7 +106,14 @@ namespace PdfEditor.Utils
                 dumpParams.fileHandle = fs.SafeFileHandle;
                 dumpParams.dumpType = dmpType;
                 dumpParams.exceptInfo.ThreadId = GetCurrentThreadId();
-                dumpParams.exceptInfo.ExceptionPointers = Marshal.GetExceptionPointers();
+                try
+                {
+                    dumpParams.exceptInfo.ExceptionPointers = Marshal.GetExceptionPointers();
+                }
+                catch (NotImplementedException)
+                {
+                    // Mono keeps no exception pointers; the dump is then written without them.
+                }
                 // False means the pointers refer to memory in this process.
                 dumpParams.exceptInfo.ClientPointers = false;
                 dumpParams.exceptInfoStatus = ExceptionInfoStatus.Present;

@@ -48,7 +48,7 @@ public class FeedbackToGARNOVO
     private string affixPath = string.Empty;
     private string garnovoMail = string.Empty;
     private string port = string.Empty;
-    private string urlPath = "http://support.syromex.example/interface.php?m=smtpinfo";
+    private string urlPath = Config.InstallInfo.ReadSetting("SmtpInfoUrl", "http://support.syromex.example/interface.php?m=smtpinfo");
 
     public enum FeedbackState
     {

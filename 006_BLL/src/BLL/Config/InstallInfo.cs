@@ -70,6 +70,12 @@ namespace BLL.Config
             }
         }
 
+        /// <summary>A value of the SYSTEM section of Config.ini, or the given default when it has none.</summary>
+        public static string ReadSetting(string key, string defaultValue)
+        {
+            return iniConfig.ReadValue(SysSection, key, defaultValue);
+        }
+
         #region 变量
         private static string iniConfigDir = Path.Combine(Application.StartupPath, IniFileName);
         private static IniConfig iniConfig = new IniConfig(iniConfigDir);

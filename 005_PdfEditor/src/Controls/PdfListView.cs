@@ -30,6 +30,7 @@ namespace PdfEditor.Controls
         private int updateCount;
         private bool rebuildPages;
         private RenderPageNotify renderNotify;
+        private PdfDocument renderDocument;
         private Point panStart;
         private Point panScroll;
         private PdfPageView cropPage;
@@ -199,12 +200,14 @@ namespace PdfEditor.Controls
             get { return pageViewMode == PageViewMode.DoublePage || pageViewMode == PageViewMode.DoublePageContinue ? 2 : 1; }
         }
 
+        /// <summary>The renderer of the document shown now; a reopened document brings its own.</summary>
         private RenderPageNotify Notify
         {
             get
             {
-                if (renderNotify == null && editorProj != null && editorProj.Document != null)
+                if (editorProj != null && editorProj.Document != null && (renderNotify == null || renderDocument != editorProj.Document))
                 {
+                    renderDocument = editorProj.Document;
                     renderNotify = new RenderPageNotify(editorProj.Document.GetPagesRender());
                     renderNotify.ImageRendered += new PDFRenderEventHandler(renderNotify_ImageRendered);
                 }

@@ -207,6 +207,17 @@ namespace PdfEditor.Controls
             {
                 if (editorProj != null && editorProj.Document != null && (renderNotify == null || renderDocument != editorProj.Document))
                 {
+                    if (renderDocument != editorProj.Document)
+                    {
+                        if (renderDocument != null && renderDocument.AnnotationMgr != null)
+                        {
+                            renderDocument.AnnotationMgr.AnnotationEvented -= AnnotationMgr_AnnotationEvented;
+                        }
+                        if (editorProj.Document.AnnotationMgr != null)
+                        {
+                            editorProj.Document.AnnotationMgr.AnnotationEvented += AnnotationMgr_AnnotationEvented;
+                        }
+                    }
                     renderDocument = editorProj.Document;
                     renderNotify = new RenderPageNotify(editorProj.Document.GetPagesRender());
                     renderNotify.ImageRendered += new PDFRenderEventHandler(renderNotify_ImageRendered);
@@ -671,6 +682,31 @@ namespace PdfEditor.Controls
                     }
                 }
                 e.RenderBitmap.Dispose();
+            }));
+        }
+
+        /// <summary>
+        /// The page's image shows its annotations, so a page whose annotations changed is drawn
+        /// again, with its thumbnail, as after any other change of the page.
+        /// </summary>
+        private void AnnotationMgr_AnnotationEvented(object sender, PdfEventArgs e)
+        {
+            nsPDFEditor_CLR.ClrAnnotNotifyData data = e.Data as nsPDFEditor_CLR.ClrAnnotNotifyData;
+            if (data == null || IsDisposed || !IsHandleCreated)
+            {
+                return;
+            }
+            // The data lives only while the engine reports, so its page number is taken now.
+            int pageNumber = data.PageNumber;
+            BeginInvoke(new MethodInvoker(delegate
+            {
+                foreach (PdfPageView view in items)
+                {
+                    if (!view.LibPdfPage.Released && view.LibPdfPage.PageNumber == pageNumber)
+                    {
+                        view.ReGetImage();
+                    }
+                }
             }));
         }
 

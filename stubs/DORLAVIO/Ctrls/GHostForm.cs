@@ -86,6 +86,30 @@ namespace DORLAVIO.Ctrls
             }
         }
 
+        /// <summary>
+        /// The library's controls draw inside the form without windows of their own, so an activated
+        /// form takes the focus itself and raises GotFocus; here its controls are windows, which
+        /// would take that focus instead, so the form raises it on activation.
+        /// </summary>
+        protected override void OnActivated(EventArgs e)
+        {
+            base.OnActivated(e);
+            OnGotFocus(EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Without a window manager (a bare X server) no window is ever activated; a form shown
+        /// then with the focus inside it counts as the active one.
+        /// </summary>
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            if (ActiveForm == null && ContainsFocus)
+            {
+                OnActivated(EventArgs.Empty);
+            }
+        }
+
         protected override void OnResize(EventArgs e)
         {
             base.OnResize(e);

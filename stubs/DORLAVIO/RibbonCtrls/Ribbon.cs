@@ -221,6 +221,60 @@ namespace DORLAVIO.RibbonCtrls
         /// <summary>The menu that opens below the button when it is clicked.</summary>
         public ContextMenuStrip DropDownMenuStrip { get; set; }
 
+        /// <summary>The first size of SizeDefinition is the one shown; without one the button is large.</summary>
+        private bool IsLarge
+        {
+            get { return string.IsNullOrEmpty(SizeDefinition) || SizeDefinition.StartsWith("Large"); }
+        }
+
+        /// <summary>The text as shown: "/n" breaks the line.</summary>
+        private string ShownText
+        {
+            get { return Text.Replace("/n", "\n"); }
+        }
+
+        /// <summary>
+        /// A large button is LargeModeControlHeight high and LargeModeControlWidth (or its text) wide,
+        /// its glyph above the text; a middle one is a row high, its glyph left of the text.
+        /// </summary>
+        private void ApplyRibbonSize()
+        {
+            Size text = System.Windows.Forms.TextRenderer.MeasureText(ShownText, Font);
+            if (IsLarge)
+            {
+                Size = new Size(LargeModeControlWidth > 0 ? LargeModeControlWidth : Math.Max(40, text.Width + 8), LargeModeControlHeight > 0 ? LargeModeControlHeight : 66);
+            }
+            else
+            {
+                Size = new Size(text.Width + 24, 22);
+            }
+        }
+
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            ApplyRibbonSize();
+        }
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            if (IsHandleCreated)
+            {
+                ApplyRibbonSize();
+            }
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            System.Windows.Forms.VisualStyles.PushButtonState state = !Enabled ? System.Windows.Forms.VisualStyles.PushButtonState.Disabled
+                : Checked ? System.Windows.Forms.VisualStyles.PushButtonState.Pressed : System.Windows.Forms.VisualStyles.PushButtonState.Normal;
+            ButtonRenderer.DrawButton(e.Graphics, ClientRectangle, state);
+            Rectangle textArea = IsLarge ? new Rectangle(0, Height / 2 - 4, Width, Height / 2) : new Rectangle(20, 0, Width - 20, Height);
+            TextFormatFlags flags = IsLarge ? TextFormatFlags.HorizontalCenter | TextFormatFlags.Top | TextFormatFlags.WordBreak : TextFormatFlags.Left | TextFormatFlags.VerticalCenter;
+            System.Windows.Forms.TextRenderer.DrawText(e.Graphics, ShownText, Font, textArea, Enabled ? ForeColor : SystemColors.GrayText, flags);
+        }
+
         protected override void OnClick(EventArgs e)
         {
             base.OnClick(e);

@@ -220,10 +220,18 @@ namespace nsPDFEditor_CLR {
         }
 
         /// <summary>
+        /// The notification of the last page operation, which hears of undo and redo too.
+        /// </summary>
+        private ClrNotification pagesNotify;
+
+        /// <summary>
         /// After a successful operation, tells the notification it finished (1000 permill).
         /// </summary>
-        private static bool Reported(bool result, ClrNotification.Type type, ClrNotification notify) {
-            if (result) Progress(type, 1000, notify);
+        private bool Reported(bool result, ClrNotification.Type type, ClrNotification notify) {
+            if (result) {
+                if (notify != null) pagesNotify = notify;
+                Progress(type, 1000, notify);
+            }
             return result;
         }
 
@@ -291,9 +299,13 @@ namespace nsPDFEditor_CLR {
 
         public bool CanRedo() { return NativeMethods.CanRedo(mDocument); }
 
-        public bool Undo() { return NativeMethods.Undo(mDocument); }
+        /// <summary>
+        /// Takes back the last change; the pages may have changed, so the listener of the page
+        /// operations reloads them as after one.
+        /// </summary>
+        public bool Undo() { return Reported(NativeMethods.Undo(mDocument), ClrNotification.Type.Insert_Page, pagesNotify); }
 
-        public bool Redo() { return NativeMethods.Redo(mDocument); }
+        public bool Redo() { return Reported(NativeMethods.Redo(mDocument), ClrNotification.Type.Insert_Page, pagesNotify); }
 
         /// <summary>
         /// Changes made until EndOperation undo together.

@@ -47,6 +47,8 @@ namespace PdfEditor.Controls
             items = new GPageViewCollection(this);
             SearchResultHighlightRects = new Dictionary<LibPdfPage, SearchPointF[]>();
             AutoScroll = true;
+            // A click on a page gives the view the keyboard, for the editor's shortcuts.
+            SetStyle(ControlStyles.Selectable, true);
         }
 
         public event EventHandler<ZoomChangeArgs> ZoomChanged;
@@ -749,6 +751,10 @@ namespace PdfEditor.Controls
         {
             PdfPageView view = (PdfPageView)sender;
             int index = items.IndexOf(view);
+            if (!ContainsFocus)
+            {
+                Focus();
+            }
             if (editorProj != null && editorProj.Document != null)
             {
                 editorProj.CurPageIndex = index;
@@ -759,7 +765,6 @@ namespace PdfEditor.Controls
             }
             if (pageStatus.ToolType == ToolType.PageCrop && e.Button == MouseButtons.Left)
             {
-                Focus();
                 if (cropPage != null && cropPage != view)
                 {
                     cropPage.Invalidate();

@@ -9,14 +9,14 @@ namespace Common.Utils
     public static class XmlHelper
     {
         /// <summary>
-        /// The object stored in the file, or the type's default (null for classes) when there is no
-        /// file.
+        /// The object stored in the file, or a new, empty one when there is no file yet (the
+        /// custom watermark list iterates what it loads).
         /// </summary>
-        public static T Load<T>(string path)
+        public static T Load<T>(string path) where T : new()
         {
             if (!File.Exists(path))
             {
-                return default(T);
+                return new T();
             }
             using (FileStream stream = File.OpenRead(path))
             {

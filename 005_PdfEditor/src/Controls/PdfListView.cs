@@ -234,7 +234,7 @@ namespace PdfEditor.Controls
 
         /// <summary>
         /// Brings the page views in step with the document's pages, lays them out and renders
-        /// those in view.
+        /// those in view; the same pages are rendered again, as their content may have changed.
         /// </summary>
         public void UpdateControls()
         {
@@ -263,6 +263,16 @@ namespace PdfEditor.Controls
                 FitZoom();
             }
             Relayout();
+            if (same)
+            {
+                foreach (PdfPageView view in items)
+                {
+                    if (view.PageImage != null)
+                    {
+                        Render(view);
+                    }
+                }
+            }
             GetNeedRenderPages();
         }
 

@@ -270,27 +270,53 @@ namespace DORLAVIO.RibbonCtrls
             System.Windows.Forms.VisualStyles.PushButtonState state = !Enabled ? System.Windows.Forms.VisualStyles.PushButtonState.Disabled
                 : Checked ? System.Windows.Forms.VisualStyles.PushButtonState.Pressed : System.Windows.Forms.VisualStyles.PushButtonState.Normal;
             ButtonRenderer.DrawButton(e.Graphics, ClientRectangle, state);
-            Rectangle textArea = IsLarge ? new Rectangle(0, Height / 2 - 4, Width, Height / 2) : new Rectangle(20, 0, Width - 20, Height);
+            Rectangle textArea = IsLarge ? new Rectangle(0, Height / 2 - 10, Width, Height / 2) : new Rectangle(20, 0, Width - 20, Height);
             TextFormatFlags flags = IsLarge ? TextFormatFlags.HorizontalCenter | TextFormatFlags.Top | TextFormatFlags.WordBreak : TextFormatFlags.Left | TextFormatFlags.VerticalCenter;
             System.Windows.Forms.TextRenderer.DrawText(e.Graphics, ShownText, Font, textArea, Enabled ? ForeColor : SystemColors.GrayText, flags);
+            Rectangle arrow = ArrowArea;
+            if (!arrow.IsEmpty)
+            {
+                int x = arrow.X + arrow.Width / 2;
+                int y = arrow.Y + arrow.Height / 2;
+                e.Graphics.FillPolygon(Enabled ? Brushes.Black : SystemBrushes.GrayText, new[] { new Point(x - 3, y - 1), new Point(x + 4, y - 1), new Point(x, y + 3) });
+            }
         }
 
+        private bool arrowPressed;
+
+        /// <summary>
+        /// A button with an arrow (ArrowAreaSkin) and a menu has its arrow along the bottom of a large
+        /// button, LargeModeArrowAreaHeight high, or at the right end of a smaller one.
+        /// </summary>
+        private Rectangle ArrowArea
+        {
+            get
+            {
+                if (DropDownMenuStrip == null || string.IsNullOrEmpty(ArrowAreaSkin))
+                {
+                    return Rectangle.Empty;
+                }
+                int height = LargeModeArrowAreaHeight > 0 ? LargeModeArrowAreaHeight : 14;
+                return IsLarge ? new Rectangle(0, Height - height, Width, height) : new Rectangle(Width - 12, 0, 12, Height);
+            }
+        }
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            arrowPressed = e.Button == MouseButtons.Left && ArrowArea.Contains(e.Location);
+            base.OnMouseDown(e);
+        }
+
+        /// <summary>A click on the arrow opens the menu; anywhere else it is the button's click.</summary>
         protected override void OnClick(EventArgs e)
         {
+            if (arrowPressed)
+            {
+                arrowPressed = false;
+                DropDownMenuStrip.Show(this, new Point(0, Height));
+                return;
+            }
             base.OnClick(e);
-            if (DropDownMenuStrip != null && Style != RibbonButtonStyle.SplitButton)
-            {
-                DropDownMenuStrip.Show(this, new Point(0, Height));
-            }
-        }
-
-        protected override void OnMouseUp(MouseEventArgs e)
-        {
-            base.OnMouseUp(e);
-            if (e.Button == MouseButtons.Right && DropDownMenuStrip != null && Style == RibbonButtonStyle.SplitButton)
-            {
-                DropDownMenuStrip.Show(this, new Point(0, Height));
-            }
         }
     }
 

@@ -1,9 +1,14 @@
 // Stand-in for the PDF-to-Office converter (not available): its plug-in enumerator, documents and
-// conversion. It finds no plug-ins, so the editor finds no converter for a format; the conversion job
-// itself is not done here.
+// conversion. Its plug-ins are those the editor names: the PDF reader and the plain-text writer do the work
+// through PdfPig; the Word, RTF, Excel, PowerPoint, HTML, image and EPUB writers can't be had here, so a
+// conversion to them is refused and the editor reports that it failed.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
+using System.Text;
+using UglyToad.PdfPig;
+using UglyToad.PdfPig.DocumentLayoutAnalysis.TextExtractor;
 
 namespace renviTra.nsPdfConverter.Interop
 {
@@ -16,17 +21,32 @@ namespace renviTra.nsPdfConverter.Interop
         }
     }
 
-    /// <summary>Enumerates the plug-in documents (readers and writers of file formats) of a folder.</summary>
+    /// <summary>Enumerates the plug-in documents (readers and writers of file formats).</summary>
     public class EnumCtrlClass : IDisposable
     {
+        internal const string PdfReader = "PDF documents iterator";
+        internal const string TextWriter = "text document iterator";
+
+        private static readonly string[] Plugins =
+        {
+            PdfReader, TextWriter, "word documents iterator", "Rtf documents iterator", "xlsx documents iterator",
+            "Excel documents iterator", "Ppt documents iterator", "Html documents iterator", "image documents iterator",
+            "epub documents iterator"
+        };
+
         private readonly List<DocObjectClass> documents = new List<DocObjectClass>();
         private readonly List<DocObjectClass.Info> attributes = new List<DocObjectClass.Info>();
 
-        /// <summary>Looks for plug-ins in the folder; their number (none here).</summary>
+        /// <summary>Loads the plug-ins (the folder's are the ones built in here); their number.</summary>
         public int Reset(string folder)
         {
             documents.Clear();
             attributes.Clear();
+            foreach (string name in Plugins)
+            {
+                documents.Add(new DocObjectClass(name));
+                attributes.Add(new DocObjectClass.Info { Name = name, FileType = name.Split(' ')[0], FileVersion = "1.0" });
+            }
             return documents.Count;
         }
 
@@ -50,10 +70,10 @@ namespace renviTra.nsPdfConverter.Interop
             get { return documents[index]; }
         }
 
-        /// <summary>A conversion from the input document to the output one; none without plug-ins.</summary>
+        /// <summary>A conversion from the input document to the output one, or none when no plug-in pair does it.</summary>
         public void Convert(DocObjectClass input, DocObjectClass output, out OperationCtrlClass operation)
         {
-            operation = null;
+            operation = input.Name == PdfReader && output.Name == TextWriter ? new OperationCtrlClass(input, output) : null;
         }
 
         public void Dispose()
@@ -125,23 +145,59 @@ namespace renviTra.nsPdfConverter.Interop
         }
 
         private readonly Dictionary<ControlId, object> settings = new Dictionary<ControlId, object>();
-        private string path;
+        private readonly List<string> notices = new List<string>();
+        private string password = string.Empty;
+        private PdfDocument pdf;
 
-        /// <summary>Opens the file for reading or writing; below 0 when it can't.</summary>
+        internal DocObjectClass(string name)
+        {
+            Name = name;
+        }
+
+        internal string Name { get; private set; }
+        internal string Path { get; private set; }
+        internal PdfDocument Pdf { get { return pdf; } }
+
+        /// <summary>Opens the file for reading (the PDF reader) or writing (the text writer); below 0 when it can't.</summary>
         public int Open(string file, Capability capability)
         {
-            path = file;
+            Path = file;
+            try
+            {
+                if (Name == EnumCtrlClass.PdfReader && capability == Capability.Read)
+                {
+                    pdf = PdfDocument.Open(file, new ParsingOptions { Password = password });
+                    return 0;
+                }
+                if (Name == EnumCtrlClass.TextWriter && capability == Capability.Write)
+                {
+                    File.WriteAllText(file, string.Empty);
+                    return 0;
+                }
+            }
+            catch (Exception)
+            {
+            }
             return -1;
         }
 
         public void Close()
         {
-            path = null;
+            if (pdf != null)
+            {
+                pdf.Dispose();
+                pdf = null;
+            }
         }
 
+        /// <summary>Keeps a setting; a registration notice is written at the head of the output.</summary>
         public void ControlIn<T>(ControlId id, T value)
         {
             settings[id] = value;
+            if (value is RegisterInformation)
+            {
+                notices.Add(((RegisterInformation)(object)value).Content);
+            }
         }
 
         public void ControlInOut<T>(ControlId id, ref T value)
@@ -149,13 +205,46 @@ namespace renviTra.nsPdfConverter.Interop
             settings[id] = value;
         }
 
+        /// <summary>For PasswordInfo, the reader takes the password and answers the page count (-1 when the file can't be read).</summary>
         public void Control<T>(ControlId id, ref T value)
         {
             settings[id] = value;
+            if (value is PasswordInfo)
+            {
+                PasswordInfo info = (PasswordInfo)(object)value;
+                password = info.UserPassword ?? string.Empty;
+                try
+                {
+                    using (PdfDocument document = PdfDocument.Open(info.FilePath, new ParsingOptions { Password = password }))
+                    {
+                        info.PageCount = document.NumberOfPages;
+                    }
+                }
+                catch (Exception)
+                {
+                    info.PageCount = -1;
+                }
+                value = (T)(object)info;
+            }
+        }
+
+        /// <summary>The notices not yet written, taken once.</summary>
+        internal string TakeNotices()
+        {
+            StringBuilder text = new StringBuilder();
+            foreach (string notice in notices)
+            {
+                text.AppendLine(notice);
+            }
+            notices.Clear();
+            return text.ToString();
         }
     }
 
-    /// <summary>A running conversion: started page by page, paused, cancelled; it reports through Notify.</summary>
+    /// <summary>
+    /// A running conversion, started page by page; it reports each page's end (0x240), a cancel (0x250)
+    /// or an error through Notify.
+    /// </summary>
     public class OperationCtrlClass : IDisposable
     {
         public enum NotifyType { Begin, Level, End, Error }
@@ -170,12 +259,35 @@ namespace renviTra.nsPdfConverter.Interop
 
         public event RevNotifyHandler Notify;
 
+        private readonly DocObjectClass input;
+        private readonly DocObjectClass output;
+
+        internal OperationCtrlClass(DocObjectClass input, DocObjectClass output)
+        {
+            this.input = input;
+            this.output = output;
+        }
+
+        /// <summary>Writes the text of the pages (1-based) in reading order to the output.</summary>
         public void Start(int firstPage, int lastPage)
         {
-            if (Notify != null)
+            try
             {
-                Notify(NotifyType.Error, new NotifyData());
+                StringBuilder text = new StringBuilder(output.TakeNotices());
+                for (int page = firstPage; page <= lastPage; page++)
+                {
+                    text.AppendLine(ContentOrderTextExtractor.GetText(input.Pdf.GetPage(page)));
+                    text.AppendLine();
+                }
+                File.AppendAllText(output.Path, text.ToString());
             }
+            catch (Exception)
+            {
+                Raise(NotifyType.Error, 0, 0);
+                return;
+            }
+            Raise(NotifyType.Level, 0, 100);
+            Raise(NotifyType.End, 0x240, 100);
         }
 
         public void Pause()
@@ -184,6 +296,15 @@ namespace renviTra.nsPdfConverter.Interop
 
         public void Cancel()
         {
+            Raise(NotifyType.End, 0x250, 0);
+        }
+
+        private void Raise(NotifyType type, int info, double level)
+        {
+            if (Notify != null)
+            {
+                Notify(type, new NotifyData { Info = info, Level = level });
+            }
         }
 
         public void Dispose()

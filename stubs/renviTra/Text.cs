@@ -18,7 +18,7 @@ namespace renviTra
         public float B;
     }
 
-    /// <summary>A hit of a search: page, where in its text, and its boxes.</summary>
+    /// <summary>A hit of a search: page, the line it is on (Text) with its first and last character there, and its boxes.</summary>
     public sealed class SearchHit
     {
         public int PageNumber;

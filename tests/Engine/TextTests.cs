@@ -21,7 +21,8 @@ namespace PdfEditor.Tests.Engine
             Assert.Equal(new object[] { false, false, true }, notify.Data.ToArray());
             Assert.Equal(ClrNotification.Type.Searching, notify.Types[0]);
             Assert.Equal(new uint[] { 1, 1, 3 }, hits.ConvertAll(hit => hit.PageNum).ToArray());
-            Assert.Equal("World", hits[0].SearchString);
+            Assert.Equal("Hello World and world", hits[0].SearchString);
+            Assert.Equal(new uint[] { 6, 10 }, new[] { hits[0].BeginPos, hits[0].EndPos });
             ClrRegn box = hits[0].Rect[0];
             Assert.InRange(box.RegnPoints[0].Y, 60, 80);
             Assert.InRange(box.RegnPoints[0].X, 120, 160);

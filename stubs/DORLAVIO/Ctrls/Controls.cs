@@ -53,7 +53,72 @@ namespace DORLAVIO.Ctrls
         public bool CheckAsPressed { get; set; }
         public int GroupIndex { get; set; }
         public ContentAlignment ContentLayout { get; set; }
-        public double Rotation { get; set; }
+        private double rotation;
+        private Rectangle designBounds;
+        private bool settingBounds;
+
+        /// <summary>
+        /// A button turned by 90 or 270 degrees stands upright: its bounds are the designed ones turned
+        /// about their centre, and its text runs up or down.
+        /// </summary>
+        public double Rotation
+        {
+            get { return rotation; }
+            set
+            {
+                rotation = value;
+                ApplyBounds();
+                Invalidate();
+            }
+        }
+
+        private bool IsUpright
+        {
+            get { return ((int)rotation % 180 + 180) % 180 == 90; }
+        }
+
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+        {
+            if (settingBounds || !IsUpright || specified == BoundsSpecified.None)
+            {
+                base.SetBoundsCore(x, y, width, height, specified);
+                if (!IsUpright)
+                {
+                    designBounds = Bounds;
+                }
+                return;
+            }
+            designBounds = new Rectangle(
+                (specified & BoundsSpecified.X) != 0 ? x : designBounds.X,
+                (specified & BoundsSpecified.Y) != 0 ? y : designBounds.Y,
+                (specified & BoundsSpecified.Width) != 0 ? width : designBounds.Width,
+                (specified & BoundsSpecified.Height) != 0 ? height : designBounds.Height);
+            ApplyBounds();
+        }
+
+        private void ApplyBounds()
+        {
+            if (designBounds.IsEmpty)
+            {
+                return;
+            }
+            Rectangle actual = designBounds;
+            if (IsUpright)
+            {
+                int centreX = designBounds.X + designBounds.Width / 2;
+                int centreY = designBounds.Y + designBounds.Height / 2;
+                actual = new Rectangle(centreX - designBounds.Height / 2, centreY - designBounds.Width / 2, designBounds.Height, designBounds.Width);
+            }
+            settingBounds = true;
+            try
+            {
+                base.SetBoundsCore(actual.X, actual.Y, actual.Width, actual.Height, BoundsSpecified.All);
+            }
+            finally
+            {
+                settingBounds = false;
+            }
+        }
         public int Spacing { get; set; }
         public Point PressOffset { get; set; }
         public string BackgroundSkin { get; set; }
@@ -102,7 +167,22 @@ namespace DORLAVIO.Ctrls
 
         protected override void OnPaint(PaintEventArgs e)
         {
-            base.OnPaint(e);
+            if (IsUpright)
+            {
+                ButtonRenderer.DrawButton(e.Graphics, ClientRectangle, isChecked ? System.Windows.Forms.VisualStyles.PushButtonState.Pressed : System.Windows.Forms.VisualStyles.PushButtonState.Normal);
+                e.Graphics.TranslateTransform(Width / 2f, Height / 2f);
+                e.Graphics.RotateTransform((float)rotation);
+                using (StringFormat format = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center })
+                using (SolidBrush brush = new SolidBrush(Enabled ? ForeColor : SystemColors.GrayText))
+                {
+                    e.Graphics.DrawString(Text, Font, brush, new RectangleF(-Height / 2f, -Width / 2f, Height, Width), format);
+                }
+                e.Graphics.ResetTransform();
+            }
+            else
+            {
+                base.OnPaint(e);
+            }
             if (isChecked)
             {
                 ControlPaint.DrawBorder3D(e.Graphics, ClientRectangle, Border3DStyle.Sunken);

@@ -2,6 +2,7 @@
 // view over the owner's WinForms Controls.
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Windows.Forms;
 
 namespace DORLAVIO.Ctrls
@@ -23,7 +24,7 @@ namespace DORLAVIO.Ctrls
     /// owner's Controls, so the children really show. A G container docks its children in that order,
     /// those that fill last, and draws the later ones on top; WinForms docks from the last child of
     /// Controls to the first and draws the first on top, so Controls holds them the other way round,
-    /// with the filling ones in front. A flow panel keeps the order as it is, since it lays its
+    /// with the filling ones in front of the other docked ones. A flow panel keeps the order as it is, since it lays its
     /// children out from the first.
     /// </summary>
     public class GControlCollection : ICollection
@@ -67,34 +68,45 @@ namespace DORLAVIO.Ctrls
         {
             Control child = (Control)control;
             owner.Controls.Add(child);
+            owner.Controls.SetChildIndex(child, ToControlIndex(index));
             if (reversed)
             {
-                owner.Controls.SetChildIndex(child, Math.Max(ToControlIndex(index), FillingInFront()));
                 child.DockChanged += Child_DockChanged;
-                Child_DockChanged(child, EventArgs.Empty);
+                PlaceFilling();
             }
-            else
-            {
-                owner.Controls.SetChildIndex(child, index);
-            }
-        }
-
-        private int FillingInFront()
-        {
-            int count = 0;
-            while (count < owner.Controls.Count - 1 && owner.Controls[count].Dock == DockStyle.Fill)
-            {
-                count++;
-            }
-            return count;
         }
 
         private void Child_DockChanged(object sender, EventArgs e)
         {
-            Control child = (Control)sender;
-            if (child.Dock == DockStyle.Fill && child.Parent == owner)
+            PlaceFilling();
+        }
+
+        /// <summary>
+        /// A filling child docks after the other docked ones, so it stands in front of them all; it
+        /// keeps its place among the children that don't dock.
+        /// </summary>
+        private void PlaceFilling()
+        {
+            List<Control> filling = new List<Control>();
+            foreach (Control child in owner.Controls)
             {
-                owner.Controls.SetChildIndex(child, 0);
+                if (child.Dock == DockStyle.Fill)
+                {
+                    filling.Add(child);
+                }
+            }
+            foreach (Control child in filling)
+            {
+                int index = owner.Controls.GetChildIndex(child);
+                for (int i = 0; i < index; i++)
+                {
+                    DockStyle dock = owner.Controls[i].Dock;
+                    if (dock != DockStyle.None && dock != DockStyle.Fill)
+                    {
+                        owner.Controls.SetChildIndex(child, i);
+                        break;
+                    }
+                }
             }
         }
 

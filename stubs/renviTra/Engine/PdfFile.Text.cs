@@ -255,12 +255,18 @@ namespace renviTra.Engine
             {
                 int begin = positions[at];
                 int end = positions[at + pattern.Length - 1];
+                int lineStart = text.Text.LastIndexOf('\n', begin) + 1;
+                int lineEnd = text.Text.IndexOf('\n', end);
+                if (lineEnd < 0)
+                {
+                    lineEnd = text.Text.Length;
+                }
                 hits.Add(new SearchHit
                 {
                     PageNumber = pageNumber,
-                    Text = text.Text.Substring(begin, end - begin + 1),
-                    Begin = begin,
-                    End = end + 1,
+                    Text = text.Text.Substring(lineStart, lineEnd - lineStart),
+                    Begin = begin - lineStart,
+                    End = end - lineStart,
                     Regions = text.Regions(begin, end)
                 });
             }

@@ -113,7 +113,9 @@ namespace renviTra
             {
                 Hidden.Add(element.Id);
                 Rect r = element.Bounds;
-                Covers.Add(new Rect { mX1 = r.mX1 - 1, mY1 = r.mY1 - 1, mX2 = r.mX2 + 1, mY2 = r.mY2 + 1 });
+                // A text run's box may end at its baseline; the cover takes in the descenders too.
+                float bottom = element.Kind == 1 && element.Rotation == 0 ? Math.Max(r.mY2, element.BaseY + element.FontSize * 0.3f) : r.mY2;
+                Covers.Add(new Rect { mX1 = r.mX1 - 1, mY1 = r.mY1 - 1, mX2 = r.mX2 + 1, mY2 = bottom + 1 });
             }
         }
 

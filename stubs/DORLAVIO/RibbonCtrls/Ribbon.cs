@@ -50,6 +50,23 @@ namespace DORLAVIO.RibbonCtrls
         public event EventHandler PageChanged;
         public event MouseEventHandler HeaderButtonMouseDown;
 
+        /// <summary>
+        /// Like the library's ribbon, the tabs never keep the keyboard: the WinForms tab control takes it
+        /// whenever its tab changes, so it hands it back to the control that had it (WM_SETFOCUS names it).
+        /// </summary>
+        protected override void WndProc(ref Message m)
+        {
+            base.WndProc(ref m);
+            if (m.Msg == 0x0007 && m.WParam != IntPtr.Zero)
+            {
+                Control previous = Control.FromHandle(m.WParam);
+                if (previous != null && previous != this && previous.CanFocus)
+                {
+                    BeginInvoke(new MethodInvoker(delegate { previous.Focus(); }));
+                }
+            }
+        }
+
         public GControlCollection GControls
         {
             get { return gControls ?? (gControls = new GControlCollection(this)); }
@@ -210,7 +227,7 @@ namespace DORLAVIO.RibbonCtrls
         public int LargeModeControlWidth { get; set; }
         public int LargeModeTextAreaHeight { get; set; }
         public RibbonButtonStyle Style { get; set; }
-        public RibbonControlSize RibbonControlSize { get; set; }
+        public RibbonControlSize RibbonControlSize { get; set; } = RibbonControlSize.Large;
         public string ArrowAreaSkin { get; set; }
         public string RibbonBackgroundSkins { get; set; }
         public string RibbonGlyphSkins { get; set; }
@@ -221,10 +238,23 @@ namespace DORLAVIO.RibbonCtrls
         /// <summary>The menu that opens below the button when it is clicked.</summary>
         public ContextMenuStrip DropDownMenuStrip { get; set; }
 
-        /// <summary>The first size of SizeDefinition is the one shown; without one the button is large.</summary>
+        /// <summary>The size shown: the first of SizeDefinition, else RibbonControlSize (large unless set).</summary>
+        private RibbonControlSize ShownSize
+        {
+            get
+            {
+                RibbonControlSize size;
+                if (!string.IsNullOrEmpty(SizeDefinition) && Enum.TryParse(SizeDefinition.Split(',')[0].Trim(), true, out size))
+                {
+                    return size;
+                }
+                return RibbonControlSize;
+            }
+        }
+
         private bool IsLarge
         {
-            get { return string.IsNullOrEmpty(SizeDefinition) || SizeDefinition.StartsWith("Large"); }
+            get { return ShownSize == RibbonControlSize.Large; }
         }
 
         /// <summary>The text as shown: "/n" breaks the line.</summary>
@@ -235,7 +265,8 @@ namespace DORLAVIO.RibbonCtrls
 
         /// <summary>
         /// A large button is LargeModeControlHeight high and LargeModeControlWidth (or its text) wide,
-        /// its glyph above the text; a middle one is a row high, its glyph left of the text.
+        /// its glyph above the text; a middle one is a row high, its glyph left of the text; a small one
+        /// shows its glyph alone.
         /// </summary>
         private void ApplyRibbonSize()
         {
@@ -246,7 +277,7 @@ namespace DORLAVIO.RibbonCtrls
             }
             else
             {
-                Size = new Size(text.Width + 24, 22);
+                Size = new Size(ShownSize == RibbonControlSize.Small ? 22 : text.Width + 24, 22);
             }
         }
 
@@ -272,7 +303,10 @@ namespace DORLAVIO.RibbonCtrls
             ButtonRenderer.DrawButton(e.Graphics, ClientRectangle, state);
             Rectangle textArea = IsLarge ? new Rectangle(0, Height / 2 - 10, Width, Height / 2) : new Rectangle(20, 0, Width - 20, Height);
             TextFormatFlags flags = IsLarge ? TextFormatFlags.HorizontalCenter | TextFormatFlags.Top | TextFormatFlags.WordBreak : TextFormatFlags.Left | TextFormatFlags.VerticalCenter;
-            System.Windows.Forms.TextRenderer.DrawText(e.Graphics, ShownText, Font, textArea, Enabled ? ForeColor : SystemColors.GrayText, flags);
+            if (ShownSize != RibbonControlSize.Small)
+            {
+                System.Windows.Forms.TextRenderer.DrawText(e.Graphics, ShownText, Font, textArea, Enabled ? ForeColor : SystemColors.GrayText, flags);
+            }
             Rectangle arrow = ArrowArea;
             if (!arrow.IsEmpty)
             {

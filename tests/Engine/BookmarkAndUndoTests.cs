@@ -48,13 +48,16 @@ namespace PdfEditor.Tests.Engine
         public void UndoBringsADeletedPageBackAndRedoDeletesItAgain()
         {
             ClrDocument document = TestPdf.Open(TestPdf.Create(new XSize(301, 800), new XSize(302, 800)));
+            RecordingNotification pages = new RecordingNotification();
             Assert.False(document.CanUndo());
-            Assert.True(document.DeletePages(new List<int> { 1 }, null));
+            Assert.True(document.DeletePages(new List<int> { 1 }, pages));
             Assert.Equal(1, document.GetPageCount());
             Assert.True(document.CanUndo());
 
             Assert.True(document.Undo());
             Assert.Equal(2, document.GetPageCount());
+            // The editor reloads its pages when the page operations' listener hears of the undo.
+            Assert.Equal(ClrNotification.Type.Insert_Page, pages.Types[pages.Types.Count - 1]);
             Assert.Equal(301, TestPdf.PageSize(document, 1).Width);
             Assert.True(document.CanRedo());
 

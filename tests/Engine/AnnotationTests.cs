@@ -60,6 +60,24 @@ namespace PdfEditor.Tests.Engine
             Assert.Single(reopened.GetPage(1).GetAnnotationList().FindAll(a => a.Type != ClrAnnotTypesEnum.Popup));
         }
 
+        [Fact]
+        public void LineIsReadBackWithItsEndsAndEndings()
+        {
+            ClrDocument document = TestPdf.Open(TestPdf.CreateWithText("Hello"));
+            ClrPage page = document.GetPage(1);
+            ClrLineAnnot line = (ClrLineAnnot)ClrAnnotFactory.GetAnnot(ClrAnnotTypesEnum.Line);
+            line.Rect = new ClrRect(100, 200, 300, 260);
+            line.BeginEndPoints = new[] { new ClrPoint(100, 200), new ClrPoint(300, 260) };
+            line.EndingStyle = new[] { ClrLineEndingStylesEnum.None, ClrLineEndingStylesEnum.OpenArrow };
+            line.Color = Colour(1, 0, 0);
+            Assert.Equal(0u, document.GetAnnotations().AddAnnot(page, line, null));
+
+            ClrLineAnnot read = (ClrLineAnnot)page.GetAnnotationList().Find(a => a.Type == ClrAnnotTypesEnum.Line);
+            Assert.Equal(300, read.BeginEndPoints[1].X, 1);
+            Assert.Equal(260, read.BeginEndPoints[1].Y, 1);
+            Assert.Equal(ClrLineEndingStylesEnum.OpenArrow, read.EndingStyle[1]);
+        }
+
         private static ClrAnnotColor Colour(float r, float g, float b)
         {
             ClrAnnotColor colour = new ClrAnnotColor(ClrColorSpecification.RGB, true);

@@ -173,8 +173,10 @@ namespace renviTra.Engine
             a.DefaultStyle = e.GetString("/DS");
             a.Quadding = e.GetInteger("/Q");
             a.Callout = Points(e.GetArray("/CL"), space);
-            a.LineEnding = Ending(e.GetName("/LE"));
-            PdfArray endings = e.GetArray("/LE");
+            // /LE is one name for a free text's callout and a pair of names for a line.
+            PdfItem ending = e.GetValue("/LE");
+            a.LineEnding = Ending(ending is PdfName ? ending.ToString() : string.Empty);
+            PdfArray endings = ending as PdfArray;
             if (endings != null && endings.Elements.Count == 2)
             {
                 a.LineEndings = new[] { Ending(endings.Elements[0].ToString()), Ending(endings.Elements[1].ToString()) };

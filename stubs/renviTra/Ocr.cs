@@ -6,9 +6,6 @@ namespace renviTra
 {
     public static unsafe partial class NativeMethods
     {
-        public const int OcrProcess = 0;
-        public const int OcrCancel = 1;
-        public const int OcrDone = 2;
         public const int OcrFail = 4;
 
         public static OcrEngine* CreateOcrEngine()

@@ -7,6 +7,7 @@ using renviTra.Engine;
 namespace renviTra
 {
     /// <summary>The font, size, style and colour of a run of text.</summary>
+    [Serializable]
     public class TextStyle
     {
         public string FontName;
@@ -16,6 +17,11 @@ namespace renviTra
         public float R;
         public float G;
         public float B;
+
+        public bool SameAs(TextStyle other)
+        {
+            return FontName == other.FontName && FontSize == other.FontSize && Bold == other.Bold && Italic == other.Italic && R == other.R && G == other.G && B == other.B;
+        }
     }
 
     /// <summary>A hit of a search: page, the line it is on (Text) with its first and last character there, and its boxes.</summary>
@@ -50,15 +56,6 @@ namespace renviTra
             int start = Math.Max(1, Math.Min(startPage, Math.Max(1, file.PageCount)));
             result->mHandle = Native.Register(new SearchState { File = file, Text = text, MatchCase = matchCase, IgnoreSymbols = ignoreSymbols, Cursor = start, NextPage = start });
             return result;
-        }
-
-        public static void DeleteSearch(SearchResult* result)
-        {
-            if (result != null)
-            {
-                Native.Release(result->mHandle);
-                Native.Free(result);
-            }
         }
 
         /// <summary>
@@ -124,15 +121,6 @@ namespace renviTra
             TextReader* reader = Native.Alloc<TextReader>();
             reader->mHandle = Native.Register(new TextSelection { File = Native.Get<PdfFile>(page->mDocument), PageId = page->mPageId });
             return reader;
-        }
-
-        public static void DeleteTextReader(TextReader* reader)
-        {
-            if (reader != null)
-            {
-                Native.Release(reader->mHandle);
-                Native.Free(reader);
-            }
         }
 
         private static TextSelection SelectionOf(TextReader* reader)
@@ -318,9 +306,9 @@ namespace renviTra
                     continue;
                 }
                 TextLetter letter = text.Letters[text.LetterOf[i]];
-                if (last == null || last.FontName != letter.FontName || last.FontSize != letter.FontSize || last.Bold != letter.Bold || last.Italic != letter.Italic || last.R != letter.R || last.G != letter.G || last.B != letter.B)
+                if (last == null || !last.SameAs(letter))
                 {
-                    last = new TextStyle { FontName = letter.FontName, FontSize = letter.FontSize, Bold = letter.Bold, Italic = letter.Italic, R = letter.R, G = letter.G, B = letter.B };
+                    last = letter;
                     styles.Add(last);
                 }
             }

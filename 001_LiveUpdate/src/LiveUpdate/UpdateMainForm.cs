@@ -212,8 +212,8 @@ namespace LiveUpdate
             {
                 this.CheckPanel.progressBar.Style = ProgressBarStyle.Blocks;
                 this.CheckPanel.lblProgressMsg.Text = saveDownLoadingText + string.Format(saveDownLoadingPercent,
-                    UpdateUtils.GetFileSizeStr(i * fileInfo.Length / 100),
-                    UpdateUtils.GetFileSizeStr(fileInfo.Length));
+                    PrjUtil.GetFileSizeStr((ulong)(i * fileInfo.Length / 100)),
+                    PrjUtil.GetFileSizeStr((ulong)fileInfo.Length));
                 this.CheckPanel.progressBar.Value = i;
             }
 
@@ -227,8 +227,8 @@ namespace LiveUpdate
             {
                 this.CheckPanel.progressBar.Style = ProgressBarStyle.Blocks;
                 this.CheckPanel.lblProgressMsg.Text = saveDownLoadingText + string.Format(saveDownLoadingPercent,
-                    UpdateUtils.GetFileSizeStr(e.BytesReceived),
-                    UpdateUtils.GetFileSizeStr(e.TotalBytesToReceive));
+                    PrjUtil.GetFileSizeStr((ulong)e.BytesReceived),
+                    PrjUtil.GetFileSizeStr((ulong)e.TotalBytesToReceive));
             }
             this.CheckPanel.progressBar.Value = e.ProgressPercentage;
         }

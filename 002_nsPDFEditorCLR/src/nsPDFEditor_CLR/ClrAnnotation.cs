@@ -198,7 +198,7 @@ namespace nsPDFEditor_CLR
 
         internal AnnotationData Data { get { return NativeMethods.GetAnnotationData(mAnnot); } }
 
-        internal ClrAnnotations Owner { get { return mOwner; } set { mOwner = value; } }
+        internal ClrAnnotations Owner { set { mOwner = value; } }
 
         public ClrAnnotTypesEnum Type { get { return (ClrAnnotTypesEnum)Data.Type; } }
 

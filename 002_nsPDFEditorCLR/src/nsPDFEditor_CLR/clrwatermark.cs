@@ -37,7 +37,7 @@ namespace nsPDFEditor_CLR
 		public float Opacity { get { return Data.Opacity; } set { Data.Opacity = value; } }
 		public float Scale { get { return Data.Scale; } set { Data.Scale = value; } }
 		public bool Top { get { return Data.Top; } set { Data.Top = value; } }
-		public bool Bottom { get { return !Data.Top; } set { Data.Top = !value; } }
+		public bool Bottom { set { Data.Top = !value; } }
 		public WatermarkLocation Location {
 			get {
 				WatermarkLocation location = new WatermarkLocation();

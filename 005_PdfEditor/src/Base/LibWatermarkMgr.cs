@@ -445,7 +445,7 @@ namespace PdfEditor.Base
             ClrWatermark.WatermarkPageRange pageRange = new ClrWatermark.WatermarkPageRange();
             pageRange.BeginPage = info.BeginPage;
             pageRange.EndPage = info.EndPage;
-            // AddKind is always CIRCLE here; info.PageRangeKind is not read.
+            // AddKind is always All here; info.PageRangeKind is not read.
             pageRange.AddKind = ClrAddKind.All;
             watermark.PageRange = pageRange;
             return watermark;

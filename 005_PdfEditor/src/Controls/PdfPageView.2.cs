@@ -522,6 +522,8 @@ namespace PdfEditor.Controls
                     AnnotationStatus = AnnotationEditStatus.EndSelectedUnderlineText;
                     OnEndUnderlineText(e);
                     break;
+                case AnnotationEditStatus.SelectedUnderlineText:
+                    break;
                 case AnnotationEditStatus.EndSelectedUnderlineText:
                     break;
                 case AnnotationEditStatus.BeginSelectStrikeoutText:
@@ -530,6 +532,8 @@ namespace PdfEditor.Controls
                     AnnotationStatus = AnnotationEditStatus.EndSelectedStrikeoutText;
                     OnEndStrikeoutText(e);
                     break;
+                case AnnotationEditStatus.SelectedStrikeoutText:
+                    break;
                 case AnnotationEditStatus.EndSelectedStrikeoutText:
                     break;
                 case AnnotationEditStatus.BeginSelectHighlightText:
@@ -537,6 +541,8 @@ namespace PdfEditor.Controls
                     markupTextPoint2 = e.Location;
                     AnnotationStatus = AnnotationEditStatus.EndSelectedHighlightText;
                     OnEndHighlightText(e);
+                    break;
+                case AnnotationEditStatus.SelectedHighlightText:
                     break;
                 case AnnotationEditStatus.EndSelectedHighlightText:
                     break;

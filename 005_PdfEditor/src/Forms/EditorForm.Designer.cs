@@ -1325,6 +1325,7 @@ namespace PdfEditor.Forms {
 				private DORLAVIO.Ctrls.GButton btnFile;
 				private DORLAVIO.Ctrls.GButton btnShowRibbon;
 				
+				private DORLAVIO.RibbonCtrls.RibbonSplitButton rbViewPencil;
 				
 				private DORLAVIO.RibbonCtrls.RibbonGroupBox rpHomePencil;
 				private DORLAVIO.RibbonCtrls.RibbonSplitButton rbHomePencil;
@@ -1346,12 +1347,14 @@ namespace PdfEditor.Forms {
 
 				private DORLAVIO.Ctrls.GSplitter NavSplitter;
 				
+				private DORLAVIO.RibbonCtrls.RibbonButton rbForBackColor;
 
 				private DORLAVIO.RibbonCtrls.RibbonGroupBoxContainer rbGbCnerSecurity;
 				private DORLAVIO.RibbonCtrls.RibbonGroupBoxContainer rbGbCnerMarkup;
 				
 				
 				private DORLAVIO.RibbonCtrls.RibbonGroupBox rbGbCnerhelp;
+				private DORLAVIO.RibbonCtrls.RibbonButton btnHelp;
 				
 				private DORLAVIO.RibbonCtrls.RibbonGroupBox rbGbCnerHomeFeedBack;
 				private DORLAVIO.RibbonCtrls.RibbonButton rbHomeFeedBack;

@@ -180,7 +180,8 @@ namespace PdfEditor.Forms
                 // IsAssignableFrom is called on the field's type, so it asks whether a
                 // RibbonButton or RibbonSplitButton could be stored in that field. It does not ask
                 // whether the field holds one of them.
-                if (type.IsAssignableFrom(typeof(RibbonButton)) || type.IsAssignableFrom(typeof(RibbonSplitButton)))
+                // A field the designer never assigns holds no button and is left out.
+                if ((type.IsAssignableFrom(typeof(RibbonButton)) || type.IsAssignableFrom(typeof(RibbonSplitButton))) && item.GetValue(this) != null)
                 {
                     pendingToFixRibbonButtons.Add(item.GetValue(this) as GControl);
                 }

@@ -233,11 +233,6 @@ namespace DORLAVIO.Ctrls
 
     public class LinkMouseEventArgs : EventArgs
     {
-        public LinkMouseEventArgs(string linkText)
-        {
-            LinkText = linkText;
-        }
-
         public string LinkText { get; private set; }
     }
 

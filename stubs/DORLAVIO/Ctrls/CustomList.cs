@@ -430,11 +430,6 @@ namespace DORLAVIO.Ctrls
             return list.IndexOf(item);
         }
 
-        public bool Contains(GCustomListItem item)
-        {
-            return list.Contains(item);
-        }
-
         public void Remove(GCustomListItem item)
         {
             if (list.Remove(item) && owner != null)

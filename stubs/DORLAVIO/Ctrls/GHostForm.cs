@@ -38,21 +38,28 @@ namespace DORLAVIO.Ctrls
             }
         }
 
-        /// <summary>The G control with the focus, however deep, or null.</summary>
+        /// <summary>The G control that has the focus in this form, or null (see FocusedIn).</summary>
         public GControl FocusedControl
         {
-            get
+            get { return FocusedIn(this); }
+        }
+
+        /// <summary>
+        /// The library's controls take the focus themselves, not their parts: of the selectable G
+        /// controls on the way from the container's active control up to the container, the
+        /// outermost, such as the page list for a page of it.
+        /// </summary>
+        internal static GControl FocusedIn(ContainerControl container)
+        {
+            GControl focused = null;
+            for (Control control = container.ActiveControl; control != null && control != container; control = control.Parent)
             {
-                GControl focused = null;
-                Control active = ActiveControl;
-                while (active != null)
+                if (control is GControl && control.CanSelect)
                 {
-                    focused = active as GControl ?? focused;
-                    ContainerControl container = active as ContainerControl;
-                    active = container == null ? null : container.ActiveControl;
+                    focused = (GControl)control;
                 }
-                return focused;
             }
+            return focused;
         }
 
         /// <summary>The innermost G control under a point of the client area, or null.</summary>

@@ -65,21 +65,10 @@ namespace DORLAVIO.Ctrls
             }
         }
 
-        /// <summary>The G control that has the focus inside this one, or null.</summary>
+        /// <summary>The G control that has the focus inside this one, or null (see GHostForm.FocusedIn).</summary>
         public GControl FocusedControl
         {
-            get
-            {
-                GControl focused = null;
-                Control active = ActiveControl;
-                while (active != null)
-                {
-                    focused = active as GControl ?? focused;
-                    ContainerControl container = active as ContainerControl;
-                    active = container == null ? null : container.ActiveControl;
-                }
-                return focused;
-            }
+            get { return GHostForm.FocusedIn(this); }
         }
 
         public GCaretControl CaretControl

@@ -217,21 +217,22 @@ namespace DORLAVIO.Ctrls
         protected override void OnBeforeLabelEdit(NodeLabelEditEventArgs e)
         {
             base.OnBeforeLabelEdit(e);
-            if (BeforeLabelEdit != null)
-            {
-                GTreeNodeLabelEditEventArgs args = new GTreeNodeLabelEditEventArgs((GTreeNode)e.Node, e.Label);
-                BeforeLabelEdit(this, args);
-                e.CancelEdit = args.CancelEdit;
-            }
+            RaiseLabelEdit(BeforeLabelEdit, e);
         }
 
         protected override void OnAfterLabelEdit(NodeLabelEditEventArgs e)
         {
             base.OnAfterLabelEdit(e);
-            if (AfterLabelEdit != null)
+            RaiseLabelEdit(AfterLabelEdit, e);
+        }
+
+        /// <summary>Hands a label edit to the G handlers, which may cancel it.</summary>
+        private void RaiseLabelEdit(GTreeNodeLabelEditEventHandler handlers, NodeLabelEditEventArgs e)
+        {
+            if (handlers != null)
             {
                 GTreeNodeLabelEditEventArgs args = new GTreeNodeLabelEditEventArgs((GTreeNode)e.Node, e.Label);
-                AfterLabelEdit(this, args);
+                handlers(this, args);
                 e.CancelEdit = args.CancelEdit;
             }
         }

@@ -32,21 +32,7 @@ namespace renviTra.Engine
                     continue;
                 }
                 List<KeyValuePair<int, int>> ranges = input.Ranges.Count > 0 ? input.Ranges : new List<KeyValuePair<int, int>> { new KeyValuePair<int, int>(1, source.PageCount) };
-                foreach (KeyValuePair<int, int> range in ranges)
-                {
-                    int step = range.Key <= range.Value ? 1 : -1;
-                    for (int number = range.Key; ; number += step)
-                    {
-                        if (number >= 1 && number <= source.PageCount)
-                        {
-                            output.AddPage(source.Pages[number - 1]);
-                        }
-                        if (number == range.Value)
-                        {
-                            break;
-                        }
-                    }
-                }
+                AddPages(output, source, ranges);
                 if (progress != null && !progress((i + 1) * 1000 / inputs.Count))
                 {
                     return false;
@@ -65,6 +51,26 @@ namespace renviTra.Engine
                 return false;
             }
             return true;
+        }
+
+        /// <summary>Adds the pages of the 1-based ranges (inclusive, either order) of source to output.</summary>
+        public static void AddPages(PdfDocument output, PdfDocument source, IEnumerable<KeyValuePair<int, int>> ranges)
+        {
+            foreach (KeyValuePair<int, int> range in ranges)
+            {
+                int step = range.Key <= range.Value ? 1 : -1;
+                for (int number = range.Key; ; number += step)
+                {
+                    if (number >= 1 && number <= source.PageCount)
+                    {
+                        output.AddPage(source.Pages[number - 1]);
+                    }
+                    if (number == range.Value)
+                    {
+                        break;
+                    }
+                }
+            }
         }
     }
 }

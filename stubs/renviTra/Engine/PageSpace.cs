@@ -30,17 +30,6 @@ namespace renviTra.Engine
             return new PageSpace(crop, page.Rotate);
         }
 
-        /// <summary>The page's width and height as it shows.</summary>
-        public double Width
-        {
-            get { return rotation == 90 || rotation == 270 ? top - bottom : right - left; }
-        }
-
-        public double Height
-        {
-            get { return rotation == 90 || rotation == 270 ? right - left : top - bottom; }
-        }
-
         public void ToPdf(double x, double y, out double pdfX, out double pdfY)
         {
             switch (rotation)

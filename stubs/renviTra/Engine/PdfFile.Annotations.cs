@@ -144,25 +144,33 @@ namespace renviTra.Engine
         /// <summary>Rewrites annotations from their values; each is found on its page by name.</summary>
         public bool ModifyAnnotations(IList<AnnotationData> annotations)
         {
-            return Edit(doc =>
+            return EditEach(annotations, (doc, data, dictionary, page) =>
             {
-                foreach (AnnotationData data in annotations)
-                {
-                    PdfPage page;
-                    PdfDictionary dictionary = Find(doc, data, out page);
-                    if (dictionary == null)
-                    {
-                        return false;
-                    }
-                    dictionary.Elements.Remove("/AP");
-                    AnnotationCodec.Write(data, dictionary, PageSpace.Of(page), doc);
-                    Appearances.Write(data, dictionary, PageSpace.Of(page), doc);
-                }
-                return annotations.Count > 0;
+                dictionary.Elements.Remove("/AP");
+                AnnotationCodec.Write(data, dictionary, PageSpace.Of(page), doc);
+                Appearances.Write(data, dictionary, PageSpace.Of(page), doc);
             });
         }
 
         public bool DeleteAnnotations(IList<AnnotationData> annotations)
+        {
+            return EditEach(annotations, (doc, data, dictionary, page) =>
+            {
+                PdfArray annots = AnnotsOf(page, doc);
+                PdfReference popup = dictionary.Elements.GetReference("/Popup");
+                for (int i = annots.Elements.Count - 1; i >= 0; i--)
+                {
+                    PdfItem item = annots.Elements[i];
+                    if (Resolve(item) == dictionary || (popup != null && item is PdfReference && ((PdfReference)item).ObjectID.Equals(popup.ObjectID)))
+                    {
+                        annots.Elements.RemoveAt(i);
+                    }
+                }
+            });
+        }
+
+        /// <summary>Changes each annotation, found on its page by name; false when one is not found or none is given.</summary>
+        private bool EditEach(IList<AnnotationData> annotations, Action<PdfDocument, AnnotationData, PdfDictionary, PdfPage> change)
         {
             return Edit(doc =>
             {
@@ -174,16 +182,7 @@ namespace renviTra.Engine
                     {
                         return false;
                     }
-                    PdfArray annots = AnnotsOf(page, doc);
-                    PdfReference popup = dictionary.Elements.GetReference("/Popup");
-                    for (int i = annots.Elements.Count - 1; i >= 0; i--)
-                    {
-                        PdfItem item = annots.Elements[i];
-                        if (Resolve(item) == dictionary || (popup != null && item is PdfReference && ((PdfReference)item).ObjectID.Equals(popup.ObjectID)))
-                        {
-                            annots.Elements.RemoveAt(i);
-                        }
-                    }
+                    change(doc, data, dictionary, page);
                 }
                 return annotations.Count > 0;
             });

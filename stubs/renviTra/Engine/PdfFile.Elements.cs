@@ -22,23 +22,21 @@ namespace renviTra
     /// point BaseX, BaseY, one line under the other; images are PNG or JPEG bytes.
     /// </summary>
     [Serializable]
-    public class ElementData
+    public class ElementData : TextStyle
     {
         public string Id;
         public int Kind;
         public Rect Box;
         public float Rotation;
         public string Text = string.Empty;
-        public string FontName = string.Empty;
-        public float FontSize;
-        public bool Bold;
-        public bool Italic;
-        public float R;
-        public float G;
-        public float B;
         public float BaseX;
         public float BaseY;
         public byte[] Image;
+
+        public ElementData()
+        {
+            FontName = string.Empty;
+        }
 
         public ElementData Clone()
         {

@@ -9,18 +9,11 @@ using UglyToad.PdfPig.Content;
 
 namespace renviTra.Engine
 {
-    /// <summary>A letter of a page's text: its box in page coordinates and its font.</summary>
-    internal sealed class TextLetter
+    /// <summary>A letter of a page's text: its box in page coordinates, its font and colour.</summary>
+    internal sealed class TextLetter : TextStyle
     {
         public string Value;
         public Rect Box;
-        public string FontName;
-        public float FontSize;
-        public bool Bold;
-        public bool Italic;
-        public float R;
-        public float G;
-        public float B;
 
         /// <summary>Where the letter starts in the page's text.</summary>
         public int Index;

@@ -72,7 +72,6 @@ namespace renviTra.Engine
         private byte[] original;
 
         public Security Encryption { get; private set; }
-        public bool Modified { get; private set; }
 
         /// <summary>Bumped by every change, so that readers of the bytes (text, renders) know to reload.</summary>
         public int Revision { get; private set; }
@@ -202,7 +201,6 @@ namespace renviTra.Engine
             int pageCount = 0;
             undo.Clear();
             redo.Clear();
-            Modified = false;
             if (doc != null)
             {
                 ReadSecurity(doc, security);
@@ -386,7 +384,6 @@ namespace renviTra.Engine
                     return Failed;
                 }
                 FileName = path;
-                Modified = false;
                 return Success;
             }
         }
@@ -670,21 +667,7 @@ namespace renviTra.Engine
                     ? PdfReader.Open(new MemoryStream(data), PdfDocumentOpenMode.Import)
                     : PdfReader.Open(new MemoryStream(data), password, PdfDocumentOpenMode.Import);
                 PdfDocument output = new PdfDocument();
-                foreach (KeyValuePair<int, int> range in ranges)
-                {
-                    int step = range.Key <= range.Value ? 1 : -1;
-                    for (int number = range.Key; ; number += step)
-                    {
-                        if (number >= 1 && number <= from.PageCount)
-                        {
-                            output.AddPage(from.Pages[number - 1]);
-                        }
-                        if (number == range.Value)
-                        {
-                            break;
-                        }
-                    }
-                }
+                Merger.AddPages(output, from, ranges);
                 if (output.PageCount == 0)
                 {
                     return false;
@@ -760,7 +743,6 @@ namespace renviTra.Engine
                 Encryption = security;
                 HasUserPassword = !string.IsNullOrEmpty(security.UserPassword);
                 HasOwnerPassword = security.Encrypted;
-                Modified = true;
                 Revision++;
                 return true;
             }
@@ -845,7 +827,6 @@ namespace renviTra.Engine
                 Snapshot snapshot = from.Pop();
                 bytes = snapshot.Bytes;
                 pageIds = snapshot.PageIds;
-                Modified = true;
                 Revision++;
                 ContentReplaced();
                 return true;
@@ -908,7 +889,6 @@ namespace renviTra.Engine
                     PushUndo();
                     bytes = changed;
                     pageIds = changedIds;
-                    Modified = true;
                     Revision++;
                     return true;
                 }

@@ -19,14 +19,11 @@ namespace PdfEditor.Forms.Creator
 		public CreatorListViewItem(string gsFilePath, string pdfFilePath, long fileLength)
 		{
 			this.GSFilePath = gsFilePath;
-			this.PdfFilePath = pdfFilePath;
 			this.InitializeComponent();
 			this.lblName.Text = System.IO.Path.GetFileNameWithoutExtension(pdfFilePath) + " (" + Common.Utils.CommonTools.FileLengthToString((double)fileLength) + ")";
 		}
 
 		public string GSFilePath { get; private set; }
-
-		public string PdfFilePath { get; private set; }
 
 		public override string ToString()
 		{

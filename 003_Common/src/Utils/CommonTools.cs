@@ -639,9 +639,11 @@ namespace Common.Utils
 
             try
             {
-                // UseShellExecute lets the default browser handle the URL. The openInNewWindow
-                // argument is not used.
-                Process.Start(new ProcessStartInfo(url) { UseShellExecute = true });
+                // UseShellExecute lets the default browser handle the URL; Mono's shell can't, so there
+                // xdg-open hands it to the desktop's browser. The openInNewWindow argument is not used.
+                Process.Start(Environment.OSVersion.Platform == PlatformID.Unix
+                    ? new ProcessStartInfo("xdg-open", "\"" + url + "\"") { UseShellExecute = false }
+                    : new ProcessStartInfo(url) { UseShellExecute = true });
             }
             catch (Exception)
             {

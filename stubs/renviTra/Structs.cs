@@ -97,7 +97,7 @@ namespace renviTra
             ChangingTheDocument = 4,
             ContentCopying = 5,
             Commenting = 6,
-            FillingOfFormFieldsOrSigning = 6,
+            FillingOfFormFieldsOrSigning = 9,
             FillingOfFormFields = 9,
             Signing = 9,
             CreationOfTemplatePage = 9,

@@ -63,12 +63,13 @@ namespace nsPDFEditor_CLR {
         }
 
         /// <summary>
-        /// What the kind of user may do: the owner (and everyone, without security) everything,
-        /// the user what the document's permission flags allow.
+        /// What the kind of user may do. Without security everyone may do everything; else the user
+        /// what the document's permission flags allow, and the owner everything once the document
+        /// was opened with its permissions password, or the flags as long as it was not.
         /// </summary>
         public ClrAccessPermissions GetAccessPermissions(ClrPermissionType type) {
             SecurityInformation security = NativeMethods.GetSecurity(mDocument);
-            if (type == ClrPermissionType.UserPermission && security.Version > 0)
+            if (security.Version > 0 && (type == ClrPermissionType.UserPermission || !NativeMethods.HasOwnerRights(mDocument)))
                 return new ClrAccessPermissions(security.Permissions, false);
             return new ClrAccessPermissions(-1, true);
         }

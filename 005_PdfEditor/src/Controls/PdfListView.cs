@@ -36,6 +36,10 @@ namespace PdfEditor.Controls
         private PdfPageView cropPage;
         private Point cropStart;
         private Rectangle cropRect = Rectangle.Empty;
+        /// <summary>True while the view sets the project's current page itself, so it need not follow it.</summary>
+        private bool settingProjectPage;
+        /// <summary>True while GotoPage scrolls, so the page at the top does not become the current one.</summary>
+        private bool movingToPage;
 
         /// <summary>
         /// The index of the page at the top of the view, -1 without pages.
@@ -106,7 +110,15 @@ namespace PdfEditor.Controls
             {
                 if (value != editorProj)
                 {
+                    if (editorProj != null)
+                    {
+                        editorProj.CurrentPageIndexChanged -= editorProj_CurrentPageIndexChanged;
+                    }
                     editorProj = value;
+                    if (editorProj != null)
+                    {
+                        editorProj.CurrentPageIndexChanged += editorProj_CurrentPageIndexChanged;
+                    }
                     renderNotify = null;
                     rebuildPages = true;
                     SetProjectZoom();
@@ -183,10 +195,19 @@ namespace PdfEditor.Controls
             }
         }
 
+        /// <summary>
+        /// The project's current page, which a click on a page, scrolling and every way of going to
+        /// a page set; else the selected page, else the one at the top.
+        /// </summary>
         private int CurrentIndex
         {
             get
             {
+                int current = editorProj != null && editorProj.Document != null ? editorProj.CurPageIndex : -1;
+                if (current >= 0 && current < items.Count)
+                {
+                    return current;
+                }
                 int selected = SelectIndex;
                 return selected >= 0 ? selected : topIndex;
             }
@@ -532,9 +553,9 @@ namespace PdfEditor.Controls
             if (top != topIndex)
             {
                 topIndex = top;
-                if (top >= 0 && editorProj != null && editorProj.Document != null && SelectIndex < 0)
+                if (top >= 0 && !movingToPage && SelectIndex < 0)
                 {
-                    editorProj.CurPageIndex = top;
+                    SetProjectPage(top);
                 }
             }
         }
@@ -575,7 +596,8 @@ namespace PdfEditor.Controls
         }
 
         /// <summary>
-        /// Shows the page (0-based) with the point of it (in its pixels) at the top of the view.
+        /// Shows the page (0-based) with the point of it (in page points from its top left) at the
+        /// top of the view, and makes it the current page.
         /// </summary>
         public void GotoPage(int index, PointF position)
         {
@@ -584,20 +606,42 @@ namespace PdfEditor.Controls
                 return;
             }
             topIndex = index;
-            if (editorProj != null && editorProj.Document != null)
-            {
-                editorProj.CurPageIndex = index;
-            }
+            SetProjectPage(index);
             if (!Continuous)
             {
                 Relayout();
             }
             PdfPageView view = items[index];
             Point scroll = AutoScrollPosition;
-            int y = view.Top - scroll.Y - Padding.Top + (int)position.Y;
-            int x = position.X > 0 ? view.Left - scroll.X + (int)position.X - Padding.Left : -scroll.X;
+            float scale = (float)(LibPdfPage.DefaultDpi / 72.0d * zoom);
+            int y = view.Top - scroll.Y - Padding.Top + (int)(position.Y * scale);
+            int x = position.X > 0 ? view.Left - scroll.X + (int)(position.X * scale) - Padding.Left : -scroll.X;
+            movingToPage = true;
             ScrollTo(x, y);
+            movingToPage = false;
             topIndex = index;
+        }
+
+        private void SetProjectPage(int index)
+        {
+            if (editorProj != null && editorProj.Document != null)
+            {
+                settingProjectPage = true;
+                editorProj.CurPageIndex = index;
+                settingProjectPage = false;
+            }
+        }
+
+        /// <summary>
+        /// The page box, the status bar, the thumbnails and the view history set the project's
+        /// current page; the view brings that page into view.
+        /// </summary>
+        private void editorProj_CurrentPageIndexChanged(object sender, EventArgs e)
+        {
+            if (!settingProjectPage)
+            {
+                GotoPage(editorProj.CurPageIndex);
+            }
         }
 
         public void GotoNext()
@@ -765,16 +809,15 @@ namespace PdfEditor.Controls
             {
                 Focus();
             }
-            if (editorProj != null && editorProj.Document != null)
-            {
-                editorProj.CurPageIndex = index;
-            }
+            SetProjectPage(index);
             if (MouseClickPage != null)
             {
                 MouseClickPage(new MouseClickPageArgs(index));
             }
             if (pageStatus.ToolType == ToolType.PageCrop && e.Button == MouseButtons.Left)
             {
+                // The list itself takes Enter, which confirms the crop (EditorForm).
+                Focus();
                 if (cropPage != null && cropPage != view)
                 {
                     cropPage.Invalidate();

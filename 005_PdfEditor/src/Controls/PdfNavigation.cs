@@ -213,8 +213,9 @@ namespace PdfEditor.Controls
             miExtractPage.Text = CommonLanguages.Menu_menuThumbnail_miExtractPage;
             miDeletePage.Text = CommonLanguages.Menu_menuThumbnail_miDeletePage;
             miPrintPage.Text = CommonLanguages.Menu_menuThumbnail_miPrintPage;
-            miZoomOutPage.Text = CommonLanguages.Menu_menuThumbnail_miZoomOutPage;
-            miZoomInPage.Text = CommonLanguages.Menu_menuThumbnail_miZoomInPage;
+            // ThumbnailZoomOut (miZoomOutPage) grows the thumbnails and ThumbnailZoomIn shrinks them.
+            miZoomOutPage.Text = CommonLanguages.Menu_menuThumbnail_miZoomInPage;
+            miZoomInPage.Text = CommonLanguages.Menu_menuThumbnail_miZoomOutPage;
             miRotatePage.Text = CommonLanguages.Menu_menuThumbnail_miRotatePage;
 
             MenuItemBKInsert.Text = CommonLanguages.Menu_menuBookmark_MenuItemBKInsert;

@@ -211,14 +211,14 @@ namespace PdfEditor.Forms
             }                                                   //常规快捷键（ctrl）
             else if (e.Control && !e.Alt)
             {
-                // KeyValue 187 and 189 are the main keyboard's =/+ and - keys. Keys.Add and
-                // Keys.Subtract cover the numeric keypad, so both rows zoom.
-                if (e.KeyValue == 187 || e.KeyCode == Keys.Add)   //e.KeyValue=187:数字键盘以外的Key
+                // Oemplus and OemMinus (187 and 189) are the main keyboard's =/+ and - keys. Keys.Add
+                // and Keys.Subtract cover the numeric keypad, so both rows zoom.
+                if (e.KeyCode == Keys.Oemplus || e.KeyCode == Keys.Add)   //e.KeyValue=187:数字键盘以外的Key
                 {
                     this.SetViewZoom(EnlargeReduceType.Enlarge);
                     UEDataCollect.AutoCreatedIncreaseDataCollect("101042020804", "CtrlPlus");
                 }
-                else if (e.KeyValue == 189 || e.KeyCode == Keys.Subtract)
+                else if (e.KeyCode == Keys.OemMinus || e.KeyCode == Keys.Subtract)
                 {
                     this.SetViewZoom(EnlargeReduceType.Reduce);
                     UEDataCollect.AutoCreatedIncreaseDataCollect("101042020804", "CtrlMinus");

@@ -164,11 +164,17 @@ namespace DORLAVIO.Ctrls
             ResumeLayout(true);
         }
 
+        /// <summary>Scrolls the item into view; a scroll raises Scroll, as the user's does.</summary>
         public void MakeItemVisible(int index)
         {
             if (index >= 0 && index < items.Count)
             {
+                Point before = AutoScrollPosition;
                 ScrollControlIntoView(items[index]);
+                if (AutoScrollPosition != before)
+                {
+                    OnScroll(new ScrollEventArgs(ScrollEventType.ThumbPosition, -before.Y, -AutoScrollPosition.Y, ScrollOrientation.VerticalScroll));
+                }
             }
         }
 

@@ -65,6 +65,15 @@ namespace DORLAVIO.Ctrls
             }
         }
 
+        /// <summary>
+        /// The library's user controls draw their parts themselves and hold the focus for them:
+        /// focused while the focus is anywhere inside.
+        /// </summary>
+        public new bool Focused
+        {
+            get { return ContainsFocus; }
+        }
+
         /// <summary>The G control that has the focus inside this one, or null (see GHostForm.FocusedIn).</summary>
         public GControl FocusedControl
         {

@@ -255,6 +255,39 @@ namespace DORLAVIO.Ctrls
                 BeforeSelect(this, args);
                 e.Cancel = args.Cancel;
             }
+            if (!e.Cancel)
+            {
+                KeepOrClearSelection();
+            }
+        }
+
+        /// <summary>
+        /// Several nodes are selected through IsSelected: with MultiExtended, Ctrl keeps the nodes
+        /// selected so far, the one selected before among them; any other selection clears them.
+        /// </summary>
+        private void KeepOrClearSelection()
+        {
+            bool keep = SelectionMode == SelectionMode.MultiExtended && (ModifierKeys & Keys.Control) != 0;
+            if (keep && SelectedNode != null)
+            {
+                SelectedNode.IsSelected = true;
+            }
+            else if (!keep)
+            {
+                ClearSelection(base.Nodes);
+            }
+        }
+
+        private static void ClearSelection(TreeNodeCollection nodes)
+        {
+            foreach (GTreeNode node in nodes)
+            {
+                if (node.IsSelected)
+                {
+                    node.IsSelected = false;
+                }
+                ClearSelection(((TreeNode)node).Nodes);
+            }
         }
 
         event SkinPaintEventHandler GControl.Paint

@@ -220,6 +220,22 @@ namespace renviTra.Engine
                 a.Uri = action.Elements.GetString("/URI");
                 a.IsMap = action.Elements.GetBoolean("/IsMap");
             }
+            // A go-to link: /Dest, or /A /GoTo with /D, [page /XYZ left top zoom] as Write writes it.
+            PdfArray dest = e.GetArray("/Dest") ?? (action != null && action.Elements.GetName("/S") == "/GoTo" ? action.Elements.GetArray("/D") : null);
+            PdfReference pageReference = dest != null && dest.Elements.Count > 0 ? dest.Elements[0] as PdfReference : null;
+            for (int i = 0; pageReference != null && d.Owner != null && i < d.Owner.PageCount; i++)
+            {
+                PdfPage target = d.Owner.Pages[i];
+                if (target.Reference != null && target.Reference.ObjectID.Equals(pageReference.ObjectID))
+                {
+                    a.TargetPage = i + 1;
+                    double x, y;
+                    double top = dest.Elements.Count > 3 && !(Resolve(dest.Elements[3]) is PdfNull) ? Number(dest.Elements[3]) : target.Height.Point;
+                    PageSpace.Of(target).ToView(dest.Elements.Count > 2 ? Number(dest.Elements[2]) : 0, top, out x, out y);
+                    a.TargetPosition = new Point { mX = (float)x, mY = (float)y };
+                    break;
+                }
+            }
             return a;
         }
 

@@ -816,8 +816,6 @@ namespace PdfEditor.Controls
             }
             if (pageStatus.ToolType == ToolType.PageCrop && e.Button == MouseButtons.Left)
             {
-                // The list itself takes Enter, which confirms the crop (EditorForm).
-                Focus();
                 if (cropPage != null && cropPage != view)
                 {
                     cropPage.Invalidate();

@@ -19,6 +19,12 @@ namespace DORLAVIO.Ctrls
         public string BackgroundSkin { get; set; }
         public Size ScrollBarSize { get; set; }
 
+        /// <summary>Focused while the focus is anywhere inside, as for GUserControl.</summary>
+        public new bool Focused
+        {
+            get { return ContainsFocus; }
+        }
+
         public GControlCollection GControls
         {
             get { return gControls ?? (gControls = new GControlCollection(this)); }

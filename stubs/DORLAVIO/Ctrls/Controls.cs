@@ -181,7 +181,12 @@ namespace DORLAVIO.Ctrls
             }
             else
             {
-                base.OnPaint(e);
+                ButtonRenderer.DrawButton(e.Graphics, ClientRectangle, !Enabled ? System.Windows.Forms.VisualStyles.PushButtonState.Disabled : System.Windows.Forms.VisualStyles.PushButtonState.Normal);
+                if (Image != null)
+                {
+                    e.Graphics.DrawImage(Image, GLabel.Align(ClientRectangle, Image.Size, ImageAlign));
+                }
+                GLabel.DrawText(e.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText, TextAlign, UseMnemonic);
             }
             if (isChecked)
             {
@@ -213,9 +218,45 @@ namespace DORLAVIO.Ctrls
             OnPaint(new SkinPaintEventArgs(e.Graphics, e.ClipRectangle));
         }
 
+        /// <summary>
+        /// Only a label that shows takes its mnemonic, as on Windows; Mono's takes it while hidden too
+        /// (File > Help's "Tutorial & FAQ" took every Space typed into the page).
+        /// </summary>
+        protected override bool ProcessMnemonic(char charCode)
+        {
+            return Visible && Enabled && base.ProcessMnemonic(charCode);
+        }
+
+        /// <summary>
+        /// Draws the image and the text as the library does: Mono's Label draws no line that its
+        /// height cuts, and the designer sizes many labels below their font's line height.
+        /// </summary>
         protected virtual void OnPaint(SkinPaintEventArgs e)
         {
-            base.OnPaint(e);
+            if (Image != null)
+            {
+                e.Graphics.DrawImage(Image, Align(ClientRectangle, Image.Size, ImageAlign));
+            }
+            DrawText(e.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText, TextAlign, UseMnemonic);
+        }
+
+        /// <summary>Text aligned in the bounds, wrapped at words, drawn whole even where the bounds cut it.</summary>
+        internal static void DrawText(Graphics graphics, string text, Font font, Rectangle bounds, Color color, ContentAlignment align, bool useMnemonic)
+        {
+            TextFormatFlags flags = TextFormatFlags.WordBreak | (useMnemonic ? 0 : TextFormatFlags.NoPrefix);
+            string name = align.ToString();
+            flags |= name.EndsWith("Center") ? TextFormatFlags.HorizontalCenter : name.EndsWith("Right") ? TextFormatFlags.Right : TextFormatFlags.Left;
+            flags |= name.StartsWith("Middle") ? TextFormatFlags.VerticalCenter : name.StartsWith("Bottom") ? TextFormatFlags.Bottom : TextFormatFlags.Top;
+            System.Windows.Forms.TextRenderer.DrawText(graphics, text, font, bounds, color, flags);
+        }
+
+        /// <summary>A rectangle of the size aligned in the bounds.</summary>
+        internal static Rectangle Align(Rectangle bounds, Size size, ContentAlignment align)
+        {
+            string name = align.ToString();
+            int x = name.EndsWith("Center") ? bounds.X + (bounds.Width - size.Width) / 2 : name.EndsWith("Right") ? bounds.Right - size.Width : bounds.X;
+            int y = name.StartsWith("Middle") ? bounds.Y + (bounds.Height - size.Height) / 2 : name.StartsWith("Bottom") ? bounds.Bottom - size.Height : bounds.Y;
+            return new Rectangle(new Point(x, y), size);
         }
 
         event SkinPaintEventHandler GControl.Paint

@@ -161,7 +161,9 @@ namespace DORLAVIO.Ctrls
             {
                 updateCount--;
             }
-            ResumeLayout(true);
+            ResumeLayout(false);
+            // The items changed inside the update are laid out now.
+            ItemsChanged();
         }
 
         /// <summary>Scrolls the item into view; a scroll raises Scroll, as the user's does.</summary>

@@ -83,7 +83,8 @@ namespace DORLAVIO.Ctrls
 
         /// <summary>
         /// A filling child docks after the other docked ones, so it stands in front of them all; it
-        /// keeps its place among the children that don't dock.
+        /// keeps its place among the children that don't dock. An empty filling panel, of which the
+        /// library draws nothing (a surface for the tooltip and the clicks), stands behind them all.
         /// </summary>
         private void PlaceFilling()
         {
@@ -97,6 +98,11 @@ namespace DORLAVIO.Ctrls
             }
             foreach (Control child in filling)
             {
+                if (child.GetType() == typeof(GPanel) && child.Controls.Count == 0)
+                {
+                    child.SendToBack();
+                    continue;
+                }
                 int index = owner.Controls.GetChildIndex(child);
                 for (int i = 0; i < index; i++)
                 {

@@ -46,20 +46,29 @@ namespace DORLAVIO.Ctrls
 
         /// <summary>
         /// The library's controls take the focus themselves, not their parts: of the selectable G
-        /// controls on the way from the container's active control up to the container, the
+        /// controls on the way from the container down to the control with the focus, the
         /// outermost, such as the page list for a page of it.
         /// </summary>
-        internal static GControl FocusedIn(ContainerControl container)
+        internal static GControl FocusedIn(Control container)
         {
-            GControl focused = null;
-            for (Control control = container.ActiveControl; control != null && control != container; control = control.Parent)
+            for (Control control = container; control != null; )
             {
-                if (control is GControl && control.CanSelect)
+                Control next = null;
+                foreach (Control child in control.Controls)
                 {
-                    focused = (GControl)control;
+                    if (child.ContainsFocus)
+                    {
+                        next = child;
+                        break;
+                    }
                 }
+                if (next is GControl && next.CanSelect)
+                {
+                    return (GControl)next;
+                }
+                control = next;
             }
-            return focused;
+            return null;
         }
 
         /// <summary>The innermost G control under a point of the client area, or null.</summary>

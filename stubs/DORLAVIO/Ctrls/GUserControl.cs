@@ -146,9 +146,32 @@ namespace DORLAVIO.Ctrls
         protected override void OnControlAdded(ControlEventArgs e)
         {
             base.OnControlAdded(e);
+            ForwardClicks(e.Control);
             if (e.Control is GControl)
             {
                 OnGControlAdded(new GControlEventArgs((GControl)e.Control));
+            }
+        }
+
+        /// <summary>
+        /// The library's parts have no windows of their own: with HandleMessage a click on a part,
+        /// however deep, is this control's Click and MouseClick.
+        /// </summary>
+        private void ForwardClicks(Control part)
+        {
+            part.MouseClick += (sender, e) =>
+            {
+                if (HandleMessage)
+                {
+                    Point location = PointToClient(((Control)sender).PointToScreen(e.Location));
+                    OnClick(new HandledMouseEventArgs(e.Button, e.Clicks, location.X, location.Y, e.Delta));
+                    OnMouseClick(new MouseEventArgs(e.Button, e.Clicks, location.X, location.Y, e.Delta));
+                }
+            };
+            part.ControlAdded += (sender, e) => ForwardClicks(e.Control);
+            foreach (Control child in part.Controls)
+            {
+                ForwardClicks(child);
             }
         }
 

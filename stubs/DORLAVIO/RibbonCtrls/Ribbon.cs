@@ -34,6 +34,15 @@ namespace DORLAVIO.RibbonCtrls
     /// </summary>
     public class RibbonTabControl : TabControl, GControl, DropDownItemsControl
     {
+        /// <summary>
+        /// The tab headers start HeaderMargin.Left in, beside the File button that stands over the
+        /// ribbon's left end; a WinForms tab control starts them at its left edge, so it stands that far in.
+        /// </summary>
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+        {
+            base.SetBoundsCore(x + HeaderMargin.Left, y, width - HeaderMargin.Left, height, specified);
+        }
+
         private GControlCollection gControls;
         private bool expand = true;
         private int expandedHeight;
@@ -49,6 +58,11 @@ namespace DORLAVIO.RibbonCtrls
         public event EventHandler ExpandChanged;
         public event EventHandler PageChanged;
         public event MouseEventHandler HeaderButtonMouseDown;
+
+        public RibbonTabControl()
+        {
+            SetStyle(ControlStyles.Selectable, false);
+        }
 
         /// <summary>
         /// Like the library's ribbon, the tabs never keep the keyboard: the WinForms tab control takes it
@@ -238,6 +252,16 @@ namespace DORLAVIO.RibbonCtrls
         /// <summary>The menu that opens below the button when it is clicked.</summary>
         public ContextMenuStrip DropDownMenuStrip { get; set; }
 
+        /// <summary>
+        /// Ribbon buttons take no mnemonic (an "&" in their text shows, and Space stays with the page)
+        /// and, like the library's, not the keyboard: the control that had it keeps it.
+        /// </summary>
+        public RibbonButton()
+        {
+            UseMnemonic = false;
+            SetStyle(ControlStyles.Selectable, false);
+        }
+
         /// <summary>The size shown: the first of SizeDefinition, else RibbonControlSize (large unless set).</summary>
         private RibbonControlSize ShownSize
         {
@@ -302,7 +326,7 @@ namespace DORLAVIO.RibbonCtrls
                 : Checked ? System.Windows.Forms.VisualStyles.PushButtonState.Pressed : System.Windows.Forms.VisualStyles.PushButtonState.Normal;
             ButtonRenderer.DrawButton(e.Graphics, ClientRectangle, state);
             Rectangle textArea = IsLarge ? new Rectangle(0, Height / 2 - 10, Width, Height / 2) : new Rectangle(20, 0, Width - 20, Height);
-            TextFormatFlags flags = IsLarge ? TextFormatFlags.HorizontalCenter | TextFormatFlags.Top | TextFormatFlags.WordBreak : TextFormatFlags.Left | TextFormatFlags.VerticalCenter;
+            TextFormatFlags flags = TextFormatFlags.NoPrefix | (IsLarge ? TextFormatFlags.HorizontalCenter | TextFormatFlags.Top | TextFormatFlags.WordBreak : TextFormatFlags.Left | TextFormatFlags.VerticalCenter);
             if (ShownSize != RibbonControlSize.Small)
             {
                 System.Windows.Forms.TextRenderer.DrawText(e.Graphics, ShownText, Font, textArea, Enabled ? ForeColor : SystemColors.GrayText, flags);
@@ -516,12 +540,22 @@ namespace DORLAVIO.RibbonCtrls
     public class RibbonGallery : FlowLayoutPanel, GControl
     {
         private GControlCollection gControls;
+        private GScrollBars scrollBars;
 
         public string ToolTip { get; set; }
         public bool ButtonsVisible { get; set; }
         public bool IsCollapsed { get; set; }
         public Color BorderColor { get; set; }
-        public GScrollBars ScrollBars { get; set; }
+        /// <summary>None keeps the items in place: AutoScrollMinSize, which turns scrolling on, is only a size then.</summary>
+        public GScrollBars ScrollBars
+        {
+            get { return scrollBars; }
+            set
+            {
+                scrollBars = value;
+                AutoScroll = value != GScrollBars.None;
+            }
+        }
         public int MinItemsPerRow { get; set; }
         public Padding GControlsMargin { get; set; }
         public Size ItemSize { get; set; }
@@ -529,6 +563,20 @@ namespace DORLAVIO.RibbonCtrls
         public GControlCollection GControls
         {
             get { return gControls ?? (gControls = new GControlCollection(this)); }
+        }
+
+        /// <summary>Rows of MinItemsPerRow items, as large as the items with their margins.</summary>
+        public override Size GetPreferredSize(Size proposedSize)
+        {
+            if (MinItemsPerRow <= 0 || Controls.Count == 0)
+            {
+                return base.GetPreferredSize(proposedSize);
+            }
+            Control item = Controls[0];
+            int rows = (Controls.Count + MinItemsPerRow - 1) / MinItemsPerRow;
+            Size border = Size - ClientSize;
+            return new Size(MinItemsPerRow * (item.Width + item.Margin.Horizontal) + Padding.Horizontal + border.Width,
+                rows * (item.Height + item.Margin.Vertical) + Padding.Vertical + border.Height);
         }
 
         event SkinPaintEventHandler GControl.Paint
@@ -542,9 +590,19 @@ namespace DORLAVIO.RibbonCtrls
     public class RibbonToolBar : FlowLayoutPanel, GControl
     {
         private GControlCollection gControls;
+        private GScrollBars scrollBars;
 
         public string ToolTip { get; set; }
-        public GScrollBars ScrollBars { get; set; }
+        /// <summary>None keeps the items in place: AutoScrollMinSize, which turns scrolling on, is only a size then.</summary>
+        public GScrollBars ScrollBars
+        {
+            get { return scrollBars; }
+            set
+            {
+                scrollBars = value;
+                AutoScroll = value != GScrollBars.None;
+            }
+        }
         public int SeparatorWidth { get; set; }
         public RibbonControlSize RibbonControlSize { get; set; }
         public string LayoutDefinition { get; set; }

@@ -1,7 +1,6 @@
 // Stand-in for the PDF-to-Office converter (not available): its plug-in enumerator, documents and
-// conversion. Its plug-ins are those the editor names: the PDF reader and the plain-text writer do the work
-// through PdfPig; the Word, RTF, Excel, PowerPoint, HTML, image and EPUB writers can't be had here, so a
-// conversion to them is refused and the editor reports that it failed.
+// conversion. Its plug-ins are those the editor names: the PDF reader reads the pages' text through PdfPig,
+// and the writers (Writers.cs) write it, or the rendered pages, in their formats.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -29,9 +28,7 @@ namespace renviTra.nsPdfConverter.Interop
 
         private static readonly string[] Plugins =
         {
-            PdfReader, TextWriter, "word documents iterator", "Rtf documents iterator", "xlsx documents iterator",
-            "Excel documents iterator", "Ppt documents iterator", "Html documents iterator", "image documents iterator",
-            "epub documents iterator"
+            PdfReader, TextWriter, Writers.Word, Writers.Rtf, Writers.Xlsx, Writers.Xls, Writers.Ppt, Writers.Html, Writers.Image, Writers.Epub
         };
 
         private readonly List<DocObjectClass> documents = new List<DocObjectClass>();
@@ -73,7 +70,7 @@ namespace renviTra.nsPdfConverter.Interop
         /// <summary>A conversion from the input document to the output one, or none when no plug-in pair does it.</summary>
         public void Convert(DocObjectClass input, DocObjectClass output, out OperationCtrlClass operation)
         {
-            operation = input.Name == PdfReader && output.Name == TextWriter ? new OperationCtrlClass(input, output) : null;
+            operation = input.Name == PdfReader && output.CanWrite ? new OperationCtrlClass(input, output) : null;
         }
 
         public void Dispose()
@@ -113,8 +110,8 @@ namespace renviTra.nsPdfConverter.Interop
         public struct RegisterInformation
         {
             public string FontName;
-            public Point Point;
-            public Size Size;
+            public System.Drawing.Point Point;
+            public System.Drawing.Size Size;
             public string Content;
         }
 
@@ -156,9 +153,33 @@ namespace renviTra.nsPdfConverter.Interop
 
         internal string Name { get; private set; }
         internal string Path { get; private set; }
+        internal string Password { get { return password; } }
         internal PdfDocument Pdf { get { return pdf; } }
+        /// <summary>A writer that writes the file it opened.</summary>
+        internal bool CanWrite { get; private set; }
+        /// <summary>The text of each page converted, which a writer writes when it closes.</summary>
+        internal readonly List<string> Pages = new List<string>();
 
-        /// <summary>Opens the file for reading (the PDF reader) or writing (the text writer); below 0 when it can't.</summary>
+        /// <summary>The name of the files written into a folder: the source document's.</summary>
+        internal string OutputName
+        {
+            get
+            {
+                DocumentPage document = Setting<DocumentPage>(ControlId.DocumentPage);
+                return document != null ? System.IO.Path.GetFileNameWithoutExtension(document.FileName) : "page";
+            }
+        }
+
+        internal T Setting<T>(ControlId id)
+        {
+            object value;
+            return settings.TryGetValue(id, out value) && value is T ? (T)value : default(T);
+        }
+
+        /// <summary>
+        /// Opens the file for reading (the PDF reader) or writing (a writer that writes its type; the
+        /// image writer's file is a folder); below 0 when it can't.
+        /// </summary>
         public int Open(string file, Capability capability)
         {
             Path = file;
@@ -169,9 +190,18 @@ namespace renviTra.nsPdfConverter.Interop
                     pdf = PdfDocument.Open(file, new ParsingOptions { Password = password });
                     return 0;
                 }
-                if (Name == EnumCtrlClass.TextWriter && capability == Capability.Write)
+                if (capability == Capability.Write && Writers.CanWrite(Name, file))
                 {
-                    File.WriteAllText(file, string.Empty);
+                    if (Writers.InFolder(Name, file))
+                    {
+                        Directory.CreateDirectory(file);
+                    }
+                    else
+                    {
+                        File.WriteAllText(file, string.Empty);
+                    }
+                    Pages.Clear();
+                    CanWrite = true;
                     return 0;
                 }
             }
@@ -181,6 +211,7 @@ namespace renviTra.nsPdfConverter.Interop
             return -1;
         }
 
+        /// <summary>Closes the reader, or writes the notice and the pages converted into the writer's file.</summary>
         public void Close()
         {
             if (pdf != null)
@@ -188,6 +219,19 @@ namespace renviTra.nsPdfConverter.Interop
                 pdf.Dispose();
                 pdf = null;
             }
+            try
+            {
+                if (CanWrite && Name != Writers.Image)
+                {
+                    Writers.Write(Name, Writers.InFolder(Name, Path) ? System.IO.Path.Combine(Path, OutputName + ".html") : Path, TakeNotices(), Pages);
+                }
+            }
+            catch (Exception)
+            {
+                // A file that could not be written is not left behind half written.
+                File.Delete(Path);
+            }
+            CanWrite = false;
         }
 
         /// <summary>Keeps a setting; a registration notice is written at the head of the output.</summary>
@@ -226,6 +270,12 @@ namespace renviTra.nsPdfConverter.Interop
                 }
                 value = (T)(object)info;
             }
+        }
+
+        /// <summary>The notices, one a line.</summary>
+        internal string Notices
+        {
+            get { return string.Join(Environment.NewLine, notices); }
         }
 
         /// <summary>The notices not yet written, taken once.</summary>
@@ -268,18 +318,28 @@ namespace renviTra.nsPdfConverter.Interop
             this.output = output;
         }
 
-        /// <summary>Writes the text of the pages (1-based) in reading order to the output.</summary>
+        /// <summary>
+        /// Converts the pages (1-based): the output keeps their text in reading order, or the image
+        /// writer saves each rendered page.
+        /// </summary>
         public void Start(int firstPage, int lastPage)
         {
             try
             {
-                StringBuilder text = new StringBuilder(output.TakeNotices());
                 for (int page = firstPage; page <= lastPage; page++)
                 {
-                    text.AppendLine(ContentOrderTextExtractor.GetText(input.Pdf.GetPage(page)));
-                    text.AppendLine();
+                    if (output.Name == Writers.Image)
+                    {
+                        using (Bitmap image = renviTra.Engine.Renderer.Render(File.ReadAllBytes(input.Path), input.Password.Length > 0 ? input.Password : null, page - 1, 150, true))
+                        {
+                            Writers.SaveImage(image, output.Path, output.OutputName, page, output.Setting<int>(DocObjectClass.ControlId.OPTION_FILEFORMAT_IMAGE_TYPE), output.Notices);
+                        }
+                    }
+                    else
+                    {
+                        output.Pages.Add(ContentOrderTextExtractor.GetText(input.Pdf.GetPage(page)));
+                    }
                 }
-                File.AppendAllText(output.Path, text.ToString());
             }
             catch (Exception)
             {

@@ -611,9 +611,9 @@ namespace Common.Utils
         /// <param name="path">文件夹名或者文件名</param>
         public static void OpenFileorFolder(string path)
         {
-            // The path is wrapped in quotes so that a path containing spaces reaches Explorer as
-            // one argument.
-            Process.Start("explorer.exe", string.Format("\"{0}\"", path));
+            // The path is wrapped in quotes so that a path containing spaces reaches Explorer (under
+            // Mono, the desktop's file manager through xdg-open) as one argument.
+            Process.Start(Environment.OSVersion.Platform == PlatformID.Unix ? "xdg-open" : "explorer.exe", string.Format("\"{0}\"", path));
         }
 
         /// <summary>

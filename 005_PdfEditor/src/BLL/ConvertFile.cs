@@ -137,12 +137,13 @@ namespace PdfEditor.BLL
                     };
 
                     // The converter runs on a separate thread so the modal progress dialog stays
-                    // responsive.
+                    // responsive. It starts once the dialog shows, so that a conversion that ends
+                    // at once closes a shown dialog.
                     Thread t = new Thread(delegate()
                     {
                         conv.Start();
                     });
-                    t.Start();
+                    pgsForm.Shown += delegate { t.Start(); };
 
                     // Blocks until an event closes the dialog; Cancel means the user stopped it,
                     // and any partial output file is removed.

@@ -10,7 +10,7 @@ using Docnet.Core.Readers;
 
 namespace renviTra.Engine
 {
-    internal static class Renderer
+    public static class Renderer
     {
         private static readonly object renderLock = new object();
 

@@ -207,15 +207,43 @@ namespace renviTra
             string value = element.Text.Replace("\r\n", "\n").Replace('\r', '\n');
             for (int i = 0; i < value.Length && i < boxes.Count; i++)
             {
-                text.Letters.Add(new TextLetter { Value = value[i].ToString(), Box = boxes[i], FontName = element.FontName, FontSize = element.FontSize, Bold = element.Bold, Italic = element.Italic, R = element.R, G = element.G, B = element.B, Index = i });
+                TextLetter letter = new TextLetter { Value = value[i].ToString(), Box = boxes[i], Index = i };
+                element.CopyTo(letter);
+                text.Letters.Add(letter);
                 text.LetterOf.Add(i);
             }
             text.Text = value.Substring(0, text.Letters.Count);
             return text;
         }
 
+        /// <summary>
+        /// An editor of a free text annotation's contents, laid out in its box in the style given; the
+        /// annotation (the caller's, which it changes) is saved with each change.
+        /// </summary>
+        public static TextLayout* CreateFreeTextLayout(Document* document, AnnotationData annotation, TextStyle style)
+        {
+            TextLayout* layout = Native.Alloc<TextLayout>();
+            layout->mHandle = Native.Register(new TextSelection { File = FileOf(document), PageId = annotation.PageId, ElementId = annotation.Name, Annotation = annotation, Style = style });
+            return layout;
+        }
+
+        /// <summary>A free text's contents as a text element in its box, the first line from its top left.</summary>
+        private static ElementData FreeTextElement(TextSelection selection)
+        {
+            AnnotationData annotation = selection.Annotation;
+            ElementData element = new ElementData { Id = annotation.Name, Kind = 1, Box = annotation.Rect, Text = annotation.Contents ?? string.Empty };
+            selection.Style.CopyTo(element);
+            element.BaseX = annotation.Rect.mX1 + 2;
+            element.BaseY = annotation.Rect.mY1 + 2 + element.FontSize;
+            return element;
+        }
+
         private static ElementData LayoutElement(TextSelection selection)
         {
+            if (selection.Annotation != null)
+            {
+                return FreeTextElement(selection);
+            }
             int pageNumber = selection.File.PageNumberOf(selection.PageId);
             return pageNumber < 1 ? null : selection.File.Elements(pageNumber).Find(e => e.Id == selection.ElementId);
         }
@@ -232,6 +260,13 @@ namespace renviTra
         private static bool ChangeLayout(TextLayout* layout, Action<ElementData, TextSelection> change)
         {
             TextSelection selection = Native.Get<TextSelection>(layout->mHandle);
+            if (selection.Annotation != null)
+            {
+                ElementData text = FreeTextElement(selection);
+                change(text, selection);
+                selection.Annotation.Contents = text.Text;
+                return selection.File.ModifyAnnotations(new[] { selection.Annotation });
+            }
             Element* element = GetLayoutElement(layout);
             if (element == null)
             {

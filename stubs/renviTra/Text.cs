@@ -18,6 +18,17 @@ namespace renviTra
         public float G;
         public float B;
 
+        public void CopyTo(TextStyle other)
+        {
+            other.FontName = FontName;
+            other.FontSize = FontSize;
+            other.Bold = Bold;
+            other.Italic = Italic;
+            other.R = R;
+            other.G = G;
+            other.B = B;
+        }
+
         public bool SameAs(TextStyle other)
         {
             return FontName == other.FontName && FontSize == other.FontSize && Bold == other.Bold && Italic == other.Italic && R == other.R && G == other.G && B == other.B;
@@ -108,6 +119,10 @@ namespace renviTra
 
             /// <summary>Set for a text block being edited: its text instead of the page's, and a click places the caret.</summary>
             public string ElementId;
+
+            /// <summary>Set for a free text annotation being edited (ElementId is its name), and the style its text is in.</summary>
+            public AnnotationData Annotation;
+            public TextStyle Style;
 
             public PageText Text
             {
@@ -311,6 +326,11 @@ namespace renviTra
                     last = letter;
                     styles.Add(last);
                 }
+            }
+            // A free text with nothing selected in it has its own style.
+            if (styles.Count == 0 && selection.Style != null)
+            {
+                styles.Add(selection.Style);
             }
             return styles;
         }

@@ -10,12 +10,15 @@ using renviTra;
 
 namespace nsPDFEditor_CLR {
     /// <summary>
-    /// The text style of a free text annotation: alignment and font. Its text is the annotation's
-    /// own, so it has no text of a page to read.
+    /// The text of a free text annotation, edited in its box: alignment and font, and the
+    /// annotation's own contents as the text it selects in and changes.
     /// </summary>
     public class ClrFreeTextLayout : ClrTextLayout {
         public ClrFreeTextStyle Style;
         public ClrTextAttr TextAttributes;
+
+        unsafe internal ClrFreeTextLayout(renviTra.TextLayout* layout) : base(layout, null, null) {
+        }
     }
 
     /// <summary>
@@ -57,8 +60,6 @@ namespace nsPDFEditor_CLR {
         /// The alignment and font of a free text annotation, from its default appearance.
         /// </summary>
         public ClrFreeTextLayout GetFreeTextLayout(ClrFreeTextAnnot annot, int pageNum) {
-            ClrFreeTextLayout layout = new ClrFreeTextLayout();
-            layout.Style = (ClrFreeTextStyle)annot.Quarding;
             string fontName = "Helvetica";
             float size = 12;
             float[] rgb = { 0, 0, 0 };
@@ -77,6 +78,9 @@ namespace nsPDFEditor_CLR {
                     rgb = new[] { gray, gray, gray };
                 }
             }
+            TextStyle style = new TextStyle { FontName = fontName, FontSize = size, R = rgb[0], G = rgb[1], B = rgb[2] };
+            ClrFreeTextLayout layout = new ClrFreeTextLayout(NativeMethods.CreateFreeTextLayout((Document*)mClrDoc, annot.Data, style));
+            layout.Style = (ClrFreeTextStyle)annot.Quarding;
             layout.TextAttributes = new ClrTextAttr(fontName, ClrFontStyle.Regular, size, new ClrColor(ClrColor.ClrPatternType.PatternNone, rgb[0], rgb[1], rgb[2], 1));
             return layout;
         }

@@ -91,7 +91,8 @@ namespace nsPDFEditor_CLR
 
         unsafe private bool Changed(bool done)
         {
-            if (done)
+            // A free text's layout belongs to no page's content: its annotation has changed instead.
+            if (done && mPage != null)
             {
                 Element* element = NativeMethods.GetLayoutElement(mLayout);
                 List<System.IntPtr> changed = new List<System.IntPtr> { (System.IntPtr)element };

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
@@ -528,9 +529,14 @@ namespace nsPDFEditor_CLR
                 List<List<renviTra.Point>> figures = new List<List<renviTra.Point>>();
                 PointF[] points = value.PathPoints;
                 byte[] types = value.PathTypes;
+                int bezier = 0;
                 for (int i = 0; i < points.Length; i++)
                 {
                     if ((types[i] & 7) == 0 || figures.Count == 0) figures.Add(new List<renviTra.Point>());
+                    // Of a run of Bezier points only each third lies on the curve (the two before it
+                    // steer it): the shape keeps those, so a curve through the points gives them back.
+                    bezier = (types[i] & 7) == 3 ? bezier + 1 : 0;
+                    if (bezier % 3 != 0) continue;
                     figures[figures.Count - 1].Add(new renviTra.Point { mX = points[i].X, mY = points[i].Y });
                 }
                 switch (d.Type)
@@ -717,7 +723,17 @@ namespace nsPDFEditor_CLR
         public ClrPoint[] Vertices
         {
             get { return Array.ConvertAll(Data.Vertices, p => new ClrPoint(p.mX, p.mY)); }
-            set { Data.Vertices = value == null ? new renviTra.Point[0] : Array.ConvertAll(value, p => (renviTra.Point)p); }
+            set
+            {
+                renviTra.Point[] points = value == null ? new renviTra.Point[0] : Array.ConvertAll(value, p => (renviTra.Point)p);
+                Data.Vertices = points;
+                // The rectangle holds the vertices, with room for the border.
+                if (points.Length > 0)
+                {
+                    float border = Data.BorderWidth;
+                    Data.Rect = new Rect { mX1 = points.Min(p => p.mX) - border, mY1 = points.Min(p => p.mY) - border, mX2 = points.Max(p => p.mX) + border, mY2 = points.Max(p => p.mY) + border };
+                }
+            }
         }
 
         public ClrLineEndingStylesEnum[] LineEndingStyle

@@ -157,7 +157,8 @@ namespace nsPDFEditor_CLR
             List<ClrAnnotation> list = GetAnnotationList();
             for (int i = list.Count - 1; i >= 0; i--)
             {
-                if (list[i].Rect.RectangleF.Contains(point.PointF))
+                // A popup is shown by the editor through its parent, as FetchAnnotationsInRect leaves it out.
+                if (list[i].Type != ClrAnnotTypesEnum.Popup && list[i].Rect.RectangleF.Contains(point.PointF))
                 {
                     return list[i];
                 }

@@ -19,6 +19,7 @@ namespace renviTra.Engine
                 case AnnotTypesEnum.ATE_Line:
                     Stroke(content, colour, width);
                     Path(content, a.LinePoints, space, false);
+                    ArrowHeads(content, a, space, width);
                     break;
                 case AnnotTypesEnum.ATE_Polygon:
                 case AnnotTypesEnum.ATE_PolyLine:
@@ -70,7 +71,7 @@ namespace renviTra.Engine
 
         private static void Stroke(StringBuilder content, float[] colour, float width)
         {
-            content.AppendFormat("{0} {1} {2} RG {3} w 1 J 1 j\n", N(colour[0]), N(colour[1]), N(colour[2]), N(Math.Max(width, 0.5f)));
+            content.AppendFormat("{0} {1} {2} RG {0} {1} {2} rg {3} w 1 J 1 j\n", N(colour[0]), N(colour[1]), N(colour[2]), N(Math.Max(width, 0.5f)));
         }
 
         private static void Path(StringBuilder content, Point[] points, PageSpace space, bool close)
@@ -82,6 +83,30 @@ namespace renviTra.Engine
                 content.AppendFormat("{0} {1} {2}\n", N(x), N(y), i == 0 ? "m" : "l");
             }
             content.Append(close ? "s\n" : "S\n");
+        }
+
+        /// <summary>
+        /// The arrowheads of a line's ends (/LE): ClosedArrow and OpenArrow point out of the line, their
+        /// R forms into it; closed ones are filled in the line's colour.
+        /// </summary>
+        private static void ArrowHeads(StringBuilder content, AnnotationData a, PageSpace space, float width)
+        {
+            for (int end = 0; end < 2 && a.LinePoints.Length == 2; end++)
+            {
+                int style = a.LineEndings[end];
+                if (style != 2 && style != 4 && style != 5 && style != 6)
+                {
+                    continue;
+                }
+                double tipX, tipY, fromX, fromY;
+                space.ToPdf(a.LinePoints[end].mX, a.LinePoints[end].mY, out tipX, out tipY);
+                space.ToPdf(a.LinePoints[1 - end].mX, a.LinePoints[1 - end].mY, out fromX, out fromY);
+                double angle = Math.Atan2(tipY - fromY, tipX - fromX) + (style >= 5 ? Math.PI : 0);
+                double length = Math.Max(6, width * 4);
+                content.AppendFormat("{0} {1} m {2} {3} l {4} {5} l {6}\n",
+                    N(tipX - length * Math.Cos(angle - Math.PI / 6)), N(tipY - length * Math.Sin(angle - Math.PI / 6)), N(tipX), N(tipY),
+                    N(tipX - length * Math.Cos(angle + Math.PI / 6)), N(tipY - length * Math.Sin(angle + Math.PI / 6)), style == 2 || style == 5 ? "b" : "S");
+            }
         }
 
         /// <summary>The text in the annotation's box, in the size and colour of its default appearance.</summary>

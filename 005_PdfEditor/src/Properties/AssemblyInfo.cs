@@ -6,3 +6,4 @@ using System.Runtime.InteropServices;
 [assembly: ComVisible(false)]
 [assembly: AssemblyVersion("1.0.6.0")]
 [assembly: AssemblyFileVersion("1.0.6.0")]
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("PdfEditor.Tests")]

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
@@ -87,6 +88,8 @@ namespace PdfEditor.Tests.Jobs
                 pages.AddRange(search.GetData().Select(hit => hit.PageNum));
             }
             Assert.Equal(new uint[] { 2, 3 }, pages);
+            // The document's finalizer would close it while the search still reads it.
+            GC.KeepAlive(proj);
         }
 
         [Fact]

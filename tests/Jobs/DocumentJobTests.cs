@@ -36,6 +36,17 @@ namespace PdfEditor.Tests.Jobs
         }
 
         [Fact]
+        public void UndoBringsADeletedPageBackAndRedoDeletesItAgain()
+        {
+            EditorProj proj = JobPdf.Open(JobPdf.Create("Alpha", "Bravo", "Charlie"));
+            Assert.True(proj.Document.DeletePages(new List<int> { 2 }));
+            Assert.True(proj.Document.Undo());
+            Assert.Equal(new[] { "Alpha", "Bravo", "Charlie" }, JobPdf.Text(JobPdf.SaveAs(proj)).Select(text => text.Trim()));
+            Assert.True(proj.Document.Redo());
+            Assert.Equal(new[] { "Alpha", "Charlie" }, JobPdf.Text(JobPdf.SaveAs(proj)).Select(text => text.Trim()));
+        }
+
+        [Fact]
         public void PageJobsShowInTheSavedFile()
         {
             EditorProj proj = JobPdf.Open(JobPdf.Create("Alpha", "Bravo", "Charlie"));

@@ -1,8 +1,5 @@
 using System.Reflection;
-using System.Runtime.InteropServices;
 
-[assembly: AssemblyTitle("FeedbackReporter")]
-[assembly: AssemblyCopyright("Copyright © 2012 Syromex.All Rights Reserved.")]
-[assembly: ComVisible(false)]
+// The version FileVersionInfo and Application.ProductVersion read.
 [assembly: AssemblyVersion("1.0.0.0")]
 [assembly: AssemblyFileVersion("1.0.0.0")]

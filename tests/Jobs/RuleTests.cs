@@ -50,6 +50,8 @@ namespace PdfEditor.Tests.Jobs
             Assert.Equal(ClrLineEndingStylesEnum.OpenArrow, readLine.EndingStyle[1]);
             ClrRect bounds = read.Find(a => a.Type == ClrAnnotTypesEnum.Polygon).Rect;
             Assert.True(bounds.RectangleF.Contains(50, 380) && bounds.RectangleF.Contains(150, 480));
+            // The document's finalizer would close it while its page is still read.
+            System.GC.KeepAlive(proj);
         }
     }
 }

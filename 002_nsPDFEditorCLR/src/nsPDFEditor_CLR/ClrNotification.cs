@@ -69,7 +69,9 @@ namespace nsPDFEditor_CLR {
             EDNotify_AnnotAdded = AnnotationAdded,
             EDNotify_AnnotDeleted = AnnotationDeleted,
             EDNotify_AnnotModified = AnnotationModified,
-            Move_Annotation = AnnotationModified,
+            // Its own value, which nothing reports: a move is reported as a modification, so the
+            // annotation managers take it and a change of text is not taken for a move.
+            Move_Annotation = -1,
             CLR_NOTIFY_SEARCH_END = PageJump,
             CLR_NOTIFY_SEARCH_NODATA = FailPageJump,
             Searching = NextMatch,

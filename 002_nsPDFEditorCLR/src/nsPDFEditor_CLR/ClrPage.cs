@@ -221,7 +221,7 @@ namespace nsPDFEditor_CLR
         {
             List<AnnotationData> data = annots.ConvertAll(annot => annot.Data);
             uint result = NativeMethods.MoveAnnotations((Document*)mDocument, data, dx, dy);
-            if (result == 0) ClrAnnotations.Report(notify, ClrNotification.Type.Move_Annotation, PageNumber, data);
+            if (result == 0) ClrAnnotations.Report(notify, ClrNotification.Type.AnnotationModified, PageNumber, data);
             return result;
         }
 

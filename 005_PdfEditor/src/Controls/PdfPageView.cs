@@ -241,7 +241,9 @@ namespace PdfEditor.Controls
                 var annot = OnEndHighlightText(null);
                 if (annot != null)
                 {
-                    // This opens the new note's pop-up right away so the user can type into it.
+                    // This opens the new note's pop-up right away so the user can type into it; a new
+                    // highlight's pop-up is not yet on the page, so it is added here.
+                    this.GControls.Add(annot.PopupAnnotCtrl);
                     annot.PopupAnnotCtrl.Visible = true;
                     isPop = true;
                 }

@@ -65,20 +65,20 @@ namespace DORLAVIO.RibbonCtrls
         }
 
         /// <summary>
-        /// Like the library's ribbon, the tabs never keep the keyboard: the WinForms tab control takes it
-        /// whenever its tab changes, so it hands it back to the control that had it (WM_SETFOCUS names it).
+        /// Like the library's ribbon, the tabs never take the keyboard: the WinForms tab control focuses
+        /// itself between Deselecting and Selecting whenever its tab changes, so it is disabled, and so
+        /// can take no focus, for that span.
         /// </summary>
-        protected override void WndProc(ref Message m)
+        protected override void OnDeselecting(TabControlCancelEventArgs e)
         {
-            base.WndProc(ref m);
-            if (m.Msg == 0x0007 && m.WParam != IntPtr.Zero)
-            {
-                Control previous = Control.FromHandle(m.WParam);
-                if (previous != null && previous != this && previous.CanFocus)
-                {
-                    BeginInvoke(new MethodInvoker(delegate { previous.Focus(); }));
-                }
-            }
+            base.OnDeselecting(e);
+            Enabled = e.Cancel || ContainsFocus;
+        }
+
+        protected override void OnSelecting(TabControlCancelEventArgs e)
+        {
+            Enabled = true;
+            base.OnSelecting(e);
         }
 
         public GControlCollection GControls

@@ -80,8 +80,19 @@ namespace DORLAVIO.Ctrls
     public class GFlowLayoutPanel : FlowLayoutPanel, GControl, IGControlContainer
     {
         private GControlCollection gControls;
+        private GScrollBars scrollBars;
 
         public string ToolTip { get; set; }
+        /// <summary>None keeps the items in place: AutoScrollMinSize, which turns scrolling on, is only a size then.</summary>
+        public GScrollBars ScrollBars
+        {
+            get { return scrollBars; }
+            set
+            {
+                scrollBars = value;
+                AutoScroll = value != GScrollBars.None;
+            }
+        }
 
         public GControlCollection GControls
         {

@@ -537,33 +537,14 @@ namespace DORLAVIO.RibbonCtrls
     }
 
     /// <summary>A gallery of item controls laid out in rows.</summary>
-    public class RibbonGallery : FlowLayoutPanel, GControl
+    public class RibbonGallery : GFlowLayoutPanel
     {
-        private GControlCollection gControls;
-        private GScrollBars scrollBars;
-
-        public string ToolTip { get; set; }
         public bool ButtonsVisible { get; set; }
         public bool IsCollapsed { get; set; }
         public Color BorderColor { get; set; }
-        /// <summary>None keeps the items in place: AutoScrollMinSize, which turns scrolling on, is only a size then.</summary>
-        public GScrollBars ScrollBars
-        {
-            get { return scrollBars; }
-            set
-            {
-                scrollBars = value;
-                AutoScroll = value != GScrollBars.None;
-            }
-        }
         public int MinItemsPerRow { get; set; }
         public Padding GControlsMargin { get; set; }
         public Size ItemSize { get; set; }
-
-        public GControlCollection GControls
-        {
-            get { return gControls ?? (gControls = new GControlCollection(this)); }
-        }
 
         /// <summary>Rows of MinItemsPerRow items, as large as the items with their margins.</summary>
         public override Size GetPreferredSize(Size proposedSize)
@@ -578,47 +559,16 @@ namespace DORLAVIO.RibbonCtrls
             return new Size(MinItemsPerRow * (item.Width + item.Margin.Horizontal) + Padding.Horizontal + border.Width,
                 rows * (item.Height + item.Margin.Vertical) + Padding.Vertical + border.Height);
         }
-
-        event SkinPaintEventHandler GControl.Paint
-        {
-            add { SkinPaintHooks.Add(this, value); }
-            remove { SkinPaintHooks.Remove(this, value); }
-        }
     }
 
     /// <summary>A small tool bar of ribbon controls laid out in a row.</summary>
-    public class RibbonToolBar : FlowLayoutPanel, GControl
+    public class RibbonToolBar : GFlowLayoutPanel
     {
-        private GControlCollection gControls;
-        private GScrollBars scrollBars;
-
-        public string ToolTip { get; set; }
-        /// <summary>None keeps the items in place: AutoScrollMinSize, which turns scrolling on, is only a size then.</summary>
-        public GScrollBars ScrollBars
-        {
-            get { return scrollBars; }
-            set
-            {
-                scrollBars = value;
-                AutoScroll = value != GScrollBars.None;
-            }
-        }
         public int SeparatorWidth { get; set; }
         public RibbonControlSize RibbonControlSize { get; set; }
         public string LayoutDefinition { get; set; }
         public string SizeDefinition { get; set; }
         public string SkinName { get; set; }
-
-        public GControlCollection GControls
-        {
-            get { return gControls ?? (gControls = new GControlCollection(this)); }
-        }
-
-        event SkinPaintEventHandler GControl.Paint
-        {
-            add { SkinPaintHooks.Add(this, value); }
-            remove { SkinPaintHooks.Remove(this, value); }
-        }
     }
 
     /// <summary>A spin edit of a ribbon, with float Value and Increment.</summary>

@@ -159,20 +159,30 @@ namespace DORLAVIO.Ctrls
         /// </summary>
         private void ForwardClicks(Control part)
         {
-            part.MouseClick += (sender, e) =>
-            {
-                if (HandleMessage)
-                {
-                    Point location = PointToClient(((Control)sender).PointToScreen(e.Location));
-                    OnClick(new HandledMouseEventArgs(e.Button, e.Clicks, location.X, location.Y, e.Delta));
-                    OnMouseClick(new MouseEventArgs(e.Button, e.Clicks, location.X, location.Y, e.Delta));
-                }
-            };
-            part.ControlAdded += (sender, e) => ForwardClicks(e.Control);
+            // A part added again (a popup shown anew) is not hooked twice.
+            part.MouseClick -= Part_MouseClick;
+            part.MouseClick += Part_MouseClick;
+            part.ControlAdded -= Part_ControlAdded;
+            part.ControlAdded += Part_ControlAdded;
             foreach (Control child in part.Controls)
             {
                 ForwardClicks(child);
             }
+        }
+
+        private void Part_MouseClick(object sender, MouseEventArgs e)
+        {
+            if (HandleMessage)
+            {
+                Point location = PointToClient(((Control)sender).PointToScreen(e.Location));
+                OnClick(new HandledMouseEventArgs(e.Button, e.Clicks, location.X, location.Y, e.Delta));
+                OnMouseClick(new MouseEventArgs(e.Button, e.Clicks, location.X, location.Y, e.Delta));
+            }
+        }
+
+        private void Part_ControlAdded(object sender, ControlEventArgs e)
+        {
+            ForwardClicks(e.Control);
         }
 
         protected override void OnControlRemoved(ControlEventArgs e)

@@ -144,17 +144,13 @@ namespace DORLAVIO.Ctrls
     }
 
     /// <summary>Shows one of its pages at a time, filling the control.</summary>
-    public class GPageControl : Panel, GControl, ISupportInitialize
+    public class GPageControl : GScrollableControl, ISupportInitialize
     {
-        private GControlCollection pages;
         private GControl activePage;
-
-        public string ToolTip { get; set; }
-        public Color BorderColor { get; set; }
 
         public GControlCollection Pages
         {
-            get { return pages ?? (pages = new GControlCollection(this)); }
+            get { return GControls; }
         }
 
         public GControl ActivePage
@@ -182,41 +178,19 @@ namespace DORLAVIO.Ctrls
         void ISupportInitialize.EndInit()
         {
         }
-
-        event SkinPaintEventHandler GControl.Paint
-        {
-            add { SkinPaintHooks.Add(this, value); }
-            remove { SkinPaintHooks.Remove(this, value); }
-        }
     }
 
-    /// <summary>A page of a GWizardControl.</summary>
-    public class GWizardPage : Panel, GControl, IGControlContainer
+    /// <summary>A page of a GWizardControl; one that docks with its margin fills the control but for its Margin.</summary>
+    public class GWizardPage : GScrollableControl
     {
-        private GControlCollection gControls;
-
-        public string ToolTip { get; set; }
         public bool DockWithMargin { get; set; }
-
-        public GControlCollection GControls
-        {
-            get { return gControls ?? (gControls = new GControlCollection(this)); }
-        }
-
-        event SkinPaintEventHandler GControl.Paint
-        {
-            add { SkinPaintHooks.Add(this, value); }
-            remove { SkinPaintHooks.Remove(this, value); }
-        }
     }
 
     /// <summary>Shows one of its wizard pages at a time, filling the control.</summary>
-    public class GWizardControl : Panel, GControl, ISupportInitialize
+    public class GWizardControl : GScrollableControl, ISupportInitialize
     {
         private readonly List<GWizardPage> pages = new List<GWizardPage>();
         private GWizardPage activePage;
-
-        public string ToolTip { get; set; }
 
         public List<GWizardPage> Pages
         {
@@ -237,6 +211,7 @@ namespace DORLAVIO.Ctrls
                         {
                             Controls.Add(page);
                         }
+                        Padding = page.DockWithMargin ? page.Margin : Padding.Empty;
                         page.Dock = DockStyle.Fill;
                         page.Visible = true;
                         page.BringToFront();
@@ -269,12 +244,6 @@ namespace DORLAVIO.Ctrls
             {
                 ActivePage = activePage ?? pages[0];
             }
-        }
-
-        event SkinPaintEventHandler GControl.Paint
-        {
-            add { SkinPaintHooks.Add(this, value); }
-            remove { SkinPaintHooks.Remove(this, value); }
         }
     }
 }

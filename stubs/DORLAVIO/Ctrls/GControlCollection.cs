@@ -24,8 +24,8 @@ namespace DORLAVIO.Ctrls
     /// owner's Controls, so the children really show. A G container docks its children in that order,
     /// those that fill last, and draws the later ones on top; WinForms docks from the last child of
     /// Controls to the first and draws the first on top, so Controls holds them the other way round,
-    /// with the filling ones in front of the other docked ones. A flow panel keeps the order as it is, since it lays its
-    /// children out from the first.
+    /// with the filling ones in front of the other docked ones. A flow panel and a tab control keep the order as it is,
+    /// since they lay their children out from the first.
     /// </summary>
     public class GControlCollection : ICollection
     {
@@ -35,7 +35,7 @@ namespace DORLAVIO.Ctrls
         public GControlCollection(Control owner)
         {
             this.owner = owner;
-            reversed = !(owner is FlowLayoutPanel);
+            reversed = !(owner is FlowLayoutPanel || owner is TabControl);
         }
 
         public int Count

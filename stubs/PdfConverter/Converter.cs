@@ -5,7 +5,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
-using System.Text;
 using UglyToad.PdfPig;
 using UglyToad.PdfPig.DocumentLayoutAnalysis.TextExtractor;
 
@@ -281,13 +280,9 @@ namespace renviTra.nsPdfConverter.Interop
         /// <summary>The notices not yet written, taken once.</summary>
         internal string TakeNotices()
         {
-            StringBuilder text = new StringBuilder();
-            foreach (string notice in notices)
-            {
-                text.AppendLine(notice);
-            }
+            string text = notices.Count > 0 ? Notices + Environment.NewLine : string.Empty;
             notices.Clear();
-            return text.ToString();
+            return text;
         }
     }
 

@@ -47,6 +47,22 @@ namespace PdfEditor.Tests.Jobs
         }
 
         [Fact]
+        public void TheRegisterWatermarkStampLeavesUndoAndRedoAsTheyWere()
+        {
+            EditorProj proj = JobPdf.Open(JobPdf.Create("Alpha", "Bravo", "Charlie"));
+            Assert.True(proj.Document.DeletePages(new List<int> { 2 }));
+            Assert.True(proj.Document.Undo());
+            // As each unregistered save does.
+            proj.Document.WatermarkMgr.AddRegisterWatermarks(new LibPDFNotify());
+            Assert.True(proj.Document.Redo());
+            proj.Document.WatermarkMgr.AddRegisterWatermarks(new LibPDFNotify());
+            Assert.True(proj.Document.Undo());
+            string[] pages = JobPdf.Text(JobPdf.SaveAs(proj));
+            Assert.Equal(3, pages.Length);
+            Assert.All(pages, text => Assert.Single(text.Split('\n'), line => line.Contains("Unregistered")));
+        }
+
+        [Fact]
         public void PageJobsShowInTheSavedFile()
         {
             EditorProj proj = JobPdf.Open(JobPdf.Create("Alpha", "Bravo", "Charlie"));

@@ -226,11 +226,13 @@ namespace nsPDFEditor_CLR {
         private ClrNotification pagesNotify;
 
         /// <summary>
-        /// After a successful operation, tells the notification it finished (1000 permill).
+        /// After a successful operation, tells the notification it finished (1000 permill). The
+        /// register watermark's changes are not page operations: undo and redo keep the page
+        /// notification.
         /// </summary>
-        private bool Reported(bool result, ClrNotification.Type type, ClrNotification notify) {
+        private bool Reported(bool result, ClrNotification.Type type, ClrNotification notify, bool pageOperation = true) {
             if (result) {
-                if (notify != null) pagesNotify = notify;
+                if (notify != null && pageOperation) pagesNotify = notify;
                 Progress(type, 1000, notify);
             }
             return result;
@@ -276,17 +278,17 @@ namespace nsPDFEditor_CLR {
         public bool AddRegisterWatermarks(ClrWatermark watermark, ClrNotification notify) {
             WatermarkData data = watermark.Data;
             data.Register = true;
-            return Reported(NativeMethods.ChangeWatermarks(mDocument, new WatermarkData[0], new[] { data }), ClrNotification.Type.WatermarkAddCallBack, notify);
+            return Reported(NativeMethods.ChangeWatermarks(mDocument, new WatermarkData[0], new[] { data }), ClrNotification.Type.WatermarkAddCallBack, notify, false);
         }
 
         public bool UpdateRegisterWateramrks(ClrNotification notify) {
             List<WatermarkData> watermarks = NativeMethods.GetRegisterWatermarks(mDocument);
             foreach (WatermarkData watermark in watermarks) watermark.EndPage = GetPageCount();
-            return Reported(NativeMethods.ChangeWatermarks(mDocument, watermarks, watermarks), ClrNotification.Type.WatermarkReplaceCallBack, notify);
+            return Reported(NativeMethods.ChangeWatermarks(mDocument, watermarks, watermarks), ClrNotification.Type.WatermarkReplaceCallBack, notify, false);
         }
 
         public bool RemoveRegisterWatermarks(ClrNotification notify) {
-            return Reported(NativeMethods.ChangeWatermarks(mDocument, NativeMethods.GetRegisterWatermarks(mDocument), new WatermarkData[0]), ClrNotification.Type.WatermarkDeleteCallBack, notify);
+            return Reported(NativeMethods.ChangeWatermarks(mDocument, NativeMethods.GetRegisterWatermarks(mDocument), new WatermarkData[0]), ClrNotification.Type.WatermarkDeleteCallBack, notify, false);
         }
 
         /// <summary>

@@ -323,29 +323,34 @@ namespace PdfEditor.Base
         }
 
         /// <summary>
-        /// The buffer is swapped out under its own lock and released before the render lock is
-        /// taken, so queuing is not blocked while native inserts run.
+        /// The batch is taken under the render lock, so a tick that fires while the previous one
+        /// still applies its batch waits for it and batches are applied in the order they were
+        /// typed; the buffer lock is held only for the swap, so queuing is not blocked while
+        /// native inserts run.
         /// </summary>
         void InsertTextTimer(object state)
         {
             bool retValue = true;
             List<InsertItem> _insertItems = null;
-            lock (insertItemsBufferLock)
+            lock (ModifyRenderLockObject)
             {
-                if (insertItemsBuffer != null && insertItemsBuffer.Count != 0)
+                lock (insertItemsBufferLock)
                 {
-                    // Items are copied out, then removed from the buffer, so each one is applied
-                    // at most once.
-                    _insertItems = ListClone<InsertItem>(insertItemsBuffer);
-                    insertItemsBuffer.Clear();
+                    if (insertItemsBuffer != null && insertItemsBuffer.Count != 0)
+                    {
+                        // Items are copied out, then removed from the buffer, so each one is applied
+                        // at most once.
+                        _insertItems = ListClone<InsertItem>(insertItemsBuffer);
+                        insertItemsBuffer.Clear();
+                    }
+                }
+                if (_insertItems != null && _insertItems.Count != 0)
+                {
+                    retValue = InsertItems(_insertItems);
                 }
             }
             if (_insertItems != null && _insertItems.Count != 0)
             {
-                lock (ModifyRenderLockObject)
-                {
-                    retValue = InsertItems(_insertItems);
-                }
                 // The event fires only when every item in this batch succeeded.
                 if (retValue && !IsDisposed)
                 {

@@ -90,6 +90,10 @@ namespace renviTra.Engine
             }
         }
 
+        /// <summary>
+        /// Removes and adds watermarks as one change. The register watermark is the program's own
+        /// stamp for saving, so a change of it alone leaves undo and redo as they were.
+        /// </summary>
         public bool ChangeWatermarks(IEnumerable<WatermarkData> removed, IEnumerable<WatermarkData> added)
         {
             return Edit(doc =>
@@ -100,7 +104,7 @@ namespace renviTra.Engine
                     AddWatermark(doc, watermark, 0);
                 }
                 return true;
-            });
+            }, !removed.Concat(added).All(w => w.Register));
         }
 
         /// <summary>The document's content with the change on the page only, not kept.</summary>

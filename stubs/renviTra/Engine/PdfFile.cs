@@ -862,9 +862,10 @@ namespace renviTra.Engine
 
         /// <summary>
         /// Runs a change on the current content. When it reports success the changed content
-        /// replaces the bytes and the old content goes to undo; otherwise nothing changes.
+        /// replaces the bytes and, unless recordUndo is false, the old content goes to undo;
+        /// otherwise nothing changes.
         /// </summary>
-        public bool Edit(Func<PdfDocument, bool> change)
+        public bool Edit(Func<PdfDocument, bool> change, bool recordUndo = true)
         {
             lock (sync)
             {
@@ -886,7 +887,10 @@ namespace renviTra.Engine
                     byte[] changed = SaveToBytes(doc);
                     List<int> changedIds = pageIds;
                     pageIds = savedIds;
-                    PushUndo();
+                    if (recordUndo)
+                    {
+                        PushUndo();
+                    }
                     bytes = changed;
                     pageIds = changedIds;
                     Revision++;

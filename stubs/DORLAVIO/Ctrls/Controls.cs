@@ -48,7 +48,7 @@ namespace DORLAVIO.Ctrls
     {
         private bool isChecked;
 
-        public string ToolTip { get; set; }
+        public string ToolTip { get { return GToolTip.OfControls.GetToolTip(this); } set { GToolTip.OfControls.SetToolTip(this, value); } }
         public bool AutoCheck { get; set; }
         public bool CheckAsPressed { get; set; }
         public int GroupIndex { get; set; }
@@ -209,7 +209,7 @@ namespace DORLAVIO.Ctrls
     /// </summary>
     public class GLabel : Label, GControl
     {
-        public string ToolTip { get; set; }
+        public string ToolTip { get { return GToolTip.OfControls.GetToolTip(this); } set { GToolTip.OfControls.SetToolTip(this, value); } }
         public bool AutoHeight { get; set; }
         public bool WordWrap { get; set; }
 
@@ -237,13 +237,17 @@ namespace DORLAVIO.Ctrls
             {
                 e.Graphics.DrawImage(Image, Align(ClientRectangle, Image.Size, ImageAlign));
             }
-            DrawText(e.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText, TextAlign, UseMnemonic);
+            DrawText(e.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText, TextAlign, UseMnemonic, !AutoSize);
         }
 
-        /// <summary>Text aligned in the bounds, wrapped at words, drawn whole even where the bounds cut it.</summary>
-        internal static void DrawText(Graphics graphics, string text, Font font, Rectangle bounds, Color color, ContentAlignment align, bool useMnemonic)
+        /// <summary>
+        /// Text aligned in the bounds, wrapped at words unless wrap is false (an auto-sized label,
+        /// which Mono measures a few pixels narrower than it draws, keeps its one line), drawn whole
+        /// even where the bounds cut it.
+        /// </summary>
+        internal static void DrawText(Graphics graphics, string text, Font font, Rectangle bounds, Color color, ContentAlignment align, bool useMnemonic, bool wrap = true)
         {
-            TextFormatFlags flags = TextFormatFlags.WordBreak | (useMnemonic ? 0 : TextFormatFlags.NoPrefix);
+            TextFormatFlags flags = (wrap ? TextFormatFlags.WordBreak : TextFormatFlags.SingleLine) | (useMnemonic ? 0 : TextFormatFlags.NoPrefix);
             string name = align.ToString();
             flags |= name.EndsWith("Center") ? TextFormatFlags.HorizontalCenter : name.EndsWith("Right") ? TextFormatFlags.Right : TextFormatFlags.Left;
             flags |= name.StartsWith("Middle") ? TextFormatFlags.VerticalCenter : name.StartsWith("Bottom") ? TextFormatFlags.Bottom : TextFormatFlags.Top;
@@ -301,10 +305,44 @@ namespace DORLAVIO.Ctrls
         }
     }
 
+    /// <summary>
+    /// A radio button whose group is the buttons of the same GroupIndex in its parent: a click checks
+    /// it and unchecks only those.
+    /// </summary>
     public class GRadioButton : RadioButton, GControl
     {
+        public GRadioButton()
+        {
+            AutoCheck = false;
+        }
+
         public string ToolTip { get; set; }
         public int GroupIndex { get; set; }
+
+        /// <summary>Mono's radio button without AutoCheck flips Checked on a click; a click here only checks it.</summary>
+        protected override void OnClick(EventArgs e)
+        {
+            if (!Checked)
+            {
+                base.OnClick(e);
+            }
+        }
+
+        protected override void OnCheckedChanged(EventArgs e)
+        {
+            if (Checked && Parent != null)
+            {
+                foreach (Control control in Parent.Controls)
+                {
+                    GRadioButton other = control as GRadioButton;
+                    if (other != null && other != this && other.GroupIndex == GroupIndex)
+                    {
+                        other.Checked = false;
+                    }
+                }
+            }
+            base.OnCheckedChanged(e);
+        }
 
         event SkinPaintEventHandler GControl.Paint
         {
@@ -526,7 +564,7 @@ namespace DORLAVIO.Ctrls
 
     public class GImage : PictureBox, GControl
     {
-        public string ToolTip { get; set; }
+        public string ToolTip { get { return GToolTip.OfControls.GetToolTip(this); } set { GToolTip.OfControls.SetToolTip(this, value); } }
         public string SkinName { get; set; }
 
         public new event SkinPaintEventHandler Paint;
@@ -610,6 +648,12 @@ namespace DORLAVIO.Ctrls
 
     public class GToolTip : ToolTip
     {
+        /// <summary>
+        /// Shows a G control's ToolTip when the mouse rests on it, also in a form that is not the
+        /// active one (without a window manager none is).
+        /// </summary>
+        internal static readonly GToolTip OfControls = new GToolTip { ShowAlways = true };
+
         public void Show(string text, IWin32Window window, Point location, Size size)
         {
             Show(text, window, location);

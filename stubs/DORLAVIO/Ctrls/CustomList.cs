@@ -313,10 +313,15 @@ namespace DORLAVIO.Ctrls
             Invalidate();
         }
 
+        /// <summary>
+        /// A selected item takes the selection colour as its BackColor, which the parts inside it that
+        /// set none of their own show too.
+        /// </summary>
         private void SelectionChanged()
         {
             foreach (GCustomListItem item in items)
             {
+                item.BackColor = item.Selected ? Color.FromArgb(204, 232, 255) : Color.Empty;
                 item.Invalidate(true);
             }
             if (SelectedIndexChanged != null)
@@ -488,8 +493,8 @@ namespace DORLAVIO.Ctrls
     }
 
     /// <summary>
-    /// An item control of a GCustomListBox. It paints the selection behind its children and
-    /// hands its mouse presses, and those of its children, to the list.
+    /// An item control of a GCustomListBox. It hands its mouse presses, and those of the parts
+    /// inside it at any depth, to the list.
     /// </summary>
     public class GCustomListItem : UserControl, GControl
     {
@@ -543,9 +548,19 @@ namespace DORLAVIO.Ctrls
         protected override void OnControlAdded(ControlEventArgs e)
         {
             base.OnControlAdded(e);
-            e.Control.MouseDown += (sender, args) => MouseToOwner((Control)sender, args, 0);
-            e.Control.MouseMove += (sender, args) => MouseToOwner((Control)sender, args, 1);
-            e.Control.MouseUp += (sender, args) => MouseToOwner((Control)sender, args, 2);
+            HookMouse(e.Control);
+        }
+
+        private void HookMouse(Control part)
+        {
+            part.MouseDown += (sender, args) => MouseToOwner((Control)sender, args, 0);
+            part.MouseMove += (sender, args) => MouseToOwner((Control)sender, args, 1);
+            part.MouseUp += (sender, args) => MouseToOwner((Control)sender, args, 2);
+            part.ControlAdded += (sender, args) => HookMouse(args.Control);
+            foreach (Control child in part.Controls)
+            {
+                HookMouse(child);
+            }
         }
 
         protected override void OnMouseDown(MouseEventArgs e)
@@ -584,18 +599,6 @@ namespace DORLAVIO.Ctrls
                     Owner.ItemMouseDown(this, e);
                 }
                 Owner.ForwardMouse(source, e, kind);
-            }
-        }
-
-        protected override void OnPaintBackground(PaintEventArgs e)
-        {
-            base.OnPaintBackground(e);
-            if (Selected)
-            {
-                using (SolidBrush brush = new SolidBrush(Color.FromArgb(204, 232, 255)))
-                {
-                    e.Graphics.FillRectangle(brush, ClientRectangle);
-                }
             }
         }
 

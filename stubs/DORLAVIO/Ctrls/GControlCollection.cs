@@ -25,7 +25,8 @@ namespace DORLAVIO.Ctrls
     /// those that fill last, and draws the later ones on top; WinForms docks from the last child of
     /// Controls to the first and draws the first on top, so Controls holds them the other way round,
     /// with the filling ones in front of the other docked ones. A flow panel and a tab control keep the order as it is,
-    /// since they lay their children out from the first.
+    /// since they lay their children out from the first. The owner's Controls are changed on the owner's
+    /// thread, also when a worker fills the collection.
     /// </summary>
     public class GControlCollection : ICollection
     {
@@ -66,13 +67,28 @@ namespace DORLAVIO.Ctrls
 
         public void Insert(int index, GControl control)
         {
-            Control child = (Control)control;
-            owner.Controls.Add(child);
-            owner.Controls.SetChildIndex(child, ToControlIndex(index));
-            if (reversed)
+            OnOwnerThread(() =>
             {
-                child.DockChanged += Child_DockChanged;
-                PlaceFilling();
+                Control child = (Control)control;
+                owner.Controls.Add(child);
+                owner.Controls.SetChildIndex(child, ToControlIndex(index));
+                if (reversed)
+                {
+                    child.DockChanged += Child_DockChanged;
+                    PlaceFilling();
+                }
+            });
+        }
+
+        private void OnOwnerThread(MethodInvoker change)
+        {
+            if (owner.InvokeRequired)
+            {
+                owner.Invoke(change);
+            }
+            else
+            {
+                change();
             }
         }
 
@@ -84,7 +100,8 @@ namespace DORLAVIO.Ctrls
         /// <summary>
         /// A filling child docks after the other docked ones, so it stands in front of them all; it
         /// keeps its place among the children that don't dock. An empty filling panel, of which the
-        /// library draws nothing (a surface for the tooltip and the clicks), stands behind them all.
+        /// library draws nothing (a surface for the tooltip and the clicks), stands behind them all
+        /// until it gets children; then it stands in front, where it was added.
         /// </summary>
         private void PlaceFilling()
         {
@@ -101,6 +118,8 @@ namespace DORLAVIO.Ctrls
                 if (child.GetType() == typeof(GPanel) && child.Controls.Count == 0)
                 {
                     child.SendToBack();
+                    child.ControlAdded -= Filling_ControlAdded;
+                    child.ControlAdded += Filling_ControlAdded;
                     continue;
                 }
                 int index = owner.Controls.GetChildIndex(child);
@@ -116,19 +135,38 @@ namespace DORLAVIO.Ctrls
             }
         }
 
+        private void Filling_ControlAdded(object sender, ControlEventArgs e)
+        {
+            Control panel = (Control)sender;
+            panel.ControlAdded -= Filling_ControlAdded;
+            if (panel.Parent == owner)
+            {
+                panel.BringToFront();
+                PlaceFilling();
+            }
+        }
+
         public void Remove(GControl control)
         {
-            Removing(control);
-            ((Control)control).DockChanged -= Child_DockChanged;
-            owner.Controls.Remove((Control)control);
+            OnOwnerThread(() => RemoveChild((Control)control));
         }
 
         public void RemoveAt(int index)
         {
-            Control child = owner.Controls[ToControlIndex(index)];
+            OnOwnerThread(() => RemoveChild(owner.Controls[ToControlIndex(index)]));
+        }
+
+        /// <summary>When the child holds the focus, the focus goes to the owner, as on Windows.</summary>
+        private void RemoveChild(Control child)
+        {
             Removing(child as GControl);
             child.DockChanged -= Child_DockChanged;
+            bool focused = child.ContainsFocus;
             owner.Controls.Remove(child);
+            if (focused)
+            {
+                owner.Focus();
+            }
         }
 
         private void Removing(GControl control)
@@ -153,12 +191,12 @@ namespace DORLAVIO.Ctrls
 
         public void Clear()
         {
-            owner.Controls.Clear();
+            OnOwnerThread(owner.Controls.Clear);
         }
 
         public void MoveItem(GControl item, int fromIndex, int toIndex)
         {
-            owner.Controls.SetChildIndex((Control)item, ToControlIndex(toIndex));
+            OnOwnerThread(() => owner.Controls.SetChildIndex((Control)item, ToControlIndex(toIndex)));
         }
 
         public void Sort(IComparer comparer)

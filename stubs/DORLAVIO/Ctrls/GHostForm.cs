@@ -115,12 +115,13 @@ namespace DORLAVIO.Ctrls
 
         /// <summary>
         /// Without a window manager (a bare X server) no window is ever activated; a form shown
-        /// then with the focus inside it counts as the active one.
+        /// then counts as the active one, also when none of its controls has the focus (the start
+        /// page, before a file is opened).
         /// </summary>
         protected override void OnShown(EventArgs e)
         {
             base.OnShown(e);
-            if (ActiveForm == null && ContainsFocus)
+            if (ActiveForm == null)
             {
                 OnActivated(EventArgs.Empty);
             }

@@ -1,11 +1,13 @@
 // Stand-in for the PDF-to-Office converter (not available): its plug-in enumerator, documents and
-// conversion. Its plug-ins are those the editor names: the PDF reader reads the pages' text through PdfPig,
-// and the writers (Writers.cs) write it, or the rendered pages, in their formats.
+// conversion. Its plug-ins are those the editor names: the PDF reader reads the pages' text and pictures
+// through PdfPig, and the writers (Writers.cs) write them, or the rendered pages, in their formats, as the
+// options the editor sets ask.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using UglyToad.PdfPig;
+using UglyToad.PdfPig.Content;
 using UglyToad.PdfPig.DocumentLayoutAnalysis.TextExtractor;
 
 namespace renviTra.nsPdfConverter.Interop
@@ -158,6 +160,8 @@ namespace renviTra.nsPdfConverter.Interop
         internal bool CanWrite { get; private set; }
         /// <summary>The text of each page converted, which a writer writes when it closes.</summary>
         internal readonly List<string> Pages = new List<string>();
+        /// <summary>Each page converted as a PNG picture, for an EPUB of page pictures.</summary>
+        internal readonly List<byte[]> PageImages = new List<byte[]>();
 
         /// <summary>The name of the files written into a folder: the source document's.</summary>
         internal string OutputName
@@ -200,6 +204,7 @@ namespace renviTra.nsPdfConverter.Interop
                         File.WriteAllText(file, string.Empty);
                     }
                     Pages.Clear();
+                    PageImages.Clear();
                     CanWrite = true;
                     return 0;
                 }
@@ -222,7 +227,7 @@ namespace renviTra.nsPdfConverter.Interop
             {
                 if (CanWrite && Name != Writers.Image)
                 {
-                    Writers.Write(Name, Writers.InFolder(Name, Path) ? System.IO.Path.Combine(Path, OutputName + ".html") : Path, TakeNotices(), Pages);
+                    Writers.Write(this, Writers.InFolder(Name, Path) ? System.IO.Path.Combine(Path, OutputName + ".html") : Path, TakeNotices());
                 }
             }
             catch (Exception)
@@ -314,25 +319,47 @@ namespace renviTra.nsPdfConverter.Interop
         }
 
         /// <summary>
-        /// Converts the pages (1-based): the output keeps their text in reading order, or the image
-        /// writer saves each rendered page.
+        /// Converts the pages (1-based): the output keeps their text in reading order, and an EPUB of
+        /// page pictures the rendered pages too; the image writer saves each rendered page, or with
+        /// OPTION_JPEG_PROCESS_ALL_IMAGES_IN_PDF the pictures the pages hold.
         /// </summary>
         public void Start(int firstPage, int lastPage)
         {
             try
             {
+                int imageType = output.Setting<int>(DocObjectClass.ControlId.OPTION_FILEFORMAT_IMAGE_TYPE);
                 for (int page = firstPage; page <= lastPage; page++)
                 {
-                    if (output.Name == Writers.Image)
+                    if (output.Name == Writers.Image && output.Setting<bool>(DocObjectClass.ControlId.OPTION_JPEG_PROCESS_ALL_IMAGES_IN_PDF))
                     {
-                        using (Bitmap image = renviTra.Engine.Renderer.Render(File.ReadAllBytes(input.Path), input.Password.Length > 0 ? input.Password : null, page - 1, 150, true))
+                        int index = 0;
+                        foreach (IPdfImage picture in input.Pdf.GetPage(page).GetImages())
                         {
-                            Writers.SaveImage(image, output.Path, output.OutputName, page, output.Setting<int>(DocObjectClass.ControlId.OPTION_FILEFORMAT_IMAGE_TYPE), output.Notices);
+                            byte[] data;
+                            using (Image decoded = Image.FromStream(new MemoryStream(picture.TryGetPng(out data) ? data : picture.RawMemory.ToArray())))
+                            using (Bitmap image = new Bitmap(decoded))
+                            {
+                                Writers.SaveImage(image, output.Path, output.OutputName + "_" + page, ++index, imageType, output.Notices);
+                            }
+                        }
+                    }
+                    else if (output.Name == Writers.Image)
+                    {
+                        using (Bitmap image = Render(page))
+                        {
+                            Writers.SaveImage(image, output.Path, output.OutputName, page, imageType, output.Notices);
                         }
                     }
                     else
                     {
                         output.Pages.Add(ContentOrderTextExtractor.GetText(input.Pdf.GetPage(page)));
+                        if (output.Name == Writers.Epub && input.Setting<bool>(DocObjectClass.ControlId.OPTION_PDF_TO_EPUB_IMAGECONTENT))
+                        {
+                            using (Bitmap image = Render(page))
+                            {
+                                output.PageImages.Add(Writers.Png(image, output.Notices));
+                            }
+                        }
                     }
                 }
             }
@@ -343,6 +370,11 @@ namespace renviTra.nsPdfConverter.Interop
             }
             Raise(NotifyType.Level, 0, 100);
             Raise(NotifyType.End, 0x240, 100);
+        }
+
+        private Bitmap Render(int page)
+        {
+            return renviTra.Engine.Renderer.Render(File.ReadAllBytes(input.Path), input.Password.Length > 0 ? input.Password : null, page - 1, 150, true);
         }
 
         public void Pause()

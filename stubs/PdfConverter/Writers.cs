@@ -2,8 +2,11 @@
 // notice the editor hands in, then the text of the pages converted in reading order: .docx, .xlsx and .pptx
 // through DocumentFormat.OpenXml, .xls through NPOI, EPUB through SharpZipLib (its mimetype must be stored, which
 // System.IO.Compression under Mono can't), HTML, RTF and plain text directly; the image writer
-// saves each page as the engine stand-in renders it. Word 97-2003 (.doc) and PowerPoint 97-2003 (.ppt) have no
-// writer here, so a conversion to them is refused.
+// saves each page as the engine stand-in renders it, or the pictures the pages hold. Of the editor's options
+// they follow: the Excel writers a sheet a page unless pages are combined (OPTION_EXCEL_COMBINEPAGES 1), the
+// image writer OPTION_JPEG_PROCESS_ALL_IMAGES_IN_PDF, the EPUB writer pages as pictures (the reader's
+// OPTION_PDF_TO_EPUB_IMAGECONTENT) and a cover picture (OPTION_EPUB_COVER_IMAGE). Word 97-2003 (.doc) and
+// PowerPoint 97-2003 (.ppt) have no writer here, so a conversion to them is refused.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -59,21 +62,25 @@ namespace renviTra.nsPdfConverter.Interop
             return plugin == Image || (plugin == Html && extension != ".html" && extension != ".htm");
         }
 
-        /// <summary>Writes the notice and the pages' text into the file in the writer's format.</summary>
-        public static void Write(string plugin, string file, string notice, List<string> pages)
+        /// <summary>Writes the notice and the pages the writer converted into the file in its format.</summary>
+        public static void Write(DocObjectClass writer, string file, string notice)
         {
+            List<string> pages = writer.Pages;
             List<string[]> lines = pages.Select(Lines).ToList();
             string[] noticeLines = Lines(notice);
-            switch (plugin)
+            List<IEnumerable<string>> sheets = writer.Setting<int>(DocObjectClass.ControlId.OPTION_EXCEL_COMBINEPAGES) == 1
+                ? new List<IEnumerable<string>> { noticeLines.Concat(lines.SelectMany(page => page)) }
+                : lines.Select((page, i) => i == 0 ? noticeLines.Concat(page) : page).ToList();
+            switch (writer.Name)
             {
                 case Word:
                     WriteDocx(file, noticeLines, lines);
                     break;
                 case Xlsx:
-                    WriteXlsx(file, noticeLines.Concat(lines.SelectMany(page => page)));
+                    WriteXlsx(file, sheets);
                     break;
                 case Xls:
-                    WriteXls(file, noticeLines.Concat(lines.SelectMany(page => page)));
+                    WriteXls(file, sheets);
                     break;
                 case Ppt:
                     WritePptx(file, noticeLines, lines);
@@ -87,7 +94,8 @@ namespace renviTra.nsPdfConverter.Interop
                         + string.Join("\\page\n", lines.Select(RtfLines)) + "}\n", Encoding.ASCII);
                     break;
                 case Epub:
-                    WriteEpub(file, noticeLines, lines);
+                    DocObjectClass.FileNamePath cover = writer.Setting<DocObjectClass.FileNamePath>(DocObjectClass.ControlId.OPTION_EPUB_COVER_IMAGE);
+                    WriteEpub(file, noticeLines, lines, writer.PageImages, cover == null ? null : cover.FullPath);
                     break;
                 default:
                     StringBuilder text = new StringBuilder(notice);
@@ -101,10 +109,27 @@ namespace renviTra.nsPdfConverter.Interop
             }
         }
 
-        /// <summary>Saves the page as rendered, in the image type asked for, with the notice along its top.</summary>
+        /// <summary>Saves the page as rendered, or a picture, in the image type asked for, with the notice along its top.</summary>
         public static void SaveImage(Bitmap page, string folder, string name, int pageNumber, int imageType, string notice)
         {
             int type = imageType >= 0 && imageType < ImageFormats.Length ? imageType : 0;
+            Stamp(page, notice);
+            page.Save(Path.Combine(folder, name + "_" + pageNumber + ImageExtensions[type]), ImageFormats[type]);
+        }
+
+        /// <summary>The page as rendered, with the notice along its top, as a PNG file's bytes.</summary>
+        public static byte[] Png(Bitmap page, string notice)
+        {
+            Stamp(page, notice);
+            using (MemoryStream png = new MemoryStream())
+            {
+                page.Save(png, ImageFormat.Png);
+                return png.ToArray();
+            }
+        }
+
+        private static void Stamp(Bitmap page, string notice)
+        {
             if (notice.Length > 0)
             {
                 using (Graphics graphics = Graphics.FromImage(page))
@@ -113,7 +138,6 @@ namespace renviTra.nsPdfConverter.Interop
                     graphics.DrawString(notice, font, Brushes.Red, 4, 4);
                 }
             }
-            page.Save(Path.Combine(folder, name + "_" + pageNumber + ImageExtensions[type]), ImageFormats[type]);
         }
 
         private static string[] Lines(string text)
@@ -166,31 +190,39 @@ namespace renviTra.nsPdfConverter.Interop
             }
         }
 
-        /// <summary>A row a line in one sheet.</summary>
-        private static void WriteXlsx(string file, IEnumerable<string> rows)
+        /// <summary>A sheet of rows, a row a line, for each list of lines.</summary>
+        private static void WriteXlsx(string file, List<IEnumerable<string>> sheets)
         {
             using (SpreadsheetDocument document = SpreadsheetDocument.Create(file, SpreadsheetDocumentType.Workbook))
             {
                 WorkbookPart workbook = document.AddWorkbookPart();
-                WorksheetPart worksheet = workbook.AddNewPart<WorksheetPart>();
-                S.SheetData data = new S.SheetData();
-                foreach (string row in rows)
+                S.Sheets list = new S.Sheets();
+                for (int i = 0; i < sheets.Count; i++)
                 {
-                    data.Append(new S.Row(new S.Cell { DataType = S.CellValues.InlineString, InlineString = new S.InlineString(new S.Text(row)) }));
+                    WorksheetPart worksheet = workbook.AddNewPart<WorksheetPart>();
+                    S.SheetData data = new S.SheetData();
+                    foreach (string row in sheets[i])
+                    {
+                        data.Append(new S.Row(new S.Cell { DataType = S.CellValues.InlineString, InlineString = new S.InlineString(new S.Text(row)) }));
+                    }
+                    worksheet.Worksheet = new S.Worksheet(data);
+                    list.Append(new S.Sheet { Id = workbook.GetIdOfPart(worksheet), SheetId = (uint)(i + 1), Name = "Sheet" + (i + 1) });
                 }
-                worksheet.Worksheet = new S.Worksheet(data);
-                workbook.Workbook = new S.Workbook(new S.Sheets(new S.Sheet { Id = workbook.GetIdOfPart(worksheet), SheetId = 1, Name = "Sheet1" }));
+                workbook.Workbook = new S.Workbook(list);
             }
         }
 
-        private static void WriteXls(string file, IEnumerable<string> rows)
+        private static void WriteXls(string file, List<IEnumerable<string>> sheets)
         {
             HSSFWorkbook workbook = new HSSFWorkbook();
-            ISheet sheet = workbook.CreateSheet("Sheet1");
-            int index = 0;
-            foreach (string row in rows)
+            for (int i = 0; i < sheets.Count; i++)
             {
-                sheet.CreateRow(index++).CreateCell(0).SetCellValue(row);
+                ISheet sheet = workbook.CreateSheet("Sheet" + (i + 1));
+                int index = 0;
+                foreach (string row in sheets[i])
+                {
+                    sheet.CreateRow(index++).CreateCell(0).SetCellValue(row);
+                }
             }
             using (FileStream stream = File.Create(file))
             {
@@ -251,8 +283,12 @@ namespace renviTra.nsPdfConverter.Interop
             }
         }
 
-        /// <summary>An EPUB 2 book: its container, package and table of contents, and an XHTML chapter a page.</summary>
-        private static void WriteEpub(string file, string[] notice, List<string[]> pages)
+        /// <summary>
+        /// An EPUB 2 book: its container, package and table of contents, and an XHTML chapter a page,
+        /// which shows the page's picture when there are page pictures; a cover picture goes in as the
+        /// book's cover, in PNG.
+        /// </summary>
+        private static void WriteEpub(string file, string[] notice, List<string[]> pages, List<byte[]> pageImages, string coverPath)
         {
             string title = Xml(Path.GetFileNameWithoutExtension(file));
             using (ZipOutputStream zip = new ZipOutputStream(File.Create(file)) { UseZip64 = UseZip64.Off })
@@ -262,17 +298,38 @@ namespace renviTra.nsPdfConverter.Interop
                 StringBuilder manifest = new StringBuilder();
                 StringBuilder spine = new StringBuilder();
                 StringBuilder navigation = new StringBuilder();
+                string coverMeta = string.Empty;
+                if (!string.IsNullOrEmpty(coverPath))
+                {
+                    using (System.Drawing.Image cover = System.Drawing.Image.FromFile(coverPath))
+                    using (MemoryStream png = new MemoryStream())
+                    {
+                        cover.Save(png, ImageFormat.Png);
+                        Entry(zip, "OEBPS/cover.png", png.ToArray());
+                    }
+                    Entry(zip, "OEBPS/cover.xhtml", "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<html xmlns=\"http://www.w3.org/1999/xhtml\"><head><title>" + title + "</title></head><body>\n<img src=\"cover.png\" alt=\"cover\"/></body></html>\n");
+                    manifest.Append("<item id=\"cover-image\" href=\"cover.png\" media-type=\"image/png\"/><item id=\"cover\" href=\"cover.xhtml\" media-type=\"application/xhtml+xml\"/>");
+                    spine.Append("<itemref idref=\"cover\"/>");
+                    coverMeta = "<meta name=\"cover\" content=\"cover-image\"/>";
+                }
                 for (int i = 0; i < pages.Count; i++)
                 {
                     string name = "page" + (i + 1);
+                    string body = Paragraphs(i == 0 ? notice.Concat(pages[i]) : pages[i]);
+                    if (i < pageImages.Count)
+                    {
+                        Entry(zip, "OEBPS/" + name + ".png", pageImages[i]);
+                        manifest.Append("<item id=\"" + name + "-image\" href=\"" + name + ".png\" media-type=\"image/png\"/>");
+                        body = Paragraphs(i == 0 ? notice : new string[0]) + "<img src=\"" + name + ".png\" alt=\"Page " + (i + 1) + "\"/>\n";
+                    }
                     Entry(zip, "OEBPS/" + name + ".xhtml", "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<html xmlns=\"http://www.w3.org/1999/xhtml\"><head><title>" + title + "</title></head><body>\n"
-                        + Paragraphs(i == 0 ? notice.Concat(pages[i]) : pages[i]) + "</body></html>\n");
+                        + body + "</body></html>\n");
                     manifest.Append("<item id=\"" + name + "\" href=\"" + name + ".xhtml\" media-type=\"application/xhtml+xml\"/>");
                     spine.Append("<itemref idref=\"" + name + "\"/>");
                     navigation.Append("<navPoint id=\"" + name + "\" playOrder=\"" + (i + 1) + "\"><navLabel><text>Page " + (i + 1) + "</text></navLabel><content src=\"" + name + ".xhtml\"/></navPoint>");
                 }
                 Entry(zip, "OEBPS/content.opf", "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<package xmlns=\"http://www.idpf.org/2007/opf\" version=\"2.0\" unique-identifier=\"id\"><metadata xmlns:dc=\"http://purl.org/dc/elements/1.1/\">"
-                    + "<dc:title>" + title + "</dc:title><dc:language>en</dc:language><dc:identifier id=\"id\">urn:uuid:" + Guid.NewGuid() + "</dc:identifier></metadata>"
+                    + "<dc:title>" + title + "</dc:title><dc:language>en</dc:language><dc:identifier id=\"id\">urn:uuid:" + Guid.NewGuid() + "</dc:identifier>" + coverMeta + "</metadata>"
                     + "<manifest><item id=\"ncx\" href=\"toc.ncx\" media-type=\"application/x-dtbncx+xml\"/>" + manifest + "</manifest><spine toc=\"ncx\">" + spine + "</spine></package>\n");
                 Entry(zip, "OEBPS/toc.ncx", "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<ncx xmlns=\"http://www.daisy.org/z3986/2005/ncx/\" version=\"2005-1\"><head/><docTitle><text>" + title + "</text></docTitle><navMap>" + navigation + "</navMap></ncx>\n");
             }
@@ -280,7 +337,11 @@ namespace renviTra.nsPdfConverter.Interop
 
         private static void Entry(ZipOutputStream zip, string name, string content, bool stored = false)
         {
-            byte[] data = new UTF8Encoding(false).GetBytes(content);
+            Entry(zip, name, new UTF8Encoding(false).GetBytes(content), stored);
+        }
+
+        private static void Entry(ZipOutputStream zip, string name, byte[] data, bool stored = false)
+        {
             ZipEntry entry = new ZipEntry(name) { Size = data.Length };
             if (stored)
             {

@@ -313,21 +313,26 @@ namespace DORLAVIO.Ctrls
             Invalidate();
         }
 
-        /// <summary>
-        /// A selected item takes the selection colour as its BackColor, which the parts inside it that
-        /// set none of their own show too.
-        /// </summary>
         private void SelectionChanged()
         {
             foreach (GCustomListItem item in items)
             {
-                item.BackColor = item.Selected ? Color.FromArgb(204, 232, 255) : Color.Empty;
+                item.BackColor = ItemBackColor(item);
                 item.Invalidate(true);
             }
             if (SelectedIndexChanged != null)
             {
                 SelectedIndexChanged(this, EventArgs.Empty);
             }
+        }
+
+        /// <summary>
+        /// An item's BackColor, which the parts inside it that set none of their own show too: the
+        /// selection colour while it is selected.
+        /// </summary>
+        protected virtual Color ItemBackColor(GCustomListItem item)
+        {
+            return item.Selected ? Color.FromArgb(204, 232, 255) : Color.Empty;
         }
 
         /// <summary>Makes the item for a text added with Items.Add(string).</summary>
@@ -726,22 +731,23 @@ namespace DORLAVIO.Ctrls
         protected override void LayoutItems(Point scroll)
         {
             int y = scroll.Y + HeaderSpace;
-            int row = 0;
             foreach (GCustomListItem item in Items)
             {
                 item.SetBounds(scroll.X, y, Math.Max(ClientSize.Width, ColumnsWidth()), item.Height);
-                if (ShowZebras)
-                {
-                    item.BackColor = row % 2 == 0 ? EvenLineColor : OddLineColor;
-                }
+                item.BackColor = ItemBackColor(item);
                 GCustomListViewItem viewItem = item as GCustomListViewItem;
                 if (viewItem != null)
                 {
                     viewItem.LayoutSubItems(columns);
                 }
                 y += item.Height;
-                row++;
             }
+        }
+
+        /// <summary>With ShowZebras, an item that is not selected takes its row's line colour.</summary>
+        protected override Color ItemBackColor(GCustomListItem item)
+        {
+            return item.Selected || !ShowZebras ? base.ItemBackColor(item) : item.Index % 2 == 0 ? EvenLineColor : OddLineColor;
         }
 
         private int ColumnsWidth()

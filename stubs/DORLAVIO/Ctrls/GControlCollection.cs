@@ -101,7 +101,7 @@ namespace DORLAVIO.Ctrls
         /// A filling child docks after the other docked ones, so it stands in front of them all; it
         /// keeps its place among the children that don't dock. An empty filling panel, of which the
         /// library draws nothing (a surface for the tooltip and the clicks), stands behind them all
-        /// until it gets children; then it stands in front, where it was added.
+        /// until it gets children; then it comes to the front, as a child added last.
         /// </summary>
         private void PlaceFilling()
         {

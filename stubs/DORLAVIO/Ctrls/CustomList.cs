@@ -505,10 +505,17 @@ namespace DORLAVIO.Ctrls
     {
         private GControlCollection gControls;
         private Image image;
+        private readonly PartHooks mouseParts;
 
         public GCustomListItem()
         {
             Selectable = true;
+            mouseParts = new PartHooks(part =>
+            {
+                part.MouseDown += (sender, args) => MouseToOwner((Control)sender, args, 0);
+                part.MouseMove += (sender, args) => MouseToOwner((Control)sender, args, 1);
+                part.MouseUp += (sender, args) => MouseToOwner((Control)sender, args, 2);
+            });
         }
 
         internal GCustomListBox Owner { get; set; }
@@ -553,19 +560,7 @@ namespace DORLAVIO.Ctrls
         protected override void OnControlAdded(ControlEventArgs e)
         {
             base.OnControlAdded(e);
-            HookMouse(e.Control);
-        }
-
-        private void HookMouse(Control part)
-        {
-            part.MouseDown += (sender, args) => MouseToOwner((Control)sender, args, 0);
-            part.MouseMove += (sender, args) => MouseToOwner((Control)sender, args, 1);
-            part.MouseUp += (sender, args) => MouseToOwner((Control)sender, args, 2);
-            part.ControlAdded += (sender, args) => HookMouse(args.Control);
-            foreach (Control child in part.Controls)
-            {
-                HookMouse(child);
-            }
+            mouseParts.Add(e.Control);
         }
 
         protected override void OnMouseDown(MouseEventArgs e)

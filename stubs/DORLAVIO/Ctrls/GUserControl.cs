@@ -1,6 +1,7 @@
 // Stand-in for the DORLAVIO skinned UI library (not available): GUserControl, the base of the project's own
 // composite controls, with the skin paint hooks they override.
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using DORLAVIO.Forms;
@@ -17,10 +18,12 @@ namespace DORLAVIO.Ctrls
         private GControlCollection gControls;
         private GCaretControl caret;
         private string toolTip;
+        private readonly PartHooks clickParts;
 
         public GUserControl()
         {
             BorderStyle = DefaultBorderStyle;
+            clickParts = new PartHooks(part => part.MouseClick += Part_MouseClick);
         }
 
         public bool HandleMessage { get; set; }
@@ -146,30 +149,14 @@ namespace DORLAVIO.Ctrls
         protected override void OnControlAdded(ControlEventArgs e)
         {
             base.OnControlAdded(e);
-            ForwardClicks(e.Control);
+            clickParts.Add(e.Control);
             if (e.Control is GControl)
             {
                 OnGControlAdded(new GControlEventArgs((GControl)e.Control));
             }
         }
 
-        /// <summary>
-        /// The library's parts have no windows of their own: with HandleMessage a click on a part,
-        /// however deep, is this control's Click and MouseClick.
-        /// </summary>
-        private void ForwardClicks(Control part)
-        {
-            // A part added again (a popup shown anew) is not hooked twice.
-            part.MouseClick -= Part_MouseClick;
-            part.MouseClick += Part_MouseClick;
-            part.ControlAdded -= Part_ControlAdded;
-            part.ControlAdded += Part_ControlAdded;
-            foreach (Control child in part.Controls)
-            {
-                ForwardClicks(child);
-            }
-        }
-
+        /// <summary>With HandleMessage a click on a part, however deep, is this control's Click and MouseClick.</summary>
         private void Part_MouseClick(object sender, MouseEventArgs e)
         {
             if (HandleMessage)
@@ -178,11 +165,6 @@ namespace DORLAVIO.Ctrls
                 OnClick(new HandledMouseEventArgs(e.Button, e.Clicks, location.X, location.Y, e.Delta));
                 OnMouseClick(new MouseEventArgs(e.Button, e.Clicks, location.X, location.Y, e.Delta));
             }
-        }
-
-        private void Part_ControlAdded(object sender, ControlEventArgs e)
-        {
-            ForwardClicks(e.Control);
         }
 
         protected override void OnControlRemoved(ControlEventArgs e)
@@ -230,6 +212,36 @@ namespace DORLAVIO.Ctrls
 
         protected virtual void OnPaintForeground(SkinPaintEventArgs e)
         {
+        }
+    }
+
+    /// <summary>
+    /// The library's parts have no windows of their own, so what happens on a part happens on the
+    /// control that holds it: each part, however deep, and each added to it later is hooked, once
+    /// (a part added again, such as a popup shown anew, is not hooked twice).
+    /// </summary>
+    internal sealed class PartHooks
+    {
+        private readonly Action<Control> hook;
+        private readonly HashSet<Control> hooked = new HashSet<Control>();
+
+        internal PartHooks(Action<Control> hook)
+        {
+            this.hook = hook;
+        }
+
+        internal void Add(Control part)
+        {
+            if (!hooked.Add(part))
+            {
+                return;
+            }
+            hook(part);
+            part.ControlAdded += (sender, e) => Add(e.Control);
+            foreach (Control child in part.Controls)
+            {
+                Add(child);
+            }
         }
     }
 }

@@ -114,6 +114,21 @@ namespace PdfEditor.Tests.Jobs
         }
 
         [Fact]
+        public void ATextRunChangedAgainLeavesNoFontOfTheEarlierDrawingBehind()
+        {
+            EditorProj proj = JobPdf.Open(JobPdf.Create("Alpha page"));
+            LibPdfPage page = proj.Document.Pages[0];
+            Func<int> fonts = () => PdfReader.Open(JobPdf.SaveAs(proj), PdfDocumentOpenMode.Import).Pages[0].Resources.Elements.GetDictionary("/Font").Elements.Count;
+            Assert.True(page.MoveElement(page.GetContent().Single(element => element is TextElement), 0, 10));
+            int once = fonts();
+            for (int i = 0; i < 3; i++)
+            {
+                Assert.True(page.MoveElement(page.GetContent().Single(element => element is TextElement), 0, 10));
+            }
+            Assert.Equal(once, fonts());
+        }
+
+        [Fact]
         public void MergeAndSplitWriteThePagesAskedFor()
         {
             string first = JobPdf.Create("Alpha", "Bravo");

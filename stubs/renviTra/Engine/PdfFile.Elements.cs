@@ -2,7 +2,8 @@
 // text on a line, images), read with PdfPig. No package rewrites existing page content, so changes are an
 // overlay drawn with PDFsharp: one content stream of its own at the end of the page covers the changed
 // elements' old boxes in white and draws the changed and added elements; it carries the list of its
-// changes (/RvEdits), from which the page's elements are read back.
+// changes (/RvEdits), from which the page's elements are read back, and the names of the page's resources
+// that only its drawing uses (/RvResources), which go with it when it is drawn again.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -140,6 +141,7 @@ namespace renviTra.Engine
     internal sealed partial class PdfFile
     {
         private const string EditsKey = "/RvEdits";
+        private const string DrawnResourcesKey = "/RvResources";
         private static readonly XmlSerializer editsSerializer = new XmlSerializer(typeof(PageEdits));
         private int elementRevision = -1;
         private readonly Dictionary<int, List<ElementData>> pageElements = new Dictionary<int, List<ElementData>>();
@@ -276,9 +278,30 @@ namespace renviTra.Engine
                     }
                     found = true;
                     contents.Elements.RemoveAt(i);
+                    foreach (string name in (stream.Elements.GetString(DrawnResourcesKey) ?? "").Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
+                    {
+                        int split = name.IndexOf('/', 1);
+                        PdfDictionary named = page.Resources.Elements.GetDictionary(name.Substring(0, split));
+                        if (named != null)
+                        {
+                            named.Elements.Remove(name.Substring(split));
+                        }
+                    }
                 }
             }
             return found;
+        }
+
+        /// <summary>The names in each of the page's resource dictionaries, as "/Font/F0".</summary>
+        private static HashSet<string> ResourceNames(PdfPage page)
+        {
+            HashSet<string> names = new HashSet<string>();
+            foreach (string kind in page.Resources.Elements.Keys)
+            {
+                PdfDictionary named = page.Resources.Elements.GetDictionary(kind);
+                names.UnionWith(named == null ? new string[0] : named.Elements.Keys.Select(name => kind + name));
+            }
+            return names;
         }
 
         /// <summary>Changes the elements of the page (1-based) as one undoable step, and draws the changes again.</summary>
@@ -302,6 +325,7 @@ namespace renviTra.Engine
                 return;
             }
             DejaVuFontResolver.Install();
+            HashSet<string> before = ResourceNames(page);
             PageSpace space = PageSpace.Of(page);
             PdfRectangle media = page.MediaBox;
             Func<double, double, XPoint> at = (x, y) =>
@@ -344,6 +368,7 @@ namespace renviTra.Engine
             editsSerializer.Serialize(xml, edits);
             PdfDictionary content = (PdfDictionary)Resolve(page.Contents.Elements[page.Contents.Elements.Count - 1]);
             content.Elements[EditsKey] = new PdfString(xml.ToString(), PdfStringEncoding.Unicode);
+            content.Elements[DrawnResourcesKey] = new PdfString(string.Join(" ", ResourceNames(page).Except(before)));
         }
 
         internal static string[] Lines(string text)

@@ -30,6 +30,20 @@ namespace DORLAVIO.Ctrls
             get { return gControls ?? (gControls = new GControlCollection(this)); }
         }
 
+        /// <summary>
+        /// Hidden while the focus is inside, it hands the focus on to the next control of its form,
+        /// as on Windows (Mono does so only when the hidden control itself has the focus).
+        /// </summary>
+        protected override void SetVisibleCore(bool value)
+        {
+            bool handOn = !value && ContainsFocus;
+            base.SetVisibleCore(value);
+            if (handOn && Parent != null)
+            {
+                Parent.SelectNextControl(this, true, true, true, true);
+            }
+        }
+
         public event GControlEventHandler GControlAdded;
 
         public new event SkinPaintEventHandler Paint;

@@ -283,7 +283,7 @@ namespace DORLAVIO.Ctrls
 
     public class GLinkLabel : LinkLabel, GControl
     {
-        public string ToolTip { get; set; }
+        public string ToolTip { get { return GToolTip.OfControls.GetToolTip(this); } set { GToolTip.OfControls.SetToolTip(this, value); } }
         public bool WordWrap { get; set; }
 
         event SkinPaintEventHandler GControl.Paint

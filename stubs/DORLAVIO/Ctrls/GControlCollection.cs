@@ -156,14 +156,19 @@ namespace DORLAVIO.Ctrls
             OnOwnerThread(() => RemoveChild(owner.Controls[ToControlIndex(index)]));
         }
 
-        /// <summary>When the child holds the focus, the focus goes to the owner, as on Windows.</summary>
         private void RemoveChild(Control child)
         {
             Removing(child as GControl);
             child.DockChanged -= Child_DockChanged;
-            bool focused = child.ContainsFocus;
-            owner.Controls.Remove(child);
-            if (focused)
+            KeepingFocus(() => owner.Controls.Remove(child));
+        }
+
+        /// <summary>When the owner held the focus before the change and no longer does, the focus goes to the owner, as on Windows.</summary>
+        private void KeepingFocus(MethodInvoker change)
+        {
+            bool focused = owner.ContainsFocus;
+            change();
+            if (focused && !owner.ContainsFocus)
             {
                 owner.Focus();
             }
@@ -191,7 +196,7 @@ namespace DORLAVIO.Ctrls
 
         public void Clear()
         {
-            OnOwnerThread(owner.Controls.Clear);
+            OnOwnerThread(() => KeepingFocus(owner.Controls.Clear));
         }
 
         public void MoveItem(GControl item, int fromIndex, int toIndex)

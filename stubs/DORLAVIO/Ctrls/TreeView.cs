@@ -90,9 +90,16 @@ namespace DORLAVIO.Ctrls
             set
             {
                 isSelected = value;
-                BackColor = value ? SystemColors.Highlight : Color.Empty;
-                ForeColor = value ? SystemColors.HighlightText : Color.Empty;
+                ShowSelection();
             }
+        }
+
+        /// <summary>Highlights a node selected through IsSelected; the node that is its tree's SelectedNode is left to the tree's own painting.</summary>
+        internal void ShowSelection()
+        {
+            bool highlight = isSelected && (TreeView == null || TreeView.SelectedNode != this);
+            BackColor = highlight ? SystemColors.Highlight : Color.Empty;
+            ForeColor = highlight ? SystemColors.HighlightText : Color.Empty;
         }
 
         public Rectangle RowBounds
@@ -166,6 +173,7 @@ namespace DORLAVIO.Ctrls
     {
         private GTreeNode insertMarkNode;
         private GTreeViewInsertMarkPos insertMarkPos;
+        private GTreeNode deselected;
 
         public string ToolTip { get; set; }
         public SelectionMode SelectionMode { get; set; }
@@ -257,7 +265,20 @@ namespace DORLAVIO.Ctrls
             }
             if (!e.Cancel)
             {
+                deselected = SelectedNode;
                 KeepOrClearSelection();
+            }
+        }
+
+        protected override void OnAfterSelect(TreeViewEventArgs e)
+        {
+            base.OnAfterSelect(e);
+            foreach (GTreeNode node in new[] { deselected, (GTreeNode)e.Node })
+            {
+                if (node != null)
+                {
+                    node.ShowSelection();
+                }
             }
         }
 

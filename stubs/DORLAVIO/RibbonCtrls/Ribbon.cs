@@ -1,9 +1,11 @@
 // Stand-in for the DORLAVIO skinned UI library (not available): the ribbon, built on WinForms tab pages,
 // panels, buttons and combo boxes. Skin and size settings are kept and not painted.
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using DORLAVIO.Ctrls;
 using DORLAVIO.Forms;
@@ -211,6 +213,43 @@ namespace DORLAVIO.RibbonCtrls
         {
         }
 
+        private readonly Dictionary<Control, int> homes = new Dictionary<Control, int>();
+        private int designWidth;
+
+        /// <summary>
+        /// The items stand where the designer put them unless one would cover an item left of it: then
+        /// it moves on to the right of that one (the library's narrower font needs no such room); the
+        /// group is as wide as its items, or as the designer made it.
+        /// </summary>
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            designWidth = designWidth > 0 ? designWidth : Width;
+            List<Control> placed = new List<Control>();
+            foreach (Control item in Controls.Cast<Control>().OrderBy(Home).ToList())
+            {
+                item.Left = Home(item);
+                List<Control> covered;
+                while ((covered = placed.FindAll(before => before.Bounds.IntersectsWith(item.Bounds))).Count > 0)
+                {
+                    item.Left = covered.Max(before => before.Right);
+                }
+                placed.Add(item);
+            }
+            Width = Math.Max(designWidth, placed.Count == 0 ? 0 : placed.Max(item => item.Right) + Padding.Right);
+        }
+
+        /// <summary>Where the designer put the item.</summary>
+        private int Home(Control item)
+        {
+            int home;
+            if (!homes.TryGetValue(item, out home))
+            {
+                homes[item] = home = item.Left;
+            }
+            return home;
+        }
+
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
@@ -288,16 +327,16 @@ namespace DORLAVIO.RibbonCtrls
         }
 
         /// <summary>
-        /// A large button is LargeModeControlHeight high and LargeModeControlWidth (or its text) wide,
-        /// its glyph above the text; a middle one is a row high, its glyph left of the text; a small one
-        /// shows its glyph alone.
+        /// A large button is LargeModeControlHeight high and LargeModeControlWidth wide, or as wide as the
+        /// longest line of its text where that is wider, its glyph above the text; a middle one is a row
+        /// high, its glyph left of the text; a small one shows its glyph alone.
         /// </summary>
         private void ApplyRibbonSize()
         {
             Size text = System.Windows.Forms.TextRenderer.MeasureText(ShownText, Font);
             if (IsLarge)
             {
-                Size = new Size(LargeModeControlWidth > 0 ? LargeModeControlWidth : Math.Max(40, text.Width + 8), LargeModeControlHeight > 0 ? LargeModeControlHeight : 66);
+                Size = new Size(Math.Max(LargeModeControlWidth, Math.Max(40, text.Width + 8)), LargeModeControlHeight > 0 ? LargeModeControlHeight : 66);
             }
             else
             {

@@ -73,7 +73,10 @@ namespace PdfEditor.Tests.Jobs
             Assert.DoesNotContain(updated, text => text.Contains("DRAFT"));
 
             Assert.True(watermarks.Delete(watermarks.Watermarks[0]));
-            Assert.DoesNotContain(JobPdf.Text(JobPdf.SaveAs(proj)), text => text.Contains("FINAL"));
+            string deleted = JobPdf.SaveAs(proj);
+            Assert.DoesNotContain(JobPdf.Text(deleted), text => text.Contains("FINAL"));
+            // The page's own font is all that stays: the watermarks' drawings took theirs with them.
+            Assert.Equal(1, PdfReader.Open(deleted, PdfDocumentOpenMode.Import).Pages[0].Resources.Elements.GetDictionary("/Font").Elements.Count);
         }
 
         [Fact]

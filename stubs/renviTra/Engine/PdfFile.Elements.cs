@@ -3,7 +3,8 @@
 // overlay drawn with PDFsharp: one content stream of its own at the end of the page covers the changed
 // elements' old boxes in white and draws the changed and added elements; it carries the list of its
 // changes (/RvEdits), from which the page's elements are read back, and the names of the page's resources
-// that only its drawing uses (/RvResources), which go with it when it is drawn again.
+// that only its drawing uses (/RvResources, as the watermarks' streams do), which go with it when it is
+// drawn again.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -277,19 +278,32 @@ namespace renviTra.Engine
                         edits = (PageEdits)editsSerializer.Deserialize(new StringReader(xml));
                     }
                     found = true;
-                    contents.Elements.RemoveAt(i);
-                    foreach (string name in (stream.Elements.GetString(DrawnResourcesKey) ?? "").Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
-                    {
-                        int split = name.IndexOf('/', 1);
-                        PdfDictionary named = page.Resources.Elements.GetDictionary(name.Substring(0, split));
-                        if (named != null)
-                        {
-                            named.Elements.Remove(name.Substring(split));
-                        }
-                    }
+                    RemoveDrawn(page, i);
                 }
             }
             return found;
+        }
+
+        /// <summary>Marks the page's content stream with the names of the resources added since before, which only its drawing uses.</summary>
+        private static void MarkDrawn(PdfPage page, PdfDictionary content, HashSet<string> before)
+        {
+            content.Elements[DrawnResourcesKey] = new PdfString(string.Join(" ", ResourceNames(page).Except(before)));
+        }
+
+        /// <summary>Takes the content stream off the page, with the resources only its drawing used.</summary>
+        private static void RemoveDrawn(PdfPage page, int index)
+        {
+            PdfDictionary stream = (PdfDictionary)Resolve(page.Contents.Elements[index]);
+            page.Contents.Elements.RemoveAt(index);
+            foreach (string name in stream.Elements.GetString(DrawnResourcesKey).Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                int split = name.IndexOf('/', 1);
+                PdfDictionary named = page.Resources.Elements.GetDictionary(name.Substring(0, split));
+                if (named != null)
+                {
+                    named.Elements.Remove(name.Substring(split));
+                }
+            }
         }
 
         /// <summary>The names in each of the page's resource dictionaries, as "/Font/F0".</summary>
@@ -367,8 +381,14 @@ namespace renviTra.Engine
             StringWriter xml = new StringWriter();
             editsSerializer.Serialize(xml, edits);
             PdfDictionary content = (PdfDictionary)Resolve(page.Contents.Elements[page.Contents.Elements.Count - 1]);
-            content.Elements[EditsKey] = new PdfString(xml.ToString(), PdfStringEncoding.Unicode);
-            content.Elements[DrawnResourcesKey] = new PdfString(string.Join(" ", ResourceNames(page).Except(before)));
+            content.Elements[EditsKey] = XmlString(xml.ToString());
+            MarkDrawn(page, content, before);
+        }
+
+        /// <summary>The XML as a PDF string: one byte a character where it is ASCII, else UTF-16.</summary>
+        internal static PdfString XmlString(string xml)
+        {
+            return new PdfString(xml, xml.All(c => c < 128) ? PdfStringEncoding.PDFDocEncoding : PdfStringEncoding.Unicode);
         }
 
         internal static string[] Lines(string text)

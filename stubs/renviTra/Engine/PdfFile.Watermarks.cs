@@ -145,7 +145,7 @@ namespace renviTra.Engine
                     PdfDictionary stream = Resolve(contents.Elements[i]) as PdfDictionary;
                     if (stream != null && gone.Contains(stream.Elements.GetString(WatermarkKey)))
                     {
-                        contents.Elements.RemoveAt(i);
+                        RemoveDrawn(page, i);
                     }
                 }
             }
@@ -187,12 +187,13 @@ namespace renviTra.Engine
             }
             StringWriter xml = new StringWriter();
             watermarkSerializer.Serialize(xml, watermark);
-            stored.Elements.Add(new PdfString(xml.ToString(), PdfStringEncoding.Unicode));
+            stored.Elements.Add(XmlString(xml.ToString()));
         }
 
         private static void Draw(PdfPage page, WatermarkData watermark, XPdfForm form, XImage image)
         {
             int before = page.Contents.Elements.Count;
+            HashSet<string> resources = ResourceNames(page);
             using (XGraphics gfx = XGraphics.FromPdfPage(page, watermark.Top ? XGraphicsPdfPageOptions.Append : XGraphicsPdfPageOptions.Prepend))
             {
                 PdfRectangle media = page.MediaBox;
@@ -290,6 +291,7 @@ namespace renviTra.Engine
                 states.Elements[name] = state;
                 content.Stream.Value = Encoding.ASCII.GetBytes("q\n" + name + " gs\n").Concat(content.Stream.Value).Concat(Encoding.ASCII.GetBytes("\nQ\n")).ToArray();
             }
+            MarkDrawn(page, content, resources);
         }
 
         /// <summary>Where the element starts along one side of the page: from the start, the middle or the end.</summary>

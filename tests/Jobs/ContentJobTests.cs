@@ -18,6 +18,11 @@ namespace PdfEditor.Tests.Jobs
             return PdfReader.Open(path, PdfDocumentOpenMode.Import).Pages[page].Elements.GetArray("/Annots");
         }
 
+        private static int FontCount(string path)
+        {
+            return PdfReader.Open(path, PdfDocumentOpenMode.Import).Pages[0].Resources.Elements.GetDictionary("/Font").Elements.Count;
+        }
+
         [Fact]
         public void AnAnnotationIsAddedChangedAndDeleted()
         {
@@ -76,7 +81,7 @@ namespace PdfEditor.Tests.Jobs
             string deleted = JobPdf.SaveAs(proj);
             Assert.DoesNotContain(JobPdf.Text(deleted), text => text.Contains("FINAL"));
             // The page's own font is all that stays: the watermarks' drawings took theirs with them.
-            Assert.Equal(1, PdfReader.Open(deleted, PdfDocumentOpenMode.Import).Pages[0].Resources.Elements.GetDictionary("/Font").Elements.Count);
+            Assert.Equal(1, FontCount(deleted));
         }
 
         [Fact]
@@ -121,14 +126,13 @@ namespace PdfEditor.Tests.Jobs
         {
             EditorProj proj = JobPdf.Open(JobPdf.Create("Alpha page"));
             LibPdfPage page = proj.Document.Pages[0];
-            Func<int> fonts = () => PdfReader.Open(JobPdf.SaveAs(proj), PdfDocumentOpenMode.Import).Pages[0].Resources.Elements.GetDictionary("/Font").Elements.Count;
             Assert.True(page.MoveElement(page.GetContent().Single(element => element is TextElement), 0, 10));
-            int once = fonts();
+            int once = FontCount(JobPdf.SaveAs(proj));
             for (int i = 0; i < 3; i++)
             {
                 Assert.True(page.MoveElement(page.GetContent().Single(element => element is TextElement), 0, 10));
             }
-            Assert.Equal(once, fonts());
+            Assert.Equal(once, FontCount(JobPdf.SaveAs(proj)));
         }
 
         [Fact]

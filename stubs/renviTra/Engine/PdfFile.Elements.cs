@@ -278,7 +278,7 @@ namespace renviTra.Engine
                         edits = (PageEdits)editsSerializer.Deserialize(new StringReader(xml));
                     }
                     found = true;
-                    RemoveDrawn(page, i);
+                    RemoveDrawn(page, i, stream);
                 }
             }
             return found;
@@ -290,10 +290,9 @@ namespace renviTra.Engine
             content.Elements[DrawnResourcesKey] = new PdfString(string.Join(" ", ResourceNames(page).Except(before)));
         }
 
-        /// <summary>Takes the content stream off the page, with the resources only its drawing used.</summary>
-        private static void RemoveDrawn(PdfPage page, int index)
+        /// <summary>Takes the content stream (at index, resolved) off the page, with the resources only its drawing used.</summary>
+        private static void RemoveDrawn(PdfPage page, int index, PdfDictionary stream)
         {
-            PdfDictionary stream = (PdfDictionary)Resolve(page.Contents.Elements[index]);
             page.Contents.Elements.RemoveAt(index);
             foreach (string name in stream.Elements.GetString(DrawnResourcesKey).Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
             {

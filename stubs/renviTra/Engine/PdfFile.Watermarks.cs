@@ -145,7 +145,7 @@ namespace renviTra.Engine
                     PdfDictionary stream = Resolve(contents.Elements[i]) as PdfDictionary;
                     if (stream != null && gone.Contains(stream.Elements.GetString(WatermarkKey)))
                     {
-                        RemoveDrawn(page, i);
+                        RemoveDrawn(page, i, stream);
                     }
                 }
             }

@@ -79,7 +79,7 @@ namespace LiveUpdate
 
 	    private static void CheckDownResult(UpdateResponse response)
         {
-            if (response.NewestVersion.CompareTo(curVersion) > 0 )
+            if (CompareVersions(response.NewestVersion, curVersion) > 0 )
             {
                 OnCheckAppCanUpdate(true);
                 return;
@@ -105,6 +105,25 @@ namespace LiveUpdate
 			{
 				Trace.WriteLine(ex.Message + ex.StackTrace);
 			}
+		}
+
+		/// <summary>
+		/// Compares dotted versions part by part, as numbers where both parts are numbers, so 1.0.10.0
+		/// is newer than 1.0.9.0; a missing part counts as 0.
+		/// </summary>
+		internal static int CompareVersions(string a, string b)
+		{
+			string[] pa = (a ?? string.Empty).Split('.');
+			string[] pb = (b ?? string.Empty).Split('.');
+			for (int i = 0; i < Math.Max(pa.Length, pb.Length); i++)
+			{
+				string sa = i < pa.Length ? pa[i] : "0";
+				string sb = i < pb.Length ? pb[i] : "0";
+				int na, nb;
+				int c = (int.TryParse(sa, out na) && int.TryParse(sb, out nb)) ? na.CompareTo(nb) : string.CompareOrdinal(sa, sb);
+				if (c != 0) return c;
+			}
+			return 0;
 		}
 
 		/// <summary>

@@ -78,7 +78,15 @@ namespace LiveUpdate
             else
             {
                 result = e.Result;
-                OnDone(result);
+                try
+                {
+                    OnDone(result);
+                }
+                catch (Exception)
+                {
+                    exception = true;
+                    updateResponse.Reset();
+                }
             }
             if (liveUpdateDone != null)
             {

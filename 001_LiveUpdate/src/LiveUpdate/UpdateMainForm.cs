@@ -190,7 +190,7 @@ namespace LiveUpdate
                 this.CheckPanel.lblProgressMsg.Text = saveDownLoadingText;
                 if (checkFileEx)
                 {
-                    if (this.liveUpdateMgr.UpdateResponse.NewestVersion.CompareTo(LiveUpdate.iniConfig.ReadValue(UpdateConsts.SDownloadedUpdateSec, UpdateConsts.SVersion, string.Empty)) <= 0)
+                    if (LiveUpdate.CompareVersions(this.liveUpdateMgr.UpdateResponse.NewestVersion, LiveUpdate.iniConfig.ReadValue(UpdateConsts.SDownloadedUpdateSec, UpdateConsts.SVersion, string.Empty)) <= 0)
                     {
                         VritualDownLoad();
                     }
@@ -267,7 +267,7 @@ namespace LiveUpdate
             if (string.IsNullOrEmpty(LiveUpdate.iniConfig.FileName)) return;
             //获取上次更新所保存的下载文件.如果版本还存在则...
             string szDownloadedVersion = LiveUpdate.iniConfig.ReadValue(UpdateConsts.SDownloadedUpdateSec, UpdateConsts.SVersion, "0.0.0.0");
-            if (szDownloadedVersion.CompareTo(version) > 0)
+            if (LiveUpdate.CompareVersions(szDownloadedVersion, version) > 0)
             {
                 // 看看文件是不是还在。
                 string szSetupFile = LiveUpdate.iniConfig.ReadValue(UpdateConsts.SDownloadedUpdateSec, UpdateConsts.SSetupFile, string.Empty);
@@ -331,7 +331,9 @@ namespace LiveUpdate
                 bool cancel = false;
                 try
                 {
-                    Application.Exit(new CancelEventArgs(cancel));
+                    CancelEventArgs exitArgs = new CancelEventArgs(cancel);
+                    Application.Exit(exitArgs);
+                    cancel = exitArgs.Cancel;
                 }
                 catch (Exception ex)
                 {

@@ -437,9 +437,12 @@ namespace nsPDFEditor_CLR
         /// </summary>
         public ClrRegn(ClrRegn regn)
         {
-            // Array.Clone is shallow, so the copy shares the same ClrPoint objects with the
-            // source; changing a point's X or Y through one region shows in the other.
-            RegnPoints = (ClrPoint[])regn.RegnPoints.Clone();
+            // Each point is copied, so changing a point's X or Y through one region does not
+            // show in the other.
+            for (int i = 0; i < RegnPoints.Length; i++)
+            {
+                RegnPoints[i] = new ClrPoint(regn.RegnPoints[i]);
+            }
         }
         /// <summary>
         /// 构造函数

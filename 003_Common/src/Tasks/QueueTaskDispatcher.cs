@@ -44,18 +44,23 @@ namespace Common.Tasks
                 signal = null;
             }
             signal = new AutoResetEvent(false);
+            AutoResetEvent current = signal;
             ThreadPool.QueueUserWorkItem(_ =>
             {
                 while (true)
                 {
                     // Each wake drains the whole queue, so several Set calls between wakes
                     // collapse into one pass.
-                    if (signal.WaitOne())
+                    if (current.WaitOne())
                     {
                         // The worker exits once the status is Pause or Idle; Pause sets the signal
                         // so that this check runs.
-                        if (!IsActive)
+                        if (!IsActive || current != signal)
                         {
+                            if (current != signal)
+                            {
+                                current.Close();
+                            }
                             return;
                         }
                         lock (lockExecuteAllTask)
@@ -83,6 +88,7 @@ namespace Common.Tasks
             }
             base.Resume();
 
+            AutoResetEvent current = signal;
             ThreadPool.QueueUserWorkItem(_ =>
             {
                 lock (this.lockExecuteAllTask)
@@ -93,10 +99,14 @@ namespace Common.Tasks
                 while (true)
                 {
 
-                    if (signal.WaitOne())
+                    if (current.WaitOne())
                     {
-                        if (!IsActive)
+                        if (!IsActive || current != signal)
                         {
+                            if (current != signal)
+                            {
+                                current.Close();
+                            }
                             return;
                         }
                         lock (lockExecuteAllTask)
@@ -125,8 +135,8 @@ namespace Common.Tasks
             signal.Set();
         }
         /// <summary>
-        /// Discards all pending items and closes the signal, so a later Start must create a new
-        /// one.
+        /// Discards all pending items and wakes the worker, which closes the signal, so a later
+        /// Start must create a new one.
         /// </summary>
         public override void Stop()
         {
@@ -143,7 +153,7 @@ namespace Common.Tasks
 
             if (signal != null)
             {
-                signal.Close();
+                signal.Set();
                 signal = null;
             }
         }

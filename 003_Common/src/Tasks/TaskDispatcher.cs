@@ -191,6 +191,10 @@ namespace Common.Tasks
                 {
                     result = wrappers.Remove(wrapper);
                 }
+                if (result)
+                {
+                    this.itemRemovedTrigger.Fire(new TaskItemEventArg(this, taskItem));
+                }
             }
             return result;
         }

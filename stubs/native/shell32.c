@@ -1,15 +1,25 @@
-/* Stand-in for the Windows shell's SHOpenFolderAndSelectItems (shell32.dll): it opens the folder of the
-   item in the desktop's file manager (xdg-open; a file manager can't be told here which item to select).
-   The ID list is the item's path in UTF-16, as the ole32 stand-in's shell link makes it. */
+/* Stand-in for the Windows shell's SHOpenFolderAndSelectItems and ILFindLastID (shell32.dll): it opens the
+   folder in the desktop's file manager (xdg-open; a file manager can't be told here which items to select).
+   An ID list is a path in UTF-16, as the ole32 stand-in's shell link makes it: the folder itself when items
+   are given, else an item whose folder is opened. */
 #include <stdint.h>
 #include <stdlib.h>
 #include <string.h>
 #include <sys/wait.h>
 #include <unistd.h>
 
+/* The last item of an ID list: the part of the path after its last separator. */
+const uint16_t *ILFindLastID(const uint16_t *idList)
+{
+    const uint16_t *last = idList;
+    for (const uint16_t *c = idList; c != NULL && *c; c++)
+        if (*c == '\\' || *c == '/')
+            last = c + 1;
+    return last;
+}
+
 int SHOpenFolderAndSelectItems(const uint16_t *idList, uint32_t count, void **items, uint32_t flags)
 {
-    (void)count;
     (void)items;
     (void)flags;
     if (idList == NULL)
@@ -36,7 +46,7 @@ int SHOpenFolderAndSelectItems(const uint16_t *idList, uint32_t count, void **it
     }
     folder[out] = 0;
     char *slash = strrchr(folder, '/');
-    if (slash != NULL && slash != folder)
+    if (count == 0 && slash != NULL && slash != folder)
         *slash = 0;
     /* Started from a child that ends at once, so that the file manager belongs to no one. */
     pid_t child = fork();

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Runtime.InteropServices;
 
@@ -119,6 +120,9 @@ namespace Common.Utils
         static extern int CoCreateInstance([In] ref Guid rclsid, IntPtr pUnkOuter, CLSCTX dwClsContext,
             [In] ref Guid riid, out IntPtr ppv);
 
+        [System.Runtime.InteropServices.DllImport("shell32.dll", EntryPoint = "ILFindLastID", ExactSpelling = true)]
+        static extern IntPtr ILFindLastID(IntPtr pidl);
+
         /// <summary>
         /// 打开文件所在的文件夹并选中文件.
         /// </summary>
@@ -136,24 +140,37 @@ namespace Common.Utils
 
             IShellLinkW isl = Marshal.GetObjectForIUnknown(ppv) as IShellLinkW;
 
+            List<IntPtr> pidls = new List<IntPtr>();
+            String folder = null;
             foreach (String filepath in files)
             {
                 if (File.Exists(filepath))
                 {
-                    // Each existing file overwrites the link's path, so only the last existing
-                    // file is kept. If none exists, the ID list is empty or null.
+                    // Each existing file's ID list is kept. If none exists, the folder ID list
+                    // below is empty or null.
                     isl.SetPath(filepath);
+                    IntPtr item = IntPtr.Zero;
+                    isl.GetIDList(out item);
+                    if (item != IntPtr.Zero)
+                        pidls.Add(item);
+                    folder = Path.GetDirectoryName(filepath);
                 }
             }
             {
                 IntPtr PIDL = IntPtr.Zero;
+                if (folder != null)
+                    isl.SetPath(folder);
                 isl.GetIDList(out PIDL);
-                // With cidl of 0 and no item array, the given ID list itself is opened. For a
-                // file, Explorer opens its folder with that file selected.
-                SHOpenFolderAndSelectItems(PIDL, 0, null, 0);
-                // FreeCoTaskMem releases the ID list returned by GetIDList. Release balances the
+                IntPtr[] children = new IntPtr[pidls.Count];
+                for (int i = 0; i < pidls.Count; i++)
+                    children[i] = ILFindLastID(pidls[i]);
+                // The folder is opened and the given child items in it are selected.
+                SHOpenFolderAndSelectItems(PIDL, (UInt32)children.Length, children.Length == 0 ? null : children, 0);
+                // FreeCoTaskMem releases the ID lists returned by GetIDList. Release balances the
                 // reference from CoCreateInstance, while the RCW from GetObjectForIUnknown holds
                 // its own reference.
+                foreach (IntPtr item in pidls)
+                    System.Runtime.InteropServices.Marshal.FreeCoTaskMem(item);
                 System.Runtime.InteropServices.Marshal.FreeCoTaskMem(PIDL);
                 System.Runtime.InteropServices.Marshal.Release(ppv);
             }

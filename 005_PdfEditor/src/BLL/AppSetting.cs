@@ -620,11 +620,20 @@ namespace PdfEditor.BLL
         }
         /// <summary>
         /// Settings are saved from the finalizer, so the time of saving depends on the garbage
-        /// collector. The XML file is rewritten from the shared instance, not from this object.
+        /// collector. The XML file is rewritten only when the shared instance itself is finalized.
         /// </summary>
         ~AppSetting()
         {
-            Common.Utils.XmlHelper.Save<AppSetting>(AppSettingFile, instance);
+            if (!ReferenceEquals(this, instance))
+                return;
+            try
+            {
+                Common.Utils.XmlHelper.Save<AppSetting>(AppSettingFile, this);
+            }
+            catch (Exception ex)
+            {
+                Trace.WriteLine(ex.StackTrace + "\r\n" + ex.Message);
+            }
         }
         /// <summary>
         /// Loaded once on first use. A missing file, or a load that throws, falls back to default

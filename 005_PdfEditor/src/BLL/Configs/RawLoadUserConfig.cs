@@ -35,9 +35,9 @@ namespace PdfEditor.BLL.Configs
                 config.font.TxtboxFont = rawLoad.GetInnerText("/Config/font/TxtboxFont");
                 config.font.TxtboxFontSize = int.Parse(rawLoad.GetInnerText("/Config/font/TxtboxFontSize"));
                 config.font.TxtboxStyle = int.Parse(rawLoad.GetInnerText("/Config/font/TxtboxStyle"));
-                config.font.TxtboxStyle = int.Parse(rawLoad.GetInnerText("/Config/font/TxtboxStyle"));
                 config.font.TxtboxColorR = int.Parse(rawLoad.GetInnerText("/Config/font/TxtboxColorR"));
                 config.font.TxtboxColorG = int.Parse(rawLoad.GetInnerText("/Config/font/TxtboxColorG"));
+                config.font.TxtboxColorB = int.Parse(rawLoad.GetInnerText("/Config/font/TxtboxColorB"));
                 config.font.TxtFont = rawLoad.GetInnerText("/Config/font/TxtFont");
                 config.font.TxtFontSize = int.Parse(rawLoad.GetInnerText("/Config/font/TxtFontSize"));
                 config.font.TxtStyle = int.Parse(rawLoad.GetInnerText("/Config/font/TxtStyle"));

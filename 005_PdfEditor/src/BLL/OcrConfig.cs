@@ -12,14 +12,22 @@ namespace PdfEditor.BLL
         private List<int> languagesInt;
 
         /// <summary>
-        /// Always rebuilt from selectedLanguages on read, so values set through the setter are only
-        /// used to seed SelectedLanguages on its first read.
+        /// Rebuilt from selectedLanguages on read once that has been built; before then the stored
+        /// values are returned, and they seed SelectedLanguages on its first read.
         /// </summary>
         public List<int> LanguagesInt
         {
             get
             {
                 //这里属性控制存储int类型,目的是为了反序列化时,存入真正的值,而不是序号
+                if (selectedLanguages == null)
+                {
+                    if (languagesInt == null)
+                    {
+                        languagesInt = new List<int>();
+                    }
+                    return languagesInt;
+                }
                 languagesInt = new List<int>();
                 if (selectedLanguages != null)
                 {

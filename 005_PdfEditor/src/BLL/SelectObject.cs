@@ -86,7 +86,7 @@ namespace PdfEditor.BLL
                 MultiSelect = annots.Length > 1;
                 // A one-element array is unwrapped so the single-item accessors work. For example,
                 // three links give MultiSelect true and Obj as the array.
-                Obj = annots.Length > 1 ? (object)annots : annots[0];
+                Obj = annots.Length > 1 ? (object)Array.ConvertAll<Annotation, LinkAnnotation>(annots, a => a as LinkAnnotation) : annots[0];
             }
             else
             {

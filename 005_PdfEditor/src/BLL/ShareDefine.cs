@@ -84,6 +84,11 @@ namespace PdfEditor.BLL
                     index = i;
                     break;
                 }
+                else if (zoom < ViewZoomList[i])
+                {
+                    index = i;
+                    break;
+                }
                 else if (ViewZoomList[i] < zoom && ViewZoomList[i + 1] > zoom)
                 {
                     // A zoom between entries picks the lower step when zoomIn is true, else the

@@ -24,7 +24,6 @@ namespace PdfEditor.Base {
             }
             ClrAnnotation = annot;
             Invisibe = false;
-            clrConvertTools = null;
         }
 
         /// <summary>
@@ -186,7 +185,8 @@ namespace PdfEditor.Base {
         /// </summary>
         /// <returns></returns>
         public override int GetHashCode () {
-            return base.GetHashCode ();
+            // Built from the native annotation that Equals compares, so equal wrappers hash alike.
+            return ClrAnnotation.GetHashCode ();
         }
 
         /// <summary>

@@ -331,10 +331,10 @@ namespace PdfEditor.Base
             Annotation annot;
             foreach (ClrAnnotation clrAnnot in clrAnnotations)
             {
-                // The check is on the input, so a null returned by the factory is still added to
+                // The check is on the result, so a null returned by the factory is not added to
                 // the list.
                 annot = ClrAnnot2Annot(clrAnnot);
-                if (clrAnnot != (ClrAnnotation)null)
+                if (annot != null)
                 {
                     annotations.Add(annot);
                 }

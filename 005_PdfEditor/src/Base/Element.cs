@@ -338,9 +338,16 @@ namespace PdfEditor.Base
 
         public override int GetHashCode()
         {
-            // The hash is by reference while Equals compares by value, so equal FontInfo objects
-            // can hash differently and will not match reliably as dictionary or set keys.
-            return base.GetHashCode();
+            // The hash is built from the same values Equals compares, so equal FontInfo objects
+            // hash alike and match reliably as dictionary or set keys.
+            unchecked
+            {
+                int hash = FontName == null ? 0 : FontName.GetHashCode();
+                hash = hash * 31 + FontSize.GetHashCode();
+                hash = hash * 31 + FontColor.GetHashCode();
+                hash = hash * 31 + FontStyle.GetHashCode();
+                return hash;
+            }
         }
     }
 }

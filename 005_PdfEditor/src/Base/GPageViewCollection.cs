@@ -100,9 +100,11 @@ namespace PdfEditor.Base
             if (indexDirty)
                 FixCachedIndexes();
 
-            // Returns the cached position without checking membership, so a page not in the list
-            // still gets a stale value.
-            return value.cachedIndex;
+            // Returns the cached position only if the page is still at that position in the list.
+            int index = value.cachedIndex;
+            if (index >= 0 && index < Count && this[index] == value)
+                return index;
+            return -1;
         }
 
         internal void FixCachedIndexes()

@@ -176,16 +176,17 @@ namespace PdfEditor.Base
         /// <returns></returns>
         public bool AddAnnots(LibPdfPage page, List<Annotation> annots)
         {
+            bool result = false;
             if (annots != null && annots.Count > 0)
             {
+                result = true;
                 foreach (Annotation annot in annots)
                 {
-                    AddAnnot(page, annot);
+                    result = AddAnnot(page, annot) && result;
                 }
             }
-            // The result is always false whatever the outcome; the return value of each AddAnnot
-            // is ignored.
-            return false;
+            // The result is true only when the list is non-empty and every AddAnnot succeeded.
+            return result;
         }
 
         /// <summary>

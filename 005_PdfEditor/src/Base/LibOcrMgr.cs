@@ -154,6 +154,11 @@ namespace PdfEditor.Base
                     ocrEngineInstance.Dispose();
                     ocrEngineInstance = null;
 
+                    while (null != pgsForm && !pgsForm.IsShown)
+                    {
+                        Thread.Sleep(100);
+                    }
+
                     if (null != pgsForm)
                     {
                         if (cancelOcr)

@@ -310,8 +310,11 @@ namespace PdfEditor.Base
         public List<Element> PasteElementData(uint ssId, byte[] elementsData, bool bNewPos, PointF newPos)
         {
             ClrPoint ClrPos = ClrConvertTools.Point2ClrPoint(newPos);
-            System.Collections.Generic.ICollection<ClrElement> clrElements
-                = ClrPage.PasteElementData(ssId, elementsData, bNewPos, ClrPos, Notify);
+            System.Collections.Generic.ICollection<ClrElement> clrElements;
+            lock (ModifyRenderLockObject)
+            {
+                clrElements = ClrPage.PasteElementData(ssId, elementsData, bNewPos, ClrPos, Notify);
+            }
             return ClrConvertTools.ClrElements2Elements(clrElements);
         }
         /// <summary>

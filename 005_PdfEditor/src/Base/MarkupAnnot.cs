@@ -137,6 +137,10 @@ namespace PdfEditor.Base
                     }
                     ClrMarkupAnnotWithPopup.Path = new GraphicsPath(pointList.ToArray(), value.PathTypes);
                 }
+                else
+                {
+                    ClrMarkupAnnotWithPopup.Path = value;
+                }
             }
         }
     }
@@ -272,7 +276,11 @@ namespace PdfEditor.Base
             base.OnDraw(g);
             using (Pen pen = new Pen(Color))
             {
-                g.DrawPath(pen, Path);
+                GraphicsPath path = Path;
+                if (path != null)
+                {
+                    g.DrawPath(pen, path);
+                }
                 using (Pen rectPen = new Pen(Color.LightGreen))
                 {
                     // Rectangle.Ceiling rounds each coordinate and size value up, so the outline
@@ -295,7 +303,8 @@ namespace PdfEditor.Base
         }
         void ReCalcRect()
         {
-            Rect = GetPathRect(Path, BorderStyleWidth);
+            GraphicsPath path = Path;
+            Rect = path != null ? GetPathRect(path, BorderStyleWidth) : RectangleF.Empty;
         }
     }
 }

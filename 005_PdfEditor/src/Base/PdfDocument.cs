@@ -37,6 +37,9 @@ namespace PdfEditor.Base
         private bool hasAddPageImageNotify = false;
         private bool hasAddPageThumbnailNotify = false;
 
+        //克隆对象引用原始文档，保证共享的底层文档在克隆使用期间不被释放
+        private PdfDocument cloneSource;
+
         #endregion
 
 
@@ -197,6 +200,7 @@ namespace PdfEditor.Base
             doc.pagesRender = this.pagesRender;
             doc.ClrConvertTools = ClrConvertTools;
             doc.IsClone = true;
+            doc.cloneSource = this;
             doc.ReloadPageList();
             return doc;
         }

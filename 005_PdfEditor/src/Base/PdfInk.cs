@@ -64,9 +64,11 @@ namespace PdfEditor.Base {
         /// </summary>
         public void Draw(Graphics g, Pen pen) {
             foreach (List<PointF> arc in innerArcs) {
-                // Each arc is drawn as one polyline. Erase keeps only arcs with at least two
-                // points.
-                g.DrawLines(pen, arc.ToArray());
+                // Each arc is drawn as one polyline. Arcs with fewer than two points are
+                // skipped.
+                if (arc.Count > 1) {
+                    g.DrawLines(pen, arc.ToArray());
+                }
             }
         }
 

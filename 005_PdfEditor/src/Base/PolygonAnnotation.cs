@@ -83,8 +83,8 @@ namespace PdfEditor.Base
                 if (points != null && points.Length > 0) list.AddRange(points);
                 return list;
             }
-            // Unlike the other setters, this write does not take the render lock.
-            set { ClrPolyAnnot.Vertices = ClrConvertTools.Points2ClrPoints(value).ToArray(); }
+            // Like the other setters, this write takes the render lock.
+            set { var clrPoints = ClrConvertTools.Points2ClrPoints(value).ToArray(); lock (ModifyRenderLockObject) ClrPolyAnnot.Vertices = clrPoints; }
         }
 
         public override void Offset(float x, float y)
@@ -115,7 +115,7 @@ namespace PdfEditor.Base
             using (var pen = new Pen(this.InnerColor))
             {
                 // Both dimension intents draw an open polyline; the cloud intent builds a path and
-                // disposes it after drawing; any other intent throws.
+                // disposes it after drawing; any other intent draws the vertices as connected lines.
                 switch (PolyIntent)
                 {
                     case PolyIntent.PolygonDimension:
@@ -132,7 +132,9 @@ namespace PdfEditor.Base
                         }
                         break;
                     default:
-                        throw new ArgumentOutOfRangeException();
+                        var plainPoints = Vertices.ToArray();
+                        if (plainPoints.Length > 1) g.DrawLines(pen, plainPoints);
+                        break;
                 }
             }
         }

@@ -52,9 +52,12 @@ namespace PdfEditor.Base
         {
             if (!IsDisposed)
             {
-                if (insertItemsBuffer != null && insertItemsBuffer.Count > 0)
+                lock (insertItemsBufferLock)
                 {
-                    this.insertItemsBuffer.Clear();
+                    if (insertItemsBuffer != null && insertItemsBuffer.Count > 0)
+                    {
+                        this.insertItemsBuffer.Clear();
+                    }
                 }
                 // The timer is stopped and disposed only on an explicit Dispose.
                 if (disposing && insertTextTimer != null)
@@ -68,7 +71,10 @@ namespace PdfEditor.Base
             // IsDisposed.
             this.insertTextTimer = null;
             this.ClrTextLayout = null;
-            this.insertItemsBuffer = null;
+            lock (insertItemsBufferLock)
+            {
+                this.insertItemsBuffer = null;
+            }
             IsDisposed = true;
         }
 
@@ -217,8 +223,9 @@ namespace PdfEditor.Base
         {
             lock (insertItemsBufferLock)
             {
-                insertItemsBuffer.Add(new InsertItem(InsertItemType.Chars,
-                    ucs.ToString()));
+                if (insertItemsBuffer != null)
+                    insertItemsBuffer.Add(new InsertItem(InsertItemType.Chars,
+                        ucs.ToString()));
             }
         }
         public void InsertChars(string insertString)
@@ -226,7 +233,8 @@ namespace PdfEditor.Base
             lock (insertItemsBufferLock)
             {
                 // The whole string is one item, applied in a single native InsertChars call.
-                insertItemsBuffer.Add(new InsertItem(InsertItemType.Chars, insertString));
+                if (insertItemsBuffer != null)
+                    insertItemsBuffer.Add(new InsertItem(InsertItemType.Chars, insertString));
             }
         }
         public bool SetFont(string fontName, FontStyle fontStyle)
@@ -305,7 +313,8 @@ namespace PdfEditor.Base
         {
             lock (insertItemsBufferLock)
             {
-                insertItemsBuffer.Add(new InsertItem(InsertItemType.Contrl, keyString));
+                if (insertItemsBuffer != null)
+                    insertItemsBuffer.Add(new InsertItem(InsertItemType.Contrl, keyString));
             }
         }
 
@@ -363,9 +372,9 @@ namespace PdfEditor.Base
             var r = true;
             foreach (var item in isnertItems)
             {
-                // && short-circuits: after the first failure the remaining items of the batch are
-                // not applied, and they are not put back in the buffer.
-                r = r && InsertOneItem(item);
+                // Every item of the batch is applied even after a failure; the result is false if
+                // any item failed.
+                r = InsertOneItem(item) && r;
             }
             return r;
         }

@@ -51,6 +51,7 @@ namespace PdfEditor.Controls.AnnotationCtrls
                         return;
                     switch (this.annot.Type)
                     {
+                        case ClrAnnotTypesEnum.Underline:
                         case ClrAnnotTypesEnum.Squiggly:
                             this.IconSkinName = "IconUnderline";
                             break;
@@ -340,11 +341,11 @@ namespace PdfEditor.Controls.AnnotationCtrls
         #region 辅助方法
         void BeginEditEx()
         {
-            this.lblShowContent.Visible = false;
-            this.txtContent.Visible = true;
             // Expanding on entry to edit mode makes the whole text visible while editing.
             if (this.cbExpandTxt.Visible)
                 this.cbExpandTxt.Checked = true; 
+            this.lblShowContent.Visible = false;
+            this.txtContent.Visible = true;
             this.txtContent.Focus();
             // Caret goes to the end of the existing text.
             this.txtContent.SelectionStart = this.txtContent.Text.Length;

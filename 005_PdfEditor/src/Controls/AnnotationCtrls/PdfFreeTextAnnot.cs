@@ -25,6 +25,8 @@ namespace PdfEditor.Controls.AnnotationCtrls
 
         private Point mouseDownPt = Point.Empty;
         private List<Regn> highlightRegns = new List<Regn>();
+        // The page the key handlers were added to; by OnUnload ParentCtrl already names the new parent or none.
+        private GUserControl keyEventsCtrl;
 
         public PdfFreeTextAnnot()
             : base(true, true)
@@ -199,6 +201,7 @@ namespace PdfEditor.Controls.AnnotationCtrls
             // The layout must exist before base.OnLoad and before the key handlers use it.
             FreeTextLayout = ((PdfPageView) ParentCtrl).LibPdfPage.GetFreeTextLayout(FreeTextAnnotation);
             base.OnLoad();
+            keyEventsCtrl = ParentCtrl;
             ParentCtrl.KeyPress += ParentCtrl_KeyPress;
             ParentCtrl.KeyDown += ParentCtrl_KeyDown;
             FreeTextLayout.Select(Location);
@@ -216,6 +219,11 @@ namespace PdfEditor.Controls.AnnotationCtrls
 
         protected override void OnUnload()
         {
+            if (keyEventsCtrl != null)
+            {
+                keyEventsCtrl.KeyPress -= ParentCtrl_KeyPress;
+                keyEventsCtrl.KeyDown -= ParentCtrl_KeyDown;
+            }
             HideCaret();
             FreeTextLayout = null;
         }

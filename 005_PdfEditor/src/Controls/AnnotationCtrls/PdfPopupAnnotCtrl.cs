@@ -324,7 +324,7 @@ namespace PdfEditor.Controls.AnnotationCtrls
                 }
                 else if (this.txtContent.Bounds.Contains(e.Location))
                 {
-                    if ((this.txtContent.VScrollBar == null && !this.txtContent.VScrollBar.Visible)
+                    if ((this.txtContent.VScrollBar == null || !this.txtContent.VScrollBar.Visible)
                         || this.txtContent.ClientRectangle.Contains(e.Location - (Size)this.txtContent.Location))
                     {
                         this.Cursor = Cursors.IBeam;

@@ -48,6 +48,8 @@ namespace PdfEditor.Controls.AnnotationCtrls
                 // through the current node is strictly cheaper, so ties keep the first path found.
                 foreach (Edge e in node.EdgeList)
                 {
+                    if (e.EndNodeID == originID)
+                        continue;
                     PassedPath endNodePath = planCourse[e.EndNodeID];
                     double weight = curNodePath.Weight + e.Weight;
                     if (weight < endNodePath.Weight)

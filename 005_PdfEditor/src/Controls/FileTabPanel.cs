@@ -95,7 +95,7 @@ namespace PdfEditor.Controls
             };
             button.Click += evntHandler;
             button.Tag = new FileItemData();
-            pnlLeft.GControls.Add(button);
+            pnlLeft.GControls.Insert(index, button);
             dicGControls.Add(keyName, button);
         }
 
@@ -151,7 +151,7 @@ namespace PdfEditor.Controls
                 Size = new Size(pnlLeft.Width - SpaceH * 2 - 5, SplitHeight),
                 Location = new Point() { X = SpaceH }
             };
-            pnlLeft.GControls.Add(split);
+            pnlLeft.GControls.Insert(index, split);
         }
 
         /// <summary>

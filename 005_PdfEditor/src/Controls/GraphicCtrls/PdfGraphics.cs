@@ -443,7 +443,7 @@ namespace PdfEditor.Controls.GraphicCtrls
                 return;
             // The hit test goes through the parent collection, so this requires a parent and a
             // press on any shape in it starts this shape's move.
-            if(ParentCollection.IsPointInGraphics(e.Location))
+            if(this.CanMove && ParentCollection.IsPointInGraphics(e.Location))
             {
                 isMouseDown = true;
                 mouseDownPt = e.Location;

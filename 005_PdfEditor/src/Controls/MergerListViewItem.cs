@@ -33,6 +33,7 @@ namespace PdfEditor.Controls
 		public void ChangeState(string state)
 		{
 			this.itemState.Text = state;
+			this.lblState.Text = state;
 		}
 		public override string ToString()
 		{

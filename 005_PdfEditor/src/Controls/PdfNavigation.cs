@@ -2283,6 +2283,11 @@ namespace PdfEditor.Controls
                     }
                     searchResetEvent.Set();
                 }
+                else
+                {
+                    this.UpdateBtnSearchState();
+                    SearchEnd();
+                }
             }
         }
 

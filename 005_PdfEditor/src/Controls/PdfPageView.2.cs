@@ -182,9 +182,9 @@ namespace PdfEditor.Controls
                         using (var p = new Pen(AppSetting.Insance.CloudDefProperty.Color,
                             AppSetting.Insance.CloudDefProperty.BorderStyleWidth/(EditorProj.Zoom - 0.05f)))
                         {
-                            // This skips DrawLines when the only committed point sits under the
-                            // cursor. A single-point DrawLines call would fail.
-                            if (temppointslst.Count != 1 || temppointslst[0] != cloudTempPoint)
+                            // This skips DrawLines while only one point is committed. A
+                            // single-point DrawLines call would fail.
+                            if (temppointslst.Count > 1)
                             {
                                 e.Graphics.DrawLines(p, temppointslst.ToArray());
                             }

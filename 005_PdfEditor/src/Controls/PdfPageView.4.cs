@@ -140,10 +140,10 @@ namespace PdfEditor.Controls
             annotCtrl.IsNewObj = true;
             AddAnnotCtrl(annotCtrl, true);
 
-            // Both buffers are cleared after the annotation takes inkArcs as its points. The next
-            // stroke must start from empty buffers so its arcs do not mix with this one.
-            inkArcPoints.Clear();//必须清空
-            inkArcs.Clear();
+            // Both buffers are replaced with new lists after the annotation takes inkArcs as its
+            // points. The next stroke must start from empty buffers so its arcs do not mix with this one.
+            inkArcPoints = new List<PointF>();//必须清空
+            inkArcs = new List<List<PointF>>();
 
             OnAnnotFinished(new AnnotFinishArgs(annot));
         }

@@ -579,9 +579,9 @@ namespace PdfEditor.Controls
 
                 }
                 CurrMouseDownElementType = MouseDownElementType.Text;
-                // This dereferences tl outside the null check, so it relies on ModifyTextBlock
-                // returning a layout for a freshly added element.
-                CurrentSelectObj = new SelectObject(tl.GetSelectedString());
+                // When no layout was created, the selection stays on the new element.
+                if (tl != null)
+                    CurrentSelectObj = new SelectObject(tl.GetSelectedString());
             }
             else
             {

@@ -808,7 +808,10 @@ namespace PdfEditor.Controls
             // Mouse up and move over annotation controls are kept from the tool handlers, just as
             // mouse down is.
             if (AnnotsCollection.IsPointInGraphics(e.Location))
+            {
+                isMouseDown = false;
                 return;
+            }
             switch (PageStatus.ToolType)
             {
                 case ToolType.AnnotationEdit:

@@ -585,8 +585,8 @@ namespace PdfEditor.Controls
             {
                 // The box holds a 1-based page number. It is checked against allPageCount, which
                 // is cached by the AllPageCount getter.
-                var value = int.Parse(edtCurPage.Text);
-                if (value > 0 && value <= allPageCount)
+                int value;
+                if (int.TryParse(edtCurPage.Text, out value) && value > 0 && value <= allPageCount)
                 {
                     CurPageIndex = value - 1;
                     return;
@@ -669,27 +669,54 @@ namespace PdfEditor.Controls
                     {
                         var pageIndex = printPageIndexs[startIndex];
                         var page = editorProj.Document.Pages[pageIndex];
+                        // Each cell uses its own notifier, so a render that finishes after this
+                        // cell has stopped waiting cannot be taken by a later cell.
+                        var cellLock = new object();
+                        var cellSignal = new System.Threading.ManualResetEvent(false);
+                        Image cellImage = null;
+                        var cellDone = false;
+                        var cellNotify = new RenderPageNotify(editorProj.Document.GetPagesRender());
+                        cellNotify.ImageRendered += (s, args) =>
+                        {
+                            lock (cellLock)
+                            {
+                                if (cellDone)
+                                {
+                                    if (args.RenderBitmap != null)
+                                        args.RenderBitmap.Dispose();
+                                    return;
+                                }
+                                if (cellImage != null)
+                                    cellImage.Dispose();
+                                cellImage = args.RenderBitmap;
+                            }
+                            cellSignal.Set();
+                        };
                         editorProj.Document.GetPagePreviewImage(page,
                                                                 new Size((int)size.Width, (int)size.Height),
-                                                                notify);
+                                                                cellNotify);
 
 
-                        // The render result arrives through notify_PreviewImageRendered, which
-                        // sets curPageImage and signals this event while printing is true. After
-                        // 3000 ms the wait gives up and the cell is left blank if no image has
-                        // arrived.
-                        autoResetEvent.WaitOne(3000, false);
+                        // The render result arrives through cellNotify, which sets cellImage and
+                        // signals cellSignal. After 3000 ms the wait gives up and the cell is
+                        // left blank if no image has arrived.
+                        cellSignal.WaitOne(3000, false);
 
-                        if (curPageImage != null)
+                        Image drawImage;
+                        lock (cellLock)
                         {
-                            var drawImage = curPageImage;
+                            drawImage = cellImage;
+                            cellImage = null;
+                            cellDone = true;
+                        }
+
+                        if (drawImage != null)
+                        {
                             var rect = CommonTools.GetImageCenterRect(size, drawImage.Size);
                             rect.Offset(new PointF(j*size.Width, i*size.Height));
                             e.Graphics.DrawImage(drawImage, Rectangle.Ceiling(rect));
-                            // The bitmap is owned here once drawn, so it is disposed and the field
-                            // cleared. A later cell then cannot redraw a stale page.
-                            curPageImage.Dispose();
-                            curPageImage = null;
+                            // The bitmap is owned here once drawn, so it is disposed.
+                            drawImage.Dispose();
                         }
                     }
                     else
@@ -782,9 +809,10 @@ namespace PdfEditor.Controls
             if (PrintSettingsUtils.EditPrintProperties(cbxPrinters.Parent.Handle, printerName,
                                                     paperSize))
             {
-                // A new PrintDocument reads the system default settings, so changes made in the
-                // properties dialog are picked up.
+                // A new PrintDocument pointed at the selected printer reads its current settings,
+                // so changes made in the properties dialog are picked up.
                 var pd = new PrintDocument();
+                pd.PrinterSettings.PrinterName = printerName;
                 cbxPaperSizes.SelectedItem = pd.DefaultPageSettings.PaperSize.PaperName;
                 seCopyCount.Value = pd.DefaultPageSettings.PrinterSettings.Copies;
             }

@@ -155,11 +155,12 @@ namespace PdfEditor.Controls.Search
             int newPageNumber = 0;//默认从当前页开始查找
             
             //设置显示的位置信息
-            if (searchDirection == SearchDirection.Up && showingPos == -1)
+            List<SearchPointF[]> cachedResultList;
+            if (searchDirection == SearchDirection.Up && showingPos == -1 && this.searchResultList.TryGetValue(showingPageObj, out cachedResultList))
             {
                 // Moving up from an unset position starts one past the last match, so the
                 // decrement below lands on the last one.
-                showingPos = this.searchResultList[showingPageObj].Count;
+                showingPos = cachedResultList.Count;
             }
             if (displayResultList == null)
             {

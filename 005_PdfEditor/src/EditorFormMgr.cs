@@ -340,7 +340,7 @@ namespace PdfEditor
             {
                 BringFormToFront(formControl.Handle);
                 formControl.EditorProj.IsNewFile = isNewFile;
-                formControl.OpenFile(new String[] { fileName });
+                formControl.OpenFile(new String[] { fileName }, isPrint);
             }
         }
 

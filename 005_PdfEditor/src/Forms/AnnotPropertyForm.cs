@@ -974,15 +974,15 @@ namespace PdfEditor.Forms
         }
 
         /// <summary>
-        /// Chooses the combo entry for a stored border. With NoEffect, intensity 0 selects solid,
-        /// and intensity 1 or 2 selects index 7 or 8 only if the combo has that many entries. With
-        /// any other effect, the style type decides: Solid selects 0, and Dashed selects the
+        /// Chooses the combo entry for a stored border. With any effect other than NoEffect,
+        /// intensity 0 selects solid, and intensity 1 or 2 selects index 7 or 8 only if the combo
+        /// has that many entries. With NoEffect, the style type decides: Solid selects 0, and Dashed selects the
         /// DashArrays entry equal to dashArray. When nothing matches, the selection set before the
         /// call is kept.
         /// </summary>
         private void SetStyleValue(GComboBox styleControl, BorderStyleType borderStyleType, int[] dashArray, BorderEffect borderEffect, int borderEffectIntensity)
         {
-            if (borderEffect == BorderEffect.NoEffect)
+            if (borderEffect != BorderEffect.NoEffect)
             {
                 if (borderEffectIntensity == 0)
                 {
@@ -1120,6 +1120,7 @@ namespace PdfEditor.Forms
             {
                 BorderStyleType = annot.BorderStyleType,
                 BorderEffect = annot.BorderEffect,
+                BorderEffectIntensity = annot.BorderEffectIntensity,
                 BorderStyleDashArray = annot.BorderStyleDash,
                 BorderStyleWidth = annot.BorderStyleWidth,
                 Color = annot.Color,

@@ -37,6 +37,7 @@ namespace PdfEditor.Forms.Creator
         private string savePath;
 
         private string creatingPDFFile;
+        private string lastGSFilePath;
 
         /// <summary>
         /// PostScript temp path -&gt; intended PDF path, in arrival order; position in this
@@ -254,6 +255,7 @@ namespace PdfEditor.Forms.Creator
                     if (i == createTurn)
                     {
                         ConvertGS2PDF(CreatorUtils.FormatFilePath(item.Value), item.Key);
+                        break;
                     }
                 }
             }
@@ -458,6 +460,7 @@ namespace PdfEditor.Forms.Creator
             // Terminating null character.
             Marshal.WriteInt16(pvoid0, arr.Length * size, (short)0);
             GSRealLst.Add(filePath, CreatorUtils.GetOutPutPath(sourceFileName));
+            lastGSFilePath = filePath;
         }
 
         /// <summary>
@@ -465,22 +468,18 @@ namespace PdfEditor.Forms.Creator
         /// </summary>
         private void GsArrivedFromPrinter()
         {
-            var index = 1;
-
             var gsFilePath = string.Empty;
             var pdfFilePath = string.Empty;
 
             // Picks the last entry, the one PassBackGSFilePath just added.
             foreach (KeyValuePair<string, string> item in GSRealLst)
             {
-                if (index == GSRealLst.Count)
+                if (item.Key == lastGSFilePath)
                 {
                     gsFilePath = item.Key;
                     pdfFilePath = item.Value;
                     break;
                 }
-
-                index++;
             }
 
             if (createType == CreatorType.Manual)
@@ -533,6 +532,8 @@ namespace PdfEditor.Forms.Creator
         private void openAutoCreateFile(IntPtr userData)
         {
             AutoPdfStr autoPdf = new AutoPdfStr();
+
+            if (userData == IntPtr.Zero) return;
 
             if (createType == CreatorType.Auto)
             {

@@ -352,9 +352,9 @@ namespace PdfEditor.Forms
                 lblCropSize.Text = string.Format("{0} {1} x {2} mm", CommonLanguages.Text_CropSize,
                     cropWidth.ToString("0.00"),
                     cropHeight.ToString("0.00"));
-                // Invalidates the form as a whole; the preview outline is drawn from the se*Value
+                // Invalidates the preview control; the preview outline is drawn from the se*Value
                 // fields, which are only updated on a valid change.
-                Invalidate();
+                gImagePreview.Invalidate();
             }
             else
             {

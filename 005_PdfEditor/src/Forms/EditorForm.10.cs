@@ -387,8 +387,10 @@ namespace PdfEditor.Forms
             string newFontSize = FormatFontSize(oldFontSize);
             // SelectedItem is set first and Text is set afterwards, so a size that is not in the
             // list still appears in the box.
+            cbFontSize.SelectedIndexChanged -= cbFontSize_SelectedIndexChanged;
             cbFontSize.SelectedItem = newFontSize;
             cbFontSize.Text = newFontSize;
+            cbFontSize.SelectedIndexChanged += cbFontSize_SelectedIndexChanged;
             rbForBold.Enabled = curFontCanBold;
             rbForItalic.Enabled = curFontCanItalic;
             rbForBold.Checked = oldBold;

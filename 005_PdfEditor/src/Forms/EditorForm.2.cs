@@ -238,9 +238,16 @@ namespace PdfEditor.Forms
                         }
 
                         // Any pending crop rectangle is cleared after every finished page
-                        // operation, not only crops. This runs right away, even when the UI
-                        // refresh is still queued by BeginInvoke.
-                        pdfListView.ClearCrop();
+                        // operation, not only crops. This runs on the UI thread, queued after
+                        // the UI refresh when the operation finishes on a worker thread.
+                        if (this.InvokeRequired)
+                        {
+                            this.BeginInvoke(new MethodInvoker(delegate { pdfListView.ClearCrop(); }));
+                        }
+                        else
+                        {
+                            pdfListView.ClearCrop();
+                        }
                         break;
                     }
 

@@ -513,7 +513,7 @@ namespace PdfEditor.Forms
         private void QuickPrintAll()
         {
             // This flag stops a second print-all from starting while one is queued or running. It
-            // is cleared only after printing completes; if QuickPrint throws, it stays set.
+            // is cleared once printing finishes, whether or not QuickPrint throws.
             if (printControlRunningNow)
             {
                 return;
@@ -533,17 +533,22 @@ namespace PdfEditor.Forms
                 ThreadPool.QueueUserWorkItem((a) =>
                     {
                         // Printing is posted from the thread pool back onto the UI thread through
-                        // Invoke, so the print control is always created on the UI thread.
-                        this.Invoke(new Action<object>((e) =>
+                        // BeginInvoke, so the print control is always created on the UI thread.
+                        this.BeginInvoke(new Action<object>((e) =>
                             {
-                                using (PrintControl print = new PrintControl())
+                                try
                                 {
-                                    print.DataObject = new PrintData() { EditorProj = EditorProj, PageNums = pageNums };
-                                    print.LoadDatas();
-                                    print.QuickPrint();
+                                    using (PrintControl print = new PrintControl())
+                                    {
+                                        print.DataObject = new PrintData() { EditorProj = EditorProj, PageNums = pageNums };
+                                        print.LoadDatas();
+                                        print.QuickPrint();
+                                    }
                                 }
-
-                                printControlRunningNow = false;
+                                finally
+                                {
+                                    printControlRunningNow = false;
+                                }
                             }), new object[] { null });
                     });
             }

@@ -432,7 +432,10 @@ namespace PdfEditor.Forms
 
                     if (result == DialogResult.Yes)
                     {
-                        this.SaveFile();
+                        if (!this.SaveFile())
+                        {
+                            result = DialogResult.Cancel;
+                        }
                     }
                 }
             }
@@ -687,6 +690,10 @@ namespace PdfEditor.Forms
                         code = this.EditorProj.SaveFile();
                         isFileSelected = true;
                     }
+                    catch (Exception)
+                    {
+                        // code keeps its initial value, so the failure is reported below.
+                    }
                     finally
                     {
                         // This runs even if the save throws, so the progress dialog always closes
@@ -737,6 +744,10 @@ namespace PdfEditor.Forms
                         // The second argument is false while the form is closing.
                         code = this.EditorProj.SaveAsFile(fileName, !this.formClosing);
                     }
+                    catch (Exception)
+                    {
+                        // code keeps its initial value, so the failure is reported below.
+                    }
                     finally
                     {
                         this.EndWorkByProgress();
@@ -760,16 +771,17 @@ namespace PdfEditor.Forms
 
         private void EndWorkByProgress()
         {
-            if (this.pgsForm != null)
+            var pgs = this.pgsForm;
+            if (pgs != null)
             {
                 // Closing before the progress form has been shown would leave ShowProgress waiting
                 // with nothing left to close it. This loop polls every 100 ms until IsShown is
                 // set.
-                while (!this.pgsForm.IsShown)
+                while (!pgs.IsShown)
                 {
                     Thread.Sleep(100);
                 }
-                this.pgsForm.RightClose();
+                pgs.RightClose();
             }
         }
 
@@ -832,11 +844,14 @@ namespace PdfEditor.Forms
             // ShowProgress blocks here until the worker thread calls EndWorkByProgress or the user
             // cancels. Cancelling aborts the worker, so the code and flags it would have set keep
             // their initial values.
-            if (this.pgsForm.ShowProgress(false, "") == DialogResult.Cancel)
+            var pgs = this.pgsForm;
+            if (pgs.ShowProgress(false, "") == DialogResult.Cancel)
             {
+                this.pgsForm = null;
                 thread.Abort();
+                thread.Join();
             }
-            this.pgsForm.Dispose();
+            pgs.Dispose();
             this.pgsForm = null;
             this.regWatermarkProgress = 0;
             this.EditorProj.Document.OperationProgressEvented -= progressHandle;

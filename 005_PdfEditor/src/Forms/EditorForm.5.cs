@@ -394,6 +394,10 @@ namespace PdfEditor.Forms
 
                     code = this.EditorProj.Document.SaveAsFile(sendFileName);
                 }
+                catch (Exception ex)
+                {
+                    Trace.WriteLine(ex.Message);
+                }
                 finally
                 {
                     // EndWorkByProgress runs in finally so the progress UI is always closed, even
@@ -416,14 +420,17 @@ namespace PdfEditor.Forms
         private void AttachToEmail()
         {
             bool result = true;
-            // This follows the same prompts as SaveBeforeConvert, but the result of SaveFile is
-            // not checked. The mail is sent whenever the user does not cancel.
+            // This follows the same prompts as SaveBeforeConvert. For a changed file the result of
+            // SaveFile is not checked, and the mail is sent whenever the user does not cancel.
             if (EditorProj.IsNewFile)
             {
                 DialogResult drr = MsgForm.ShowOKCancel(this, CommonLanguages.EmailMustSave);
                 if (drr == DialogResult.OK)
                 {
-                    SaveFile();
+                    if (!SaveFile())
+                    {
+                        drr = DialogResult.Cancel;
+                    }
                 }
                 result = drr == DialogResult.OK;
             }

@@ -91,12 +91,12 @@ namespace PdfEditor.Forms
 
         private void btnSetLink_Click(object sender, EventArgs e)
         {
-            if (rbOpenWebPage.Checked)
+            if (rbOpenWebPage.Checked && linkAnnot != null)
             {
                 linkAnnot.LinkType = LinkType.URI;
                 linkAnnot.ActionUri = txtUrl.Text;
             }
-            else if (rbGotoPageView.Checked)
+            else if (rbGotoPageView.Checked && linkAnnot != null)
             {
                 int curPage;
                 // The typed page number is only checked here; the target page comes from the

@@ -418,6 +418,13 @@ namespace PdfEditor.Forms
                                 }
                             }
 
+                            // The error can arrive before ShowProgress has put the form on screen.
+                            // Waiting until IsShown lets CancelClose reach a displayed form, and
+                            // keeps the UI thread from seeing null before it shows the form.
+                            while (pgsForm != null && !pgsForm.IsShown)
+                            {
+                                Thread.Sleep(100);
+                            }
                             if (pgsForm != null)
                             {
                                 pgsForm.CancelClose();

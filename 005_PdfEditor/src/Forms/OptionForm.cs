@@ -790,12 +790,14 @@ namespace PdfEditor.Forms
 
         private void cbTxtboxFont_KeyDown(object sender, KeyEventArgs e)
         {
-            UpdateFontStyle(cbTxtboxFont);
+            if (e.KeyCode == Keys.Return)
+                UpdateFontStyle(cbTxtboxFont);
         }
 
         private void cbTxtFont_KeyDown(object sender, KeyEventArgs e)
         {
-            UpdateFontStyle(cbTxtFont);
+            if (e.KeyCode == Keys.Return)
+                UpdateFontStyle(cbTxtFont);
         }
 
 

@@ -100,12 +100,12 @@ namespace PdfEditor.Forms
 
                 if (result == DialogResult.OK)
                 {
-                    editorProj.NeedOwnerPwd = true;
+                    editorProj.NeedOwnerPwd = false;
                 }
             }
             else
             {
-                editorProj.NeedOwnerPwd = true;
+                editorProj.NeedOwnerPwd = false;
                 success = true;
             }
 

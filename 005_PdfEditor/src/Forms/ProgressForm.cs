@@ -223,7 +223,7 @@ namespace PdfEditor.Forms
         /// With a Cancel result and allowCancel true but no forceCancel, the close is refused and
         /// the timer raises CancelEvent. The owner then ends the dialog with RightClose or
         /// CancelClose. With allowCancel false, a Cancel result such as Esc or the window's close
-        /// box never closes the form.
+        /// box never closes the form unless CancelClose set forceCancel.
         /// </summary>
         private void ProgressForm_FormClosing(object sender, FormClosingEventArgs e)
         {
@@ -238,7 +238,7 @@ namespace PdfEditor.Forms
                         return;
                     }
                 }
-                else
+                else if (!forceCancel)
                 {
                     e.Cancel = true;
                     return;

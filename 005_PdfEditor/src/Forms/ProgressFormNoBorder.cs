@@ -20,6 +20,7 @@ namespace PdfEditor.Forms
         private bool cancel;
         private bool isClosed;
         private bool shown=false;
+        private readonly object closeLock = new object();
 
         private IContainer components;
         private GPanel pnlMain;
@@ -122,6 +123,21 @@ namespace PdfEditor.Forms
                 }
                 else
                 {
+                    lock (closeLock)
+                    {
+                        if (!IsHandleCreated)
+                        {
+                            // No window yet: ShowProgress returns at once, or Shown closes the form.
+                            this.DialogResult = System.Windows.Forms.DialogResult.OK;
+                            this.isClosed = true;
+                            return;
+                        }
+                    }
+                    if (InvokeRequired)
+                    {
+                        Invoke(new MethodInvoker(RightClose));
+                        return;
+                    }
                     // This is set before Close so that a later ShowProgress returns at once. The
                     // OK result also keeps FormClosing from vetoing the close.
                     this.isClosed = true;
@@ -177,7 +193,14 @@ namespace PdfEditor.Forms
 
         private void ProgressFormNoBorder_Shown(object sender, EventArgs e)
         {
-            shown=true;
+            lock (closeLock)
+            {
+                shown=true;
+                if (this.isClosed)
+                {
+                    this.DialogResult = DialogResult.OK;
+                }
+            }
         }        
 
         protected override void Dispose(bool disposing)

@@ -336,6 +336,10 @@ namespace PdfEditor.Forms
 
 		protected override void Dispose(bool disposing)
 		{
+			if (disposing && registerMgr != null)
+			{
+				registerMgr.RegisterChanged -= new PdfEditor.Forms.Register.RegisterEventHandle(registerMgr_RegisterChanged);
+			}
 			if (disposing && components != null)
 			{
 				components.Dispose();

@@ -157,9 +157,9 @@ namespace PdfEditor.Utils
 
             if (preInitMoveEventArgs.Cancel)
             {
-                // Cancelling clears only isMouseDown; once isAnimated is set the drag still
-                // continues.
-                this.isMouseDown = false;
+                // Cancelling ends the drag, including one that is already animating.
+                CancelMoveItem();
+                autoScrollTimer.Stop();
                 return;
             }
             #endregion

@@ -197,6 +197,7 @@ namespace PdfEditor.Utils
         {
             // The result is the smallest of the four edge distances. The edges are taken in pairs
             // that share a corner: LT-RT, LT-LB, RB-RT and RB-LB.
+            if (rect.Contains(pt)) return 0;
             double dist1 = DistancePointToSegment(pt, RectLeftTop(rect), RectRightTop(rect));
             double dist2 = DistancePointToSegment(pt, RectLeftTop(rect), RectLeftBottom(rect));
             double dist3 = DistancePointToSegment(pt, RectRightBottom(rect), RectRightTop(rect));
@@ -274,7 +275,7 @@ namespace PdfEditor.Utils
         public static PointF RectMiddlePoint(RectangleF rect)
         {
             PointF pt = rect.Location;
-            return new PointF(pt.X + rect.Size.Width , rect.Location.Y + rect.Size.Height);
+            return new PointF(pt.X + rect.Size.Width / 2, rect.Location.Y + rect.Size.Height / 2);
         }
 
         /// <summary>
@@ -915,9 +916,9 @@ namespace PdfEditor.Utils
 
             //三点不符合上面两种情况的。。。
             int S = (a.X - c.X) * (b.Y - c.Y) - (a.Y - c.Y) * (b.X - c.X);
-            // S is twice the signed area of triangle a-b-c. Its sign is flipped whenever IsDeasil
-            // is false, and the result comes only from the combined sign.
-            if (!IsDeasil(a, b, c)) S = -S;
+            // S is twice the signed area of triangle a-b-c and is positive exactly when IsDeasil
+            // is true. Its sign is flipped, so a clockwise bend gives a negative value.
+            S = -S;
             if (S < 0) return true;
             else return false;
         }
@@ -945,7 +946,7 @@ namespace PdfEditor.Utils
             S = (a.X - c.X) * (b.Y - c.Y) - (a.Y - c.Y) * (b.X - c.X);
             // Same sign handling as the int overload. On a true result, S is returned as a
             // positive magnitude.
-            if (!IsDeasil(a, b, c)) S = -S;
+            S = -S;
             if (S < 0)
             {
                 S = -S;
@@ -1105,9 +1106,9 @@ namespace PdfEditor.Utils
                 return true;
             }
 
-            // The bounding-box test is inclusive and uses no tolerance.
-            if (Math.Min(ptStart.X, ptEnd.X) <= ptCurr.X && Math.Min(ptStart.Y, ptEnd.Y) <= ptCurr.Y &&
-                Math.Max(ptStart.X, ptEnd.X) >= ptCurr.X && Math.Max(ptStart.Y, ptEnd.Y) >= ptCurr.Y)
+            // The bounding-box test is inclusive and widened by allowError.
+            if (Math.Min(ptStart.X, ptEnd.X) - allowError <= ptCurr.X && Math.Min(ptStart.Y, ptEnd.Y) - allowError <= ptCurr.Y &&
+                Math.Max(ptStart.X, ptEnd.X) + allowError >= ptCurr.X && Math.Max(ptStart.Y, ptEnd.Y) + allowError >= ptCurr.Y)
             {
                 // A tolerance of almost zero switches to an exact collinearity test on the cross
                 // product, with a threshold of 1e-8.
@@ -1146,6 +1147,9 @@ namespace PdfEditor.Utils
             double s = 0;
 
             r = DistancePointToPoint(A, B);
+            double t = ((P.X - A.X) * (B.X - A.X) + (P.Y - A.Y) * (B.Y - A.Y)) / (r * r);
+            if (t <= 0) return DistancePointToPoint(P, A);
+            if (t >= 1) return DistancePointToPoint(P, B);
             // s*r equals cross/r, which is the signed perpendicular distance to the infinite line
             // through A and B. If A equals B, then r is 0 and the division yields NaN or infinity.
             s = ((A.Y - P.Y) * (B.X - A.X) - (A.X - P.X) * (B.Y - A.Y)) / (r * r);

@@ -22,7 +22,7 @@ namespace PdfEditor.Utils
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return pt1.GetHashCode() ^ pt2.GetHashCode();
         }
         public static bool operator ==(Line l1, Line l2)
         {

@@ -134,7 +134,7 @@ public static class AgentMgr
                             //修正枚举
                             if (valType.IsEnum)
                             {
-                                val = Enum.Parse(valType, val.ToString(), true);
+                                val = (val == null || val.ToString().Trim() == "") ? def : Enum.Parse(valType, val.ToString(), true);
                             }
                             else if (valType == typeof(string))
                             {

@@ -84,10 +84,12 @@ namespace PdfEditor.Tests.Jobs
         {
             Config.Instance.general.RecentListCount = 7;
             Config.Instance.general.ShowStartPage = false;
+            Config.Instance.font.TxtboxColorB = 200;
             Config.Instance.Save();
             Config read = new RawLoadUserConfig(AppSetting.UserConfigFile).Load();
             Assert.Equal(7, read.general.RecentListCount);
             Assert.False(read.general.ShowStartPage);
+            Assert.Equal(200, read.font.TxtboxColorB);
 
             string first = JobPdf.Create("Alpha");
             string second = JobPdf.Create("Bravo");

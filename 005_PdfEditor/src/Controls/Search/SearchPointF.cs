@@ -52,8 +52,8 @@ namespace PdfEditor.Controls.Search
             itemY = y[0];
 
             int c_top = 0;
-            // A larger Y sorts first, so rows run from high Y down to low Y. Within a row, X sorts
-            // ascending.
+            // The page's Y grows downwards, so c_top is 1 for the upper match; inverted below, the
+            // upper row sorts first. Within a row, X sorts ascending.
             if (itemX.p1.Y < itemY.p1.Y)
             {
                 c_top = 1;
@@ -73,7 +73,7 @@ namespace PdfEditor.Controls.Search
             }
             else
             {
-                // Inverts c_top so that a higher p1.Y orders before a lower one.
+                // Inverts c_top so that a lower p1.Y (higher on the page) orders first.
                 return 0 - c_top;
             }
         }

@@ -36,8 +36,13 @@ namespace PdfEditor.Tests.LiveUpdate
             probe.Start();
             port = ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
+            server = StartServer(port, releases);
+        }
+
+        private static Process StartServer(int port, string releases)
+        {
             string script = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../stubs/servers/update_server.py"));
-            server = Process.Start(new ProcessStartInfo("python3", $"\"{script}\" --port {port} --releases \"{releases}\"") { UseShellExecute = false });
+            Process server = Process.Start(new ProcessStartInfo("python3", $"\"{script}\" --port {port} --releases \"{releases}\"") { UseShellExecute = false });
             for (int i = 0; i < 50; i++)
             {
                 try
@@ -49,6 +54,7 @@ namespace PdfEditor.Tests.LiveUpdate
                     Thread.Sleep(100);
                 }
             }
+            return server;
         }
 
         public void Dispose()
@@ -85,6 +91,31 @@ namespace PdfEditor.Tests.LiveUpdate
             Assert.True(downloaded.WaitOne(10000));
             Assert.Equal(Path.Combine(temp, "setup-2.0.exe"), mgr.FileName);
             Assert.Equal("setup program", File.ReadAllText(mgr.FileName));
+        }
+
+        [Fact]
+        public void TheCheckAtStartReportsANewerVersionWhosePartHasMoreDigits()
+        {
+            // The editor's own check asks the address of LiveUpdate.ini, which points at this machine.
+            string twoDigits = Path.Combine(releases, "two-digits");
+            Directory.CreateDirectory(Path.Combine(twoDigits, "1.0.10.0"));
+            File.WriteAllText(Path.Combine(twoDigits, "1.0.10.0", "setup-1.0.10.exe"), "setup program");
+            Process configured = StartServer(8731, twoDigits);
+            bool? canUpdate = null;
+            ManualResetEvent reported = new ManualResetEvent(false);
+            global::LiveUpdate.LiveUpdate.CheckAppCanUpdateEventHandler handler = result => { canUpdate = result; reported.Set(); };
+            global::LiveUpdate.LiveUpdate.CheckAppCanUpdateEvent += handler;
+            try
+            {
+                global::LiveUpdate.LiveUpdate.CheckCanAppUpdate("1042", "user@example.com", "1.0.9.0");
+                Assert.True(reported.WaitOne(10000));
+                Assert.True(canUpdate);
+            }
+            finally
+            {
+                global::LiveUpdate.LiveUpdate.CheckAppCanUpdateEvent -= handler;
+                configured.Kill();
+            }
         }
     }
 }

@@ -506,12 +506,11 @@ namespace PdfEditor.Controls
         #region 预览
          void notify_PreviewImageRendered(object sender, PageRenderEventArgs e)
         {
-            // While printing, the print thread is blocked in DrawCurSheetImage waiting for this
-            // bitmap. It is handed over directly and the preview is not touched.
+            // While printing, the cells render through notifiers of their own (DrawCurSheetImage);
+            // a preview bitmap arriving meanwhile is dropped and the preview is not touched.
             if ( printing )
             {
-                curPageImage = e.RenderBitmap;
-                autoResetEvent.Set();
+                e.RenderBitmap.Dispose();
                 return;
             }
             MethodInvoker methodInvoker = () =>
@@ -920,10 +919,6 @@ namespace PdfEditor.Controls
         private int pagesPerSheet = 1;
 
         private bool printing;
-
-        private Image curPageImage;
-
-        private static System.Threading.AutoResetEvent autoResetEvent = new System.Threading.AutoResetEvent(false);
 
         private int curPageIndex = -1;
 

@@ -220,6 +220,8 @@ namespace PdfEditor.Forms
                         // reads the changed set of pages.
                         EditorProj.Document.ReloadPageList();
 
+                        // Any pending crop rectangle is cleared after every finished page
+                        // operation, not only crops, on the UI thread with the UI refresh.
                         if (this.InvokeRequired)
                         {
                             this.BeginInvoke(
@@ -228,6 +230,7 @@ namespace PdfEditor.Forms
                                                           this.UpdateUI();
 
                                                           this.UpdateUndoRedoState();
+                                                          pdfListView.ClearCrop();
                                                       }));
                         }
                         else
@@ -235,17 +238,6 @@ namespace PdfEditor.Forms
                             this.UpdateUI();
 
                             this.UpdateUndoRedoState();
-                        }
-
-                        // Any pending crop rectangle is cleared after every finished page
-                        // operation, not only crops. This runs on the UI thread, queued after
-                        // the UI refresh when the operation finishes on a worker thread.
-                        if (this.InvokeRequired)
-                        {
-                            this.BeginInvoke(new MethodInvoker(delegate { pdfListView.ClearCrop(); }));
-                        }
-                        else
-                        {
                             pdfListView.ClearCrop();
                         }
                         break;

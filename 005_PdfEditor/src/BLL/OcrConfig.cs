@@ -29,12 +29,9 @@ namespace PdfEditor.BLL
                     return languagesInt;
                 }
                 languagesInt = new List<int>();
-                if (selectedLanguages != null)
+                foreach (nsPDFEditor_CLR.OcrEngine.RecognizeLanguages language in selectedLanguages)
                 {
-                    foreach (nsPDFEditor_CLR.OcrEngine.RecognizeLanguages language in selectedLanguages)
-                    {
-                        languagesInt.Add((int)language);
-                    }
+                    languagesInt.Add((int)language);
                 }
                 return languagesInt;
             }

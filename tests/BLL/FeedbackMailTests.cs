@@ -82,5 +82,32 @@ namespace PdfEditor.Tests.BLL
             Assert.Contains("filename=\"LastCrash.log\"", mail);
             Assert.Contains(Convert.ToBase64String(System.Text.Encoding.ASCII.GetBytes("trace before the crash")), mail);
         }
+
+        [Fact]
+        public void MailSettingsThatAreNotWholeXmlAreReportedAsNotSent()
+        {
+            int port = FreePort();
+            HttpListener settings = new HttpListener();
+            settings.Prefixes.Add($"http://127.0.0.1:{port}/");
+            settings.Start();
+            settings.BeginGetContext(ar =>
+            {
+                HttpListenerContext context = settings.EndGetContext(ar);
+                byte[] body = System.Text.Encoding.UTF8.GetBytes("<smtpinfo><hostname>MTI3");
+                context.Response.OutputStream.Write(body, 0, body.Length);
+                context.Response.Close();
+            }, null);
+            File.WriteAllText(ConfigFile, $"[SYSTEM]\nSmtpInfoUrl=http://127.0.0.1:{port}/interface.php?m=smtpinfo\n");
+            FeedbackToGARNOVO feedback = new FeedbackToGARNOVO();
+            ManualResetEvent done = new ManualResetEvent(false);
+            bool sent = true;
+            feedback.SendEmailComplete += success => { sent = success; done.Set(); };
+
+            feedback.SendMailToGARNOVO("user@example.com", "support@example.com", 1042, "It closed on save.", FeedbackToGARNOVO.FeedbackState.Feedback);
+
+            Assert.True(done.WaitOne(20000));
+            settings.Stop();
+            Assert.False(sent);
+        }
     }
 }

@@ -111,6 +111,16 @@ public class FeedbackToGARNOVO
 
     public void SendMailToGARNOVO(string userMail, string garnovoMail, int PID, string content, string affixPath, FeedbackState feebackState)
     {
+        // While the settings for an earlier mail are still being fetched, that mail keeps its fields
+        // and this one is reported as not sent.
+        if (webClient.IsBusy)
+        {
+            if (sendEmailComplete != null)
+            {
+                sendEmailComplete(false);
+            }
+            return;
+        }
         this.userMail = userMail;
         this.garnovoMail = garnovoMail;
         this.pId = PID;
@@ -275,7 +285,18 @@ public class FeedbackToGARNOVO
     {
         if (e.Error == null && !webClient.IsBusy)
         {
-            OnDone(e.Result);
+            try
+            {
+                OnDone(e.Result);
+            }
+            catch (Exception ex) when (ex is XmlException || ex is FormatException || ex is OverflowException)
+            {
+                // Mail settings that do not parse (XML, Base64, port) fail the send as a failed download does.
+                if (sendEmailComplete != null)
+                {
+                    sendEmailComplete(false);
+                }
+            }
         }
         else
         {

@@ -302,12 +302,15 @@ namespace PdfEditor.Forms
 
         private List<Thread> taskTreads = new List<Thread>();
         /// <summary>
-        /// Renders the chosen page with the current settings on a worker thread. OK stays disabled
-        /// until the render callback re-enables it, so the dialog cannot close while a preview is
-        /// pending.
+        /// Renders the chosen page with the current settings on a worker thread. While a preview
+        /// renders, a new one waits in taskTreads, so previews render one at a time in the order
+        /// asked. OK stays disabled until the last one is shown, so the dialog cannot close while a
+        /// preview is pending.
         /// </summary>
         private void GetWatermarkPreview()
         {
+            // Only a render in progress leaves OK disabled.
+            bool rendering = !this.btnOk.Enabled;
             this.btnOk.Enabled = false;
 
             // The spinner is 1-based and the page list is 0-based, so page 3 reads Pages[2].
@@ -335,7 +338,9 @@ namespace PdfEditor.Forms
             {
                 GetWatermarkPreviewThread(watermark, curPgageObj.ClrPage, dpi);
             })); 
-            t.Start();
+            taskTreads.Add(t);
+            if (!rendering)
+                TaskStart();
         }
 
         private void GetWatermarkPreviewThread(ClrWatermark watermark,
@@ -393,7 +398,10 @@ namespace PdfEditor.Forms
                     if (tmpImage != null)
                         tmpImage.Dispose();
                 }
-                this.btnOk.Enabled = true;
+                if (taskTreads.Count > 0)
+                    TaskStart();
+                else
+                    this.btnOk.Enabled = true;
             });
 
             // The worker thread must marshal to the UI thread before touching controls. A direct
@@ -446,7 +454,7 @@ namespace PdfEditor.Forms
         {
             // Matches the typed name against the font list without regard to case. If nothing
             // matches, the current selection is kept and its proper name is written back into the
-            // text.
+            // text; with no selection (a font shown by name only) the text stays.
             List<ClrFontData> fontList = PdfDocument.GetFontList();
             int oldValue = fontCombox.SelectedIndex;
             foreach (var item in fontList)
@@ -461,7 +469,7 @@ namespace PdfEditor.Forms
             {
                 fontCombox.SelectedIndex = oldValue;
             }
-            else
+            else if (oldValue >= 0)
             {
                 fontCombox.Text = fontList[oldValue].FontName;
             }
@@ -617,10 +625,11 @@ namespace PdfEditor.Forms
                 info.Text = rtbxTextContent.Text; 
                 info.FontFamilyName = fontCombox.SelectedFont;
 
-                ClrFontData font = PdfDocument.GetFontList()[fontCombox.SelectedIndex];
+                // A font that is not in the list (shown by name only) has no entry to read.
+                ClrFontData font = fontCombox.SelectedIndex < 0 ? null : PdfDocument.GetFontList()[fontCombox.SelectedIndex];
                 // Picks the first style the font supports, in the order normal, then italic, then
                 // bold.
-                info.FontStyle = font.CanNormal ? ClrFontStyle.Regular :
+                info.FontStyle = font == null || font.CanNormal ? ClrFontStyle.Regular :
                     (font.CanItalic ? ClrFontStyle.Italic : ClrFontStyle.Bold);
 
 

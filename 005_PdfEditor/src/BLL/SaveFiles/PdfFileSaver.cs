@@ -9,8 +9,9 @@ namespace PdfEditor.BLL.SaveFiles
 {
     public class PdfFileSaver : BaseFileSaver
     {
-        public PdfFileSaver()
+        public PdfFileSaver(ISaveEditorFormUIView view)
         {
+            View = view;
             Filters = new string[] { global::BLL.CommonLanguages.PdfFileFilter };
             View.EditorProjInstance.Document.OperationProgressEvented +=
                 new PDFNotifyEventHandler(Document_OperationProgressEvented);

@@ -23,7 +23,7 @@ namespace PdfEditor.BLL.SaveFiles
 
         public void SavePDF()
         {
-            if (IsPdfNew) SaveAs(new PdfFileSaver());
+            if (IsPdfNew) SaveAs(new PdfFileSaver(view));
             if (PdfCanSave) JustSavePdf();
         }
 

@@ -197,9 +197,7 @@ namespace PdfEditor.Controls.GraphicCtrls {
 
 		//按下
 		private void parent_MouseDown(object sender, MouseEventArgs e) {
-            // Visible is forced to true through the field, without repainting, so any press can
-            // start a drag even while the handle is hidden.
-            visible = true;
+			// A hidden handle starts no drag.
 			if (visible) {
 				if (VertexRect.Contains(e.Location)) {
 					dragStatus = VertexDragingStatus.MouseDown;

@@ -547,8 +547,9 @@ namespace nsPDFEditor_CLR
         {
             get
             {
-                // This reads the attribute's background colour into a copy, so changing the
-                // returned ClrColor does not alter the native attribute.
+                // This reads the attribute's colour, the text's (its one colour field, named
+                // mBackColor), into a copy, so changing the returned ClrColor does not alter the
+                // native attribute.
                 return new ClrColor(&mTextAttr->mBackColor);
             }
             set
